@@ -1,0 +1,9 @@
+namespace Consulting.Assign
+{
+    /// <summary>
+    /// Declares no members, so an instance carries no state and no behavior.
+    /// </summary>
+    class AssignFile
+    {
+    }
+}

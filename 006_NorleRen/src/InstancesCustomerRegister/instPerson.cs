@@ -1,0 +1,11 @@
+namespace NorleRen.InstancesCustomerRegister
+{
+    public class instPerson : Person
+    {
+        public instPerson()
+        {
+            
+            
+        }
+    }
+}
