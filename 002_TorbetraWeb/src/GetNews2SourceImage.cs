@@ -33,7 +33,7 @@ namespace Torbetra.Web
 				using (MemoryStream s = new MemoryStream())
 				{
 					bitmap.Save(s, System.Drawing.Imaging.ImageFormat.Png);
-					buf = s.GetBuffer();
+					buf = s.ToArray();
 				}
 				result = buf;
 			}

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data;
-using AccreditEtp;
 using DevExpress.XtraGrid.Columns;
-using Consaltingcommon;
 using CyraTia;
 
 

@@ -5,16 +5,10 @@ using System.Drawing.Printing;
 using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using AccountingSoftware;
-using AccountingSoftware.xtraClasses;
 using DevExpress.XtraRichEdit;
-using CyviRix.RegularExpressions;
 
 using DevExpress.Skins;
-using Library;
-using CyviRix.Web;
 using CyviRix;
-using ConsaltingCommon.Classes;
 
 
 namespace Consulting

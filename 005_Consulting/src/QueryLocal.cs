@@ -10,6 +10,7 @@ using CyraTia.DataBase;
 using System.Text;
 using Consulting.UserControls;
 using Consulting.SQLite;
+using File = System.IO.File;
 
 namespace Consulting
 {
@@ -525,7 +526,7 @@ namespace Consulting
         /// <summary>
         /// Sql select
         ///  </summary>
-        public string ExecuteQueryScalar(string cmd, SortedList parameters)
+        public string ExecuteQueryScalar(string cmd, SortedList parameters = null)
         {
             cmd = replace_current_timestamp(cmd);
             string ret = "";

@@ -1,10 +1,9 @@
-using CyraTia.Sql;
 using CyraTia.DataBase;
 using Torbetra.Windows.Forms;
 using System.Data.SQLite;
-using Common;
 using System.IO;
 using Consulting.UserControls;
+using File = System.IO.File;
 
 namespace Consulting
 {

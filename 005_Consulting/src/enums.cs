@@ -97,13 +97,5 @@ namespace Consulting
         supplier,
         example
     }
-    /// <summary>
-    /// As with templateTypes, none is 0 and the default.
-    /// </summary>
-    public enum userTypes
-    {
-        none,
-        customer,
-        supplier,
-    }
+
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Torbetra.Windows.Forms;
-using Consulting.Common;
 using Consulting.UserControls;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;

@@ -3,11 +3,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Torbetra.Windows.Forms;
 using System.Collections.Generic;
-using Torbetra.Windows.Common;
 using System.Data;
 using System.IO;
-using Torbetra.Windows.Consulting;
-using Torbetra.Classes;
 
 namespace Consulting
 {

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using KLADR;
-using JJA;
 
 namespace Consulting
 {

@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Consulting.CommonClasses;
 using DevExpress.XtraEditors.Controls;
-using ConsaltingCommon.Organization;
-using Consulting.Model;
 namespace Consulting
 {
 	public partial class formAccreditWizard

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using DevExpress.XtraBars.Ribbon;
 using Consulting.Properties;
 using System.Runtime.InteropServices;
+using Consulting.UserControls;
 
 namespace Consulting
 {

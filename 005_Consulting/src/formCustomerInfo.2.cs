@@ -10,14 +10,11 @@ using System.Data.SQLite;
 using DevExpress.XtraEditors;
 using Torbetra.Windows.Forms;
 using CyraTia.DataBase;
-using Torbetra.Client;
 using Consulting.UserControls;
-using Torbetra.Server;
 using ConsaltingCommon;
 using ICSharpCode.SharpZipLib.Zip;
-using Consulting.UserControls.Dialog.CustomerInfo;
-using PelraVioDataBase;
-
+using buttons = Consulting.formSupplierInfo.buttons;
+using File = System.IO.File;
 
 namespace Consulting
 {

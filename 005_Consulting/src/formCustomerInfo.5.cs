@@ -6,12 +6,9 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Wizard;
 using System.Windows.Forms;
 using CyviRix;
-using ErrorLogging;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using CyraTia;
-using ConsulCommon;
-using ConsulCommon.PreviewForms;
 using NorleRen;
 
 #endregion

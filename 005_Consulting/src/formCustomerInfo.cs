@@ -15,13 +15,9 @@ using DevExpress.XtraLayout.Helpers;
 using DevExpress.XtraLayout.Utils;
 using System.Diagnostics;
 using ICSharpCode.SharpZipLib.Zip;
-using ConsaltingObject;
 
-using TorbetraDataBase.Query;
-using Torbetra.WinCommonCustomer;
 using Consulting.UserControls;
 using KS.Gantt;
-using SberTrustIntegrationLibrary;
 using NorleRen;
 using ConsaltingCommon;
 using System.Data.SqlClient;

@@ -12,6 +12,7 @@ using CyviRix;
 using Consulting.Sync;
 using NorleRen;
 using NorleRen.CustomerRegisterEntities;
+using buttons = Consulting.formSupplierInfo.buttons;
 
 namespace Consulting
 {

@@ -96,7 +96,7 @@ namespace Consulting
                 sl.Add("@Sum", this.edSum.Text);
                 // Price, quantity and sum go in as the raw editor text; nothing here checks that
                 // they are numbers or that sum equals price times quantity.
-                this.query.ql.ExecuteNonQuery(@"INSERT INTO consGoodTable(ID, LotID, Subject, GoodNumber, Price, Quantity, MeasureUnit, Sum)
+                this.query.ql.ExecuteNonQuery(@"INSERT INTO consGood" + UserControls.UserControlBase.getSupplierAppendix + @"Table(ID, LotID, Subject, GoodNumber, Price, Quantity, MeasureUnit, Sum)
 	                                                    VALUES(@ID, @LotID, @Subject,  @GoodNumber, @Price, @Quantity, @MeasureUnit, @Sum)", sl);
                 // The row is filled only after ExecuteNonQuery returns; if the insert throws,
                 // drGood keeps its previous values.
@@ -154,7 +154,7 @@ namespace Consulting
                 sl.Add("@Quantity", this.edQuantity.Text);
                 sl.Add("@MeasureUnit", this.edMeasureUnit.Text);
                 sl.Add("@Sum", this.edSum.Text);
-                this.query.ql.ExecuteNonQuery(@"UPDATE consGoodTable
+                this.query.ql.ExecuteNonQuery(@"UPDATE consGood" + UserControls.UserControlBase.getSupplierAppendix + @"Table
 	                                    SET Subject = @Subject,
 		                                    GoodNumber = @GoodNumber,
 		                                    Price = @Price,

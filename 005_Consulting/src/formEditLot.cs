@@ -174,7 +174,7 @@ namespace Consulting
                 }
 
 		        // Выполним запрос на вставку
-		        string sql = @"INSERT INTO consLotTable(ID,PurchaseID, Subject, LotNumber, StartPrice, EndPrice, SupplyPlace, SupplyPeriod, OrganizerID, CustomerID, OKPD)
+		        string sql = @"INSERT INTO consLot" + UserControls.UserControlBase.getSupplierAppendix + @"Table(ID,PurchaseID, Subject, LotNumber, StartPrice, EndPrice, SupplyPlace, SupplyPeriod, OrganizerID, CustomerID, OKPD)
 			                                    VALUES(@ID,@PurchaseID, @Subject, @LotNumber, @StartPrice, @EndPrice, @SupplyPlace, @SupplyPeriod, @OrganizerID, @CustomerID, @OKPD)";
 		        // The row below is written only after the query returns. If the query throws, the
 		        // catch shows the message and lotRow keeps its old values.
@@ -284,7 +284,7 @@ namespace Consulting
                 }
 
 		        // Выполним запрос
-		        string sql = @"UPDATE consLotTable
+		        string sql = @"UPDATE consLot" + UserControls.UserControlBase.getSupplierAppendix + @"Table
 	                                    SET Subject = @Subject,
 			                                    LotNumber = @LotNumber,
 			                                    StartPrice = @StartPrice,

@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using Consulting;
 using System.Data;
+using Consulting.UserControls;
 
 namespace Consulting
 {

@@ -13,13 +13,9 @@ using CyviRix;
 using System.Data.SQLite;
 using KS.Gantt;
 
-using KS.Gantt.Infra;
-using Consulting.Classes;
 using DevExpress.XtraRichEdit;
-using KS.Gantt.GanttProject;
 using DevExpress.XtraRichEdit.Export;
 using DevExpress.XtraEditors.Controls;
-using Consulting.Model;
 using Consulting.Sync;
 using Consulting.UserControls;
 

@@ -8,17 +8,13 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 using System.Collections;
 using System.IO;
-using Torbetra.Windows.Controls;
-using Torbetra.Windows.Perms;
 using Torbetra.Windows.Forms;
-using Torbetra.ExceptionLogging;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Data.Filtering;
-using Torbetra.CommonDataAccessClasses;
 using DevExpress.XtraTreeList;
 
 

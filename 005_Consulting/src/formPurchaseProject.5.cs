@@ -6,22 +6,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.Repository;
-using BaseFormsLib;
-using ContractorInterface;
-using SupplierServiceReference;
-using PurchaserServiceReference;
-using ExpertSystem.Data;
-using System.ServiceModel;
 using DevExpress.XtraBars;
-using BusinessLogicLayer;
-using Common;
 using DevExpress.XtraGrid.Views.Base;
-using Torbetra.Library.FileSystem;
-using Torbetra.Library;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars.Ribbon;
-using Integration.EtpDerjGoz;
 
 namespace Consulting
 {

@@ -12,6 +12,7 @@ using Torbetra.Windows.Forms;
 using Consulting.UserControls;
 using Consulting.Properties;
 using System.IO;
+using File = System.IO.File;
 
 namespace Consulting
 {
@@ -21,12 +22,12 @@ namespace Consulting
         /// Roles are numbered from 1. The explicit values keep each number fixed if the members are
         /// reordered.
         /// </summary>
-        private enum MembersRoles : int
+        private enum Commission : int
         {
-            Chairman = 1,
-            DeputyChairman = 2,
-            Secretary = 3,
-            Members = 4,
+            chairman = 1,
+            deputyChairman = 2,
+            secretary = 3,
+            member = 4,
         }
 
         /// <summary>

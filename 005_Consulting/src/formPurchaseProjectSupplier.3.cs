@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using ICSharpCode.SharpZipLib.Zip;
 using CyviRix;
-using Base.Core;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Export;

@@ -16,7 +16,6 @@ using DevExpress.Utils;
 using Microsoft.Win32;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
-using GanttX = Consulting.GanttX;
 using System.Diagnostics;
 using System.Drawing;
 using DevExpress.Data;
@@ -24,7 +23,6 @@ using DevExpress.XtraCharts;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.DXErrorProvider;
 using NorleRen;
-using Consulting.common;
 #endregion
 
 namespace Consulting

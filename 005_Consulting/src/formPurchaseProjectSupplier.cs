@@ -7,15 +7,12 @@ using System.Diagnostics.CodeAnalysis;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Consulting.Zakup.Common.BLL;
 using ConsaltingCommon;
-using Consulting.Common;
-using Consulting.CommonControls;
 using System.Data.SQLite;
 using DevExpress.XtraGrid;
 using Microsoft.Win32;
-using Consulting.CollapsibleForm;
 using DevExpress.XtraBars;
+using Consulting.UserControls;
 
 namespace Consulting
 {

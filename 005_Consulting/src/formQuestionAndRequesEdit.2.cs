@@ -7,7 +7,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using CyraTia.DataBase;
-using Consulting.EntryMarkup;
 using DevExpress.XtraBars;
 using Torbetra.Windows.Forms;
 

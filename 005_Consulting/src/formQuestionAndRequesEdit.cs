@@ -11,12 +11,10 @@ using CyraTia.DataBase;
 using System.Data;
 using Torbetra.Windows.Forms;
 using System.IO;
-using Consulting.EntryMarkup;
 using System.Collections.Generic;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraNavBar;
-
-
+using File = System.IO.File;
 
 namespace Consulting
 {

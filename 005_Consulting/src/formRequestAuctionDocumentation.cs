@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Torbetra.Windows.Forms;
 using CyraTia.DataBase;
+using File = System.IO.File;
 
 namespace Consulting
 {

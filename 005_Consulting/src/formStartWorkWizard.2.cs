@@ -7,10 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Torbetra;
 using Torbetra.Windows.Forms;
-using Torbetra.Data.SQLite;
-using Torbetra.Globals;
 using DevExpress.Data.Helpers;
-using RenleliaApplicationCustomer.Classes;
 
 namespace Consulting
 {

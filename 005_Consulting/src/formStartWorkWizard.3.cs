@@ -9,30 +9,13 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
 using CyraTia.DataBase;
-using CyraTia.Exceptions;
 
-using Torbetra.Library.GetSettings;
-using Torbetra.Library.Query;
-using Torbetra.Library.Helper;
-using Torbetra.Library.Helper.monitoring;
-using Torbetra.Library.path;
-using Torbetra.Library.sqlite;
-using Torbetra.Library.ChangeLog;
-using Torbetra.Library.Help;
-using Execode;
-using RemoteProcedures;
 using System.Net.Sockets;
 using System.IO;
-using SettingsConfiguration;
-using Org;
 using System.Security.Cryptography.X509Certificates;
-using CSPStructure;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Xml;
-using HandlerCatalog;
-using RemoteProcedures.Structures.Classes.EventArgs;
 using System.Xml.Serialization;
-using InterfaceMonitoring;
 
 namespace Consulting {
     public partial class formStartWorkWizard : DevExpress.XtraEditors.XtraForm {

@@ -37,12 +37,6 @@ namespace Consulting
 {
 	public partial class formStartWorkWizard : XtraForm
 	{
-		enum BtnCheck
-		{
-			customer,
-			supplier
-		}
-
 		public partial class wizard_data
 		{
 			public enum org_form

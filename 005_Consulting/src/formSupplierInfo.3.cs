@@ -16,7 +16,6 @@ using DevExpress.XtraNavBar;
 using Torbetra.Windows.Forms;
 using Consulting.UserControls;
 using ConsaltingCommon;
-using ConsaltingCommon.Common;
 namespace Consulting
 {
     public partial class formSupplierInfo : DevExpress.XtraEditors.XtraForm

@@ -5,17 +5,7 @@ using System.Drawing;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
-using Torbetra.Model.Logic;
-using Torbetra.Sec;
 using CyraTia;
-using CyraTia.XmlData;
-using Torbetra.Accounting;
-using Torbetra.Message;
-using Torbetra.Model.Data;
-using Torbetra.Auction;
-using CyraTia.Extensions;
-using Torbetra.Audit;
-using Torbetra.CCM.Registration;
 using ConsaltingCommon;
 using System.Collections.Generic;
 using NorleRen;
@@ -185,7 +175,7 @@ namespace Consulting
             // 
             // beTradingPlatform
             // 
-            this.beTradingPlatform.Location = new System.Drawing.Point(151, this.templateCount);
+            this.beTradingPlatform.Location = new System.Drawing.Point(151, templateCount);
             this.beTradingPlatform.Name = "beTradingPlatform";
             this.beTradingPlatform.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
@@ -209,7 +199,7 @@ namespace Consulting
             this.btnTemplateDel.Location = new System.Drawing.Point(487, 71);
             this.btnTemplateDel.Name = "btnTemplateDel";
             this.btnTemplateDel.Size = new System.Drawing.Size(130, 23);
-            this.btnTemplateDel.TabIndex = this.templateCount;
+            this.btnTemplateDel.TabIndex = templateCount;
             this.btnTemplateDel.Text = "Удалить";
             this.btnTemplateDel.Click += new System.EventHandler(this.btnTemplateDel_Click);
             // 

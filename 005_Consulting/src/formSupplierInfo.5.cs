@@ -10,6 +10,6 @@ namespace Consulting
         /// <summary>
         /// Members follow the order of the form's action buttons.
         /// </summary>
-        enum buttons { addattach, addtemplate, delete, edit} 
+        internal enum buttons { addattach, addtemplate, delete, edit} 
     }
 }

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Web;
 using Torbetra.Windows.Forms;
 using Consulting.UserControls;
-using Consulting.CustomForms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using System.IO;

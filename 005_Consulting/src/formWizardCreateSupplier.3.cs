@@ -13,16 +13,14 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Collections;
-using ICSharpCode.SharpZipLib.Checksums;
 using NorleRen;
 using CyraTia.DataBase;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
-using CyraTia.Encryption;
-using KS.NetSchedule;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.Controls;
+using File = System.IO.File;
 
 namespace Consulting
 {

@@ -1,4 +1,3 @@
-using WindowsApplication31;
 namespace Consulting
 {
     partial class formWizardCreateSupplier

@@ -12,8 +12,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Torbetra;
 using Torbetra.Windows.Forms;
 using CyraTia;
-using CyraTia.DataStructures;
-using CyraTia.Services;
 using KS.Gantt;
 
 namespace Consulting

@@ -10,12 +10,7 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using Torbetra.Windows.Forms;
-using Torbetra.Data;
-using Torbetra.Security;
-using BaseFormsLib;
 using DevExpress.XtraTab;
-using ConsaltingCommon.Services;
-using ConsaltingCommon.Entities;
 
 namespace Consulting
 {

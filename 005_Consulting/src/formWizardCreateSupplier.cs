@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 
 using DevExpress.XtraEditors;
 
-using TORBETRA.Common;
 
 namespace Consulting
 {

@@ -158,7 +158,8 @@ namespace NorleRen
                 false);
 
                 System.Collections.IEnumerator certEnumr = ((ICertificates2)filteredCertificates).GetEnumerator();
-                certEnumr.MoveNext();
+                if (!certEnumr.MoveNext())
+                    return null;
 
                 ICertificate iCert = (ICertificate)certEnumr.Current;
 
@@ -185,7 +186,7 @@ namespace NorleRen
                 AttributeClass attribute = new AttributeClass();
 
                 //using certificate in CurrentUser Store
-                if (!String.IsNullOrEmpty(cert.Thumbprint))
+                if (cert != null && !String.IsNullOrEmpty(cert.Thumbprint))
                 {
                     //set the content
                     signedData.Content = sData;

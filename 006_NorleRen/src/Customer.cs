@@ -18,7 +18,12 @@ namespace NorleRen
         SpecialOrganization = 2,
 
         [Description("Уполномоченный орган")]
-        TrustedAuthority = 3
+        TrustedAuthority = 3,
+
+        /// <summary>
+        /// Имя, под которым карточка организации (005) знает специализированную организацию.
+        /// </summary>
+        customerKind_etp = SpecialOrganization
     }
 
     /// <summary>
@@ -39,7 +44,12 @@ namespace NorleRen
         Municipal = 3,
 
         [Description("Иное")]
-        Other = 4
+        Other = 4,
+
+        /// <summary>
+        /// Имя, под которым карточка организации (005) знает "не определено".
+        /// </summary>
+        customerLevel_non = Undefined
     }
 
     /// <summary>
@@ -63,6 +73,11 @@ namespace NorleRen
         SharedState = 4,
 
         [Description("Субъект естественных монополий")]
-        NaturalMonopoly = 5
+        NaturalMonopoly = 5,
+
+        /// <summary>
+        /// Имя, под которым карточка организации (005) знает "не определено".
+        /// </summary>
+        customerType_non = Undefined
     }
 }

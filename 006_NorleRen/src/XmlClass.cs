@@ -44,13 +44,13 @@ namespace NorleRen
         }
 
         [Consulting("Роль организации при размещении", true, true)]
-        public CustomerKind kind { get; set; }
+        public CustomerKind kind { get; set; } = CustomerKind.Undefined;
 
         [Consulting("Уровень государственного управления", true, true)]
-        public CustomerLevel level { get; set; }
+        public CustomerLevel level { get; set; } = CustomerLevel.Undefined;
 
         [Consulting("Тип организации", true, true)]
-        public CustomerType type { get; set; }
+        public CustomerType type { get; set; } = CustomerType.Undefined;
 
         private string _inn;
 

@@ -228,7 +228,7 @@ namespace StockExchange
                         webBrowser1.Navigate(myUri);
 
                     });
-            });
+            }, null);
 
         }
 
@@ -316,7 +316,7 @@ namespace StockExchange
                     var myUri = new Uri(MainFilePath);
                     webBrowser1.Navigate(myUri);
                 });
-            });
+            }, null);
         }
 
         public override void WebBrowserDocumentCompleted(WebBrowser wb)

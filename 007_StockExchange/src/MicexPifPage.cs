@@ -311,7 +311,7 @@ namespace StockExchange
                         Common.ShowException(ex);
                     }
                 }));
-            });
+            }, null);
         }
 
         public override void RefreshMainPage()
@@ -390,7 +390,7 @@ namespace StockExchange
                         Uri url = new Uri(MainFilePath);
                         webBrowser1.Navigate(url);
                     }));
-                });
+                }, null);
             }
             catch (System.Exception ex)
             {

@@ -435,7 +435,7 @@ namespace StockExchange
                                     // been read, because the worker thread hands it over there.
                                     dt.Dispose();
                                 });
-                    });
+                    }, null);
             }
             catch (Exception e)
             {
@@ -478,7 +478,7 @@ namespace StockExchange
                                         var uri = new Uri(MainFilePath);
                                         webBrowser1.Navigate(uri);
                                     });
-                    });
+                    }, null);
             }
             catch (Exception e)
             {

@@ -21,7 +21,7 @@ namespace StockExchange
             : base(type, stockId)
         {
             PageStartName = "Индексы РТС";
-            MainFileTemplatePath = @"Html\Stock\rts_main.html";
+            FileTemplateMain = @"Html\Stock\rts_main.html";
             FileTemplateDetail = @"Html\Stock\detail_rts_indexes.html";
         }
 
@@ -166,7 +166,7 @@ namespace StockExchange
                     Uri uri = new Uri(this.MainFilePath);
                     this.webBrowser1.Navigate(uri);
                 }));
-            });
+            }, null);
         }
 
         public override void WebBrowserDocumentCompleted(WebBrowser wb)
@@ -390,7 +390,7 @@ namespace StockExchange
                     Uri uri = new Uri(this.FilePath);
                     this.webBrowser1.Navigate(uri);
                 }));
-            });
+            }, null);
         }
 
         #endregion

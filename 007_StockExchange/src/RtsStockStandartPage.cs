@@ -199,7 +199,7 @@ namespace StockExchange
             ThreadPool.UnsafeQueueUserWorkItem(delegate
             {
                 GenerateRtsStockDataFile(StockId);
-                DataTable dt = Common.GetRtsSharesDetails("classic", StockId);
+                DataTable dt = Common.GetRtsSharesDetails("standart", StockId);
                 Invoke(new SharesMicexPage.VoidDelegate(delegate
                 {
                     frm.Dispose();

@@ -5,8 +5,9 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using DataUtils;
+#if MSHTML
 using mshtml;
+#endif
 using CyraTia;
 
 namespace StockExchange
@@ -396,7 +397,7 @@ namespace StockExchange
                                                                   var url = new System.Uri(FilePath);
                                                                   webBrowser1.Navigate(url);
                                                               }));
-                                                   });
+                                                   }, null);
         }
 
         private void GenerateIndexPage()
@@ -430,7 +431,7 @@ namespace StockExchange
                                                                                           Uri url = new Uri(MainFilePath);
                                                                                           webBrowser1.Navigate(url);
                                                                         }));
-                                                       });
+                                                       }, null);
             }
             catch (Exception error)
             {
@@ -479,6 +480,7 @@ namespace StockExchange
             return sl.ToString();
         }
 
+#if MSHTML // нужна сборка взаимодействия mshtml (Windows); метод нигде не подключён
         /// <summary>
         /// Rows are appended to the table that is already displayed, starting from index 15. This
         /// assumes the first 15 rows are already present in the page. Each new row goes in before
@@ -559,6 +561,7 @@ namespace StockExchange
                 }
             }
         }
+#endif
 
         public override void WebBrowserDocumentCompleted(WebBrowser wb)
         {

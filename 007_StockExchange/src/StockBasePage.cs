@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using CyraTia.Html;
 using System.IO;
 using CyraTia;
 using System.Drawing;

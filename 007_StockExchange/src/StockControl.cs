@@ -541,7 +541,7 @@ namespace StockExchange
                         "amcharts_key.txt", "amstock.swf", "amstock_settings.xml", "data.csv",
                         "detail_indexes.html",
                         "detail_shares.html", "index.html", "load.html", "main.html", "main_gcb.html",
-                        "detail_gcb_indexes.html", "settings_line_blue.xml", "amline.swf", "detail_gcb_bonds.html",
+                        "detail_gcb_indexes.html", "settings_line.xml", "settings_line_blue.xml", "amline.swf", "detail_gcb_bonds.html",
                         "detail_mun_bonds.html", "detail_mun_indexes.html", "main_mun.html", "main_bonds.html",
                         "detail_bonds_indexes.html", "detail_bonds_bonds.html", "main_pif.html", "detail_pif.html",
                         "rts_main.html", "detail_rts_indexes.html", "rts_main_classic.html", "detail_rts_classic.html",

@@ -187,7 +187,7 @@ namespace StockExchange
                     File.WriteAllText(MainFilePath, htmlTemplate);
                     webBrowser1.Navigate(new Uri(MainFilePath));
                 });
-            });
+            }, null);
 
             // This navigation runs at once, before the queued fetch finishes. It shows the last
             // saved main page, or load.html if none exists yet. The Invoke above replaces it with
@@ -751,7 +751,7 @@ namespace StockExchange
                         Common.ShowException(ex);
                     }
                 });
-            });
+            }, null);
         }
 
         private void GenerateSharesDetailPage()
@@ -1110,7 +1110,7 @@ namespace StockExchange
                     Uri url = new Uri(FilePath);
                     webBrowser1.Navigate(url);
                 });
-            });
+            }, null);
         }
 
         public override void RaisePageChangedEvent()

@@ -363,12 +363,11 @@ namespace Torbetra
                 string connectionString = ConnectionString;
 
                 // A match at index 0 is not counted, and the character eight places past
-                // "CONTAINS" is read to skip "CONTAINSTABLE"; a query ending exactly in "CONTAINS"
-                // throws IndexOutOfRangeException here.
+                // "CONTAINS" (when there is one) is read to skip "CONTAINSTABLE".
                 int ind_contains = lw_query_text.IndexOf("CONTAINS");
                 // Queries using CONTAINS (but not CONTAINSTABLE) are routed to a "2005" server
                 // below rather than the least busy replica.
-                bool is_containts = ind_contains > 0 && lw_query_text[ind_contains + 8] != 'T';
+                bool is_containts = ind_contains > 0 && (ind_contains + 8 >= lw_query_text.Length || lw_query_text[ind_contains + 8] != 'T');
 
                 if (IsSQLite)
                 {
@@ -463,7 +462,7 @@ namespace Torbetra
                 SetPoolForConnection(ret, p);
 
                 // Logging runs when LogAllQuerys names a file and either no filter is set or the
-                // query text contains LogAllQuerysLike; p is assumed non-null here.
+                // query text contains LogAllQuerysLike; without a pool the pool fields are left empty.
                 if (!String.IsNullOrEmpty(Configuration.LogAllQuerys) && (String.IsNullOrEmpty(Configuration.LogAllQuerysLike) ||
                     lw_query_text.IndexOf(Configuration.LogAllQuerysLike) >= 0 && !String.IsNullOrEmpty(Configuration.LogAllQuerysLike)))
                 {
@@ -471,10 +470,10 @@ namespace Torbetra
                     {
                         s.WriteLine("<query>");
                         s.WriteLine("<datetime>{0}</datetime>", DateTime.Now.ToString());
-                        s.WriteLine("<ConnectionName>{0}</ConnectionName>", p.Name);
-                        s.WriteLine("<ConnectionString>{0}</ConnectionString>", MaskConnectionString(p.ConnectionString));
-                        s.WriteLine("<TotalExecutedCount>{0}</TotalExecutedCount>", p.TotalExecutedCount);
-                        s.WriteLine("<ExecutingCount>{0}</ExecutingCount>", p.ExecutingCount);
+                        s.WriteLine("<ConnectionName>{0}</ConnectionName>", p?.Name);
+                        s.WriteLine("<ConnectionString>{0}</ConnectionString>", MaskConnectionString(p != null ? p.ConnectionString : connectionString));
+                        s.WriteLine("<TotalExecutedCount>{0}</TotalExecutedCount>", p?.TotalExecutedCount);
+                        s.WriteLine("<ExecutingCount>{0}</ExecutingCount>", p?.ExecutingCount);
                         s.WriteLine("<text>{0}</text>", lw_query_text);
                         s.WriteLine("</query>");
                     }

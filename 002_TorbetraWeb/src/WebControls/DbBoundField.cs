@@ -2,6 +2,7 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using CyraTia;
 using CyraTia.DataBase;
 
 namespace Torbetra.Web.WebControls
@@ -32,6 +33,12 @@ namespace Torbetra.Web.WebControls
 		protected override DataControlField CreateField()
 		{
 			return new DbBoundField();
+		}
+
+		// Mono's BoundField.InitializeCell binds the cell itself after InitializeDataCell and would
+		// overwrite the text set by cell_DataBinding; the text comes from cell_DataBinding alone.
+		protected override void OnDataBindField(object sender, EventArgs e)
+		{
 		}
 
 		public override bool Initialize(bool enableSorting, Control control)

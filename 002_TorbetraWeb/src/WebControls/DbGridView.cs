@@ -2,12 +2,13 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using CyraTia;
 using CyraTia.DataBase;
 using System.ComponentModel;
 
 namespace Torbetra.Web.WebControls
 {
-	[ToolboxData("<{0}:DbGridView runat=server></{0}:DbGriidView>")]
+	[ToolboxData("<{0}:DbGridView runat=server></{0}:DbGridView>")]
 	public class DbGridView :
 		GridView,
 		IRequiredAttributes

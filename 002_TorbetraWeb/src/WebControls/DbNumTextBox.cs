@@ -172,7 +172,7 @@ namespace Torbetra.Web.WebControls
                 writer.AddAttribute("color", "red");
                 writer.RenderBeginTag("font");
                 writer.Write(" - " + this.errorMessage);
-                writer.WriteEndTag("font");
+                writer.RenderEndTag();
             }
             writer.RenderEndTag();
 		}

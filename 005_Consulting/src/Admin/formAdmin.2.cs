@@ -16,7 +16,6 @@ using Torbetra.Windows;
 using Torbetra.Windows.Forms;
 using CyraTia.DataBase;
 using Consulting.UserControls;
-using Consulting.Common;
 using System.Reflection;
 using System.Xml.Serialization;
 

@@ -167,7 +167,7 @@ namespace Consulting.Admin
                         tableName = type.Name.Replace("Cons", "cons") + "Table";
                         sql = "select " + fields + " from " + tableName;
 
-                        dt = UserControls.UserControlBase.query.ExecuteQuery(sql);
+                        dt = UserControls.UserControlBase.query.ql.ExecuteQuery(sql);
 
                         lSyncDBTanleName.Text = "Таблица: " + tableName;
                         for (int w = 0; w < dt.Rows.Count; w++)

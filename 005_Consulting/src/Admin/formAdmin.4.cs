@@ -1,26 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CyraTia.Authorization;
 using DevExpress.XtraBars.Ribbon;
 using CyraTia.DataBase;
 using Torbetra.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data;
 using DevExpress.XtraTreeList.Nodes;
-using CyraTia.Branch;
 using Guid = System.Guid;
-using Torbetra.Windows.API;
 using DevExpress.XtraEditors.Controls;
 using CyraTia;
-using Consulting.Common;
 using System.Reflection;
-using DBGridHelper;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting;
-using GridControlHelper;
-using KGridFormatter;
-using KS.NotificationSender;
 
 namespace Consulting.Admin
 {

@@ -4,6 +4,7 @@ using System.IO;
 using DevExpress.XtraGrid.Views.Base;
 using CyraTia.DataBase;
 using System.Windows.Forms;
+using File = System.IO.File;
 
 namespace Consulting.Admin
 {

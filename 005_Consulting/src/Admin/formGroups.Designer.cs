@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CyraTia.DataBase;
 using Torbetra.Windows.Forms;
-using ConsultingCommon;
 using System.Data;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Data;

@@ -2,18 +2,13 @@ using System;
 using System.Collections.Generic;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
-using Consulting.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 
-using CyraTia.WinFormsControls;
-using CyraTia.WinFormsControls.Forms;
-using CyraTia.EditingForms;
 using CyraTia.DataBase;
 
 using ConsaltingCommon;
-using ConsaltingCommon.DataBase;
 
 using System.Data;
 using System.Data.SQLite;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Ks.Consult.Objects;
 using CyraTia.DataBase;
 using Consulting.UserControls;
 

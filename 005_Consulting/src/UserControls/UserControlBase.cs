@@ -10,6 +10,7 @@ using DevExpress.XtraTreeList.Nodes;
 using CyraTia;
 using CyraTia.DataBase;
 using Torbetra.Windows.Forms;
+using File = System.IO.File;
 
 namespace Consulting.UserControls
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using Consulting.ConsaltingCommon;
 
 namespace Consulting.UserControls
 {

@@ -75,7 +75,7 @@ namespace Consulting.UserControls
                 // closes.
                 int row = gvDocuments.GetSelectedRows()[0];
                 this.Cursor = Cursors.WaitCursor;
-                acComplaintExecute(userAction.Edit);
+                acComplaintExecute(actions.edit);
                 gvDocuments.FocusedRowHandle = row;
                 this.Cursor = Cursors.Default;
             }
@@ -85,11 +85,11 @@ namespace Consulting.UserControls
         {
             this.Cursor = Cursors.WaitCursor;
             // This relies on the task carrying the PID and Subj properties set in drawAllGantt.
-            acComplaintExecuteGantt(userAction.Edit, (gi as KS.Gantt.TaskItem).GetProperty("PID").ToString(), (gi as KS.Gantt.TaskItem).GetProperty("Subj").ToString());
+            acComplaintExecuteGantt(actions.edit, (gi as KS.Gantt.TaskItem).GetProperty("PID").ToString(), (gi as KS.Gantt.TaskItem).GetProperty("Subj").ToString());
             this.Cursor = Cursors.Default;
         }
 
-        private void acComplaintExecuteGantt(userAction action, string ids, string subjs)
+        private void acComplaintExecuteGantt(actions action, string ids, string subjs)
         {
 
             formPurchaseProject _form = null;
@@ -136,14 +136,14 @@ namespace Consulting.UserControls
             update();
         }
 
-        private void acComplaintExecute(userAction action)
+        private void acComplaintExecute(actions action)
         {
             formPurchaseProject _form = null;
             formPurchaseProjectSupplier _formSupplier = null;
             // Customers get formPurchaseProject and everyone else gets the supplier form. Edit
             // passes the first selected row's ID, which is an empty string when nothing is
             // selected.
-            if (action == userAction.Add)
+            if (action == actions.add)
             {
                 if (userType == userTypes.customer)
                 {
@@ -226,7 +226,7 @@ namespace Consulting.UserControls
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                acComplaintExecute(userAction.Add);
+                acComplaintExecute(actions.add);
                 this.Cursor = Cursors.Default;
             }
             catch (Exception e)

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using KS.Gantt;
 using CyraTia;
-using ConsaltingClasses;
 using System.Data;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -17,7 +16,6 @@ using Torbetra.AdminConsole;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.XtraEditors;
-using TemplatesClassLibrary;
 
 
 namespace Consulting.UserControls

@@ -5,12 +5,10 @@ using DevExpress.XtraGrid;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using ProcessProgressBar;
 using CyraTia;
 using Torbetra.Windows.Forms;
 using Torbetra.AdminConsole;
 using DevExpress.XtraTreeList.Nodes;
-using WebBrowserGraphic;
 using DevExpress.XtraTreeList.Menu;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraEditors;
@@ -19,14 +17,11 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraTreeList;
 using DevExpress.Data;
 using System.Data.Odbc;
-using ConsultingDGV;
-using FormWizard;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using System.ComponentModel;
 using KS.Gantt;
 using System.Drawing;
-using GONetPluginManager;
 using DevExpress.XtraRichEdit;
 
 namespace Consulting.UserControls

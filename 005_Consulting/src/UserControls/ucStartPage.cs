@@ -9,6 +9,7 @@ using CyraTia;
 using CyraTia.DataBase;
 using Torbetra.AdminConsole;
 using Consulting.Properties;
+using File = System.IO.File;
 
 namespace Consulting.UserControls
 {

@@ -80,6 +80,9 @@ namespace NorleRen.Utility
             lastresponse = this.ServiceController.UploadDoc(uniquetoken, xmlblockfile.filename, "WebService Testing " + xmlblockfile.filename, xmlblockfile.FileContent, xmlblockfile.sign);
 
 
+            if (lastresponse == null)
+                throw new System.Exception("Нет ответа сервиса на загрузку файла " + xmlblockfile.filename);
+
             if (lastresponse.Status == 0)
             {
                 xmlmsgfile = (XmlMsgFile)TestHelper.FromXml(lastresponse.Response, typeof(XmlMsgFile));

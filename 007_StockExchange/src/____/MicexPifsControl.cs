@@ -48,7 +48,7 @@ namespace StockExchange.ПИФы
                         gridView1.Columns["StockId"].Visible = false;
                         gridView1.BestFitColumns();
                     }));
-                });
+                }, null);
 
                 gridControl1.Focus();
                 _initialized = true;

@@ -1,9 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using SpecialTools;
-using CyraTia.Integration;
-using CyraTia.Types;
-using ITOCommonProject;
 using CyraTia.DataBase;
 
 namespace CyraTia.DataBase

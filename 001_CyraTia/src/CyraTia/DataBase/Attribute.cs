@@ -1,4 +1,5 @@
 using System;
+using Torbetra;
 using System.Xml.Serialization;
 
 namespace CyraTia.DataBase
@@ -21,9 +22,7 @@ namespace CyraTia.DataBase
         public AttributesCollection AttributesCollection
         {
             get { return _AttributesCollection; }
-            // The assigned value is ignored; setting this property always installs a new empty
-            // collection.
-            set { _AttributesCollection = new AttributesCollection(); }
+            set { _AttributesCollection = value; }
         }
 
         public Type TypeObject

@@ -1,4 +1,5 @@
 using System;
+using Torbetra;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
@@ -87,6 +88,11 @@ namespace CyraTia.DataBase
                     break;
                 case Command.GetBaseHtmlText:
                     return GetBaseHtmlTextLocal((bool)objs[1]);
+                case Command.SetWebFileText:
+                    SetWebFileTextLocal((string)objs[1], (string)objs[2]);
+                    break;
+                case Command.CompressDirectory:
+                    return CompressDirectoryLocal((string)objs[1], (string)objs[2]);
             }
             return null;
         }
@@ -207,6 +213,15 @@ namespace CyraTia.DataBase
             this.Run(new object[] { Command.DeleteWebFile, web_path });
         }
 
+        /// <summary>
+        /// Записать текст в файл (файл создается заново)
+        /// </summary>
+        public void SetWebFileText(string web_path, string text)
+        {
+            this.IsChangeDataQuery = true;
+            this.Run(new object[] { Command.SetWebFileText, web_path, text });
+        }
+
         public bool CompressDirectory(string Path, string file_name)
         {
             return (bool)this.Run(new object[] { Command.CompressDirectory, Path, file_name });
@@ -232,7 +247,7 @@ namespace CyraTia.DataBase
 
             foreach (string d in files)
             {
-                string n = Path.GetFileName(d);
+                string n = System.IO.Path.GetFileName(d);
                 ls.Add(n);
             }
 
@@ -250,7 +265,7 @@ namespace CyraTia.DataBase
 
             foreach (string d in dirs)
             {
-                string n = Path.GetFileName(d);
+                string n = System.IO.Path.GetFileName(d);
                 ls.Add(n);
             }
 
@@ -278,10 +293,10 @@ namespace CyraTia.DataBase
 
             
             if (start == 0 && len == -1)
-                return File.ReadAllBytes(local_path);
+                return System.IO.File.ReadAllBytes(local_path);
             else
             {
-                using (FileStream fl = File.Open(local_path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (FileStream fl = System.IO.File.Open(local_path, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
 
                     int max_len = (int)fl.Length;
@@ -312,7 +327,7 @@ namespace CyraTia.DataBase
 
             lock (lock_SetWebFileLocal)
             {
-                using (FileStream fl = File.Open(local_path, pos == 0 ? FileMode.Create : FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+                using (FileStream fl = System.IO.File.Open(local_path, pos == 0 ? FileMode.Create : FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
                 {
 
                     if (buff.Length > 0)
@@ -327,6 +342,36 @@ namespace CyraTia.DataBase
             }
         }
 
+        private static string GetLocalPath(string web_path)
+        {
+            if (web_path.StartsWith("~"))
+                return GetTempLocalPath(web_path);
+            return System.Web.HttpContext.Current.Server.MapPath(web_path);
+        }
+
+        private void SetWebFileTextLocal(string web_path, string text)
+        {
+            string local_path = GetLocalPath(web_path);
+            lock (lock_SetWebFileLocal)
+            {
+                using (StreamWriter fl = new StreamWriter(local_path, false, new System.Text.UTF8Encoding(false)))
+                    fl.Write(text ?? "");
+            }
+        }
+
+        /// <summary>
+        /// Упаковывает папку (со вложенными) в zip-архив file_name
+        /// </summary>
+        private bool CompressDirectoryLocal(string web_path, string file_name)
+        {
+            string local_path = GetLocalPath(web_path);
+            string zip_path = GetLocalPath(file_name);
+            if (!Directory.Exists(local_path))
+                return false;
+            new ICSharpCode.SharpZipLib.Zip.FastZip().CreateZip(zip_path, local_path, true, null);
+            return true;
+        }
+
         private void DeleteWebFileLocal(string web_path)
         {
             string local_path;
@@ -335,8 +380,8 @@ namespace CyraTia.DataBase
             else
                 local_path = System.Web.HttpContext.Current.Server.MapPath(web_path);
 
-            if (File.Exists(local_path))
-                File.Delete(local_path);
+            if (System.IO.File.Exists(local_path))
+                System.IO.File.Delete(local_path);
         }
 
         private void DeleteWebDirectoryLocal(string web_path)
@@ -368,7 +413,7 @@ namespace CyraTia.DataBase
             string local_path = System.Web.HttpContext.Current.Server.MapPath(web_path);
             string new_local_path = System.Web.HttpContext.Current.Server.MapPath(new_web_path);
 
-            File.Move(local_path, new_local_path);
+            System.IO.File.Move(local_path, new_local_path);
         }
 
         private string GetBaseHtmlTextLocal(bool with_master_style)
@@ -388,11 +433,11 @@ namespace CyraTia.DataBase
 
         private static string GetTempLocalPath(string web_path)
         {
-            string base_path = Path.GetFullPath(Path.GetTempPath());
-            if (!base_path.EndsWith(Path.DirectorySeparatorChar.ToString()))
-                base_path += Path.DirectorySeparatorChar;
+            string base_path = System.IO.Path.GetFullPath(System.IO.Path.GetTempPath());
+            if (!base_path.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
+                base_path += System.IO.Path.DirectorySeparatorChar;
 
-            string local_path = Path.GetFullPath(Path.Combine(base_path, web_path));
+            string local_path = System.IO.Path.GetFullPath(System.IO.Path.Combine(base_path, web_path));
             if (!local_path.StartsWith(base_path, StringComparison.OrdinalIgnoreCase))
                 throw new UnauthorizedAccessException("Недопустимый путь");
 

@@ -1,4 +1,6 @@
+using Configuration = Torbetra.Configuration;
 using System;
+using Torbetra;
 using System.Globalization;
 using System.Collections;
 using System.Collections.Generic;

@@ -53,7 +53,7 @@ namespace CyraTia.DataBase
         }
         public static bool WriteToFile(string file_name, Query[] query_list, int page_size)
         {
-            using (Stream fs = File.Open(file_name, FileMode.Create))
+            using (Stream fs = System.IO.File.Open(file_name, FileMode.Create))
             using (ZipOutputStream s = new ZipOutputStream(fs))
             using (BinaryWriter writer = new BinaryWriter(s))
             {
@@ -86,7 +86,7 @@ namespace CyraTia.DataBase
 
         public bool WriteToFile(string file_name)
         {
-            using (Stream fs = File.Open(file_name, FileMode.Create))
+            using (Stream fs = System.IO.File.Open(file_name, FileMode.Create))
             using (ZipOutputStream s = new ZipOutputStream(fs))
             using (BinaryWriter writer = new BinaryWriter(s))
             {
@@ -111,7 +111,7 @@ namespace CyraTia.DataBase
         }
         public bool ReadFromFile(string file_name, bool auto_save_and_clear, bool reset_primary_key)
         {
-            using (Stream fs = File.OpenRead(file_name))
+            using (Stream fs = System.IO.File.OpenRead(file_name))
             using (ZipInputStream s = new ZipInputStream(fs))
             using (BinaryReader reader = new BinaryReader(s))
             {

@@ -1,4 +1,6 @@
+using Configuration = Torbetra.Configuration;
 using System;
+using Torbetra;
 using System.Data;
 using System.Collections.Generic;
 using System.Threading;

@@ -1,4 +1,6 @@
+using Configuration = Torbetra.Configuration;
 using System;
+using Torbetra;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
@@ -220,7 +222,7 @@ namespace CyraTia.DataBase
                 uint t, t2;
                 if (platforIDs.Length > 0) {
                     // ручные торги не трогаем, у остальных удаляем связанные данные
-                    t = Windows.Forms.Win32.GetTickCount();
+                    t = Torbetra.Windows.Forms.Win32.GetTickCount();
                     Query q_del = new Query(Purchase.TypeObject);
                     q_del.Attributes.Add("IsHand");
                     q_del.Attributes.Add("PurchasePlatformID");
@@ -260,7 +262,7 @@ namespace CyraTia.DataBase
 
                     }
                     
-                    t2 = Windows.Forms.Win32.GetTickCount();
+                    t2 = Torbetra.Windows.Forms.Win32.GetTickCount();
                 }
                 
                 // Добавить все торги
@@ -273,7 +275,7 @@ namespace CyraTia.DataBase
                     
                     SyncService.Item item = sync_object.Items[i];
                     
-                    uint tt = Windows.Forms.Win32.GetTickCount();
+                    uint tt = Torbetra.Windows.Forms.Win32.GetTickCount();
                     
                     
                     // выбор заказчика и поставщика
@@ -319,7 +321,7 @@ namespace CyraTia.DataBase
                         }
                     }
 
-                    uint tt2 = Windows.Forms.Win32.GetTickCount();
+                    uint tt2 = Torbetra.Windows.Forms.Win32.GetTickCount();
 
                     item.Customer_INN = GetINNKPPFromAddress(item.Customer_INN,item.Customer_Address);
                     item.Customer_KPP = GetINNKPPFromAddress(item.Customer_KPP,item.Customer_Address);
@@ -421,7 +423,7 @@ namespace CyraTia.DataBase
                         }
                     }
                     
-                    uint t3 = Windows.Forms.Win32.GetTickCount();
+                    uint t3 = Torbetra.Windows.Forms.Win32.GetTickCount();
                     
                     // лоты
                     nCustomer = new int[ item.LotsCount ];
@@ -540,7 +542,7 @@ namespace CyraTia.DataBase
                         }
                     }
                     
-                    uint t4 = Windows.Forms.Win32.GetTickCount();
+                    uint t4 = Torbetra.Windows.Forms.Win32.GetTickCount();
                     
                     // поставщики
                     nProducer = new int[ item.LotsCount ];
@@ -635,7 +637,7 @@ namespace CyraTia.DataBase
                         }
                     }
 
-                    uint t5 = Windows.Forms.Win32.GetTickCount();
+                    uint t5 = Torbetra.Windows.Forms.Win32.GetTickCount();
                     
                     // =============
                     Query q_pur = new Query(Purchase.TypeObject);
@@ -966,26 +968,26 @@ namespace CyraTia.DataBase
                     
                     if ( row_list.Count > 100 )
                     {
-                        t = Windows.Forms.Win32.GetTickCount();
+                        t = Torbetra.Windows.Forms.Win32.GetTickCount();
                         
                         SaveQuery sq = new SaveQuery(Purchase.TypeObject);
                         sq.SaveRows(row_list);
 
                         row_list.Clear();
 
-                        t2 = Windows.Forms.Win32.GetTickCount();
+                        t2 = Torbetra.Windows.Forms.Win32.GetTickCount();
                     }
             
-                    uint t9 = Windows.Forms.Win32.GetTickCount();
+                    uint t9 = Torbetra.Windows.Forms.Win32.GetTickCount();
                 }
                 
                 if (row_list != null && row_list.Count > 0) {
-                    t = Windows.Forms.Win32.GetTickCount();
+                    t = Torbetra.Windows.Forms.Win32.GetTickCount();
                     
                     SaveQuery sq = new SaveQuery(Purchase.TypeObject);
                     sq.SaveRows(row_list);
 
-                    t2 = Windows.Forms.Win32.GetTickCount();
+                    t2 = Torbetra.Windows.Forms.Win32.GetTickCount();
                 }
 
                 // Статистика синхронизации по дням
@@ -1597,7 +1599,86 @@ namespace CyraTia.DataBase
         {
             strError = "";
             string strStep = "ContractsProcessor";
-            return false;
+            // XML в формате SyncService.GetXMLDocument разбирается обратно в SyncService
+            SyncService sync_object;
+            try
+            {
+                sync_object = ReadSyncService( xml_data );
+            }
+            catch ( Exception exp )
+            {
+                Log.LogException( exp );
+                strError = strStep + ": " + exp.Message;
+                return false;
+            }
+            return SaveData( user_name, password, sync_object, out strError );
+        }
+
+        /// <summary>
+        /// Восстанавливает SyncService из XML, построенного SyncService.GetXMLDocument:
+        /// атрибуты элементов называются как свойства записей (Item, LotItem, GoodItem, DocItem, FinanceSourceItem).
+        /// </summary>
+        public static SyncService ReadSyncService( string xml_data )
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml( xml_data );
+            SyncService sync_object = new SyncService();
+            System.Xml.XmlElement root = doc.DocumentElement;
+            if ( root.HasAttribute( "Platform_Name" ) )
+                sync_object.PlatformName = root.GetAttribute( "Platform_Name" );
+            foreach ( System.Xml.XmlElement contract in root.SelectNodes( "contract" ) )
+            {
+                SyncService.Item item = new SyncService.Item();
+                FillSyncItem( item, contract, "lots", "docs", "financeSources" );
+                foreach ( System.Xml.XmlElement lot in contract.SelectNodes( "lots/lot" ) )
+                {
+                    SyncService.Item.LotItem lot_item = new SyncService.Item.LotItem();
+                    FillSyncItem( lot_item, lot, "goods" );
+                    foreach ( System.Xml.XmlElement good in lot.SelectNodes( "goods/good" ) )
+                    {
+                        SyncService.Item.LotItem.GoodItem good_item = new SyncService.Item.LotItem.GoodItem();
+                        FillSyncItem( good_item, good );
+                        lot_item.AddGoodItem( good_item );
+                    }
+                    item.AddLotItem( lot_item );
+                }
+                foreach ( System.Xml.XmlElement d in contract.SelectNodes( "docs/doc" ) )
+                {
+                    SyncService.Item.DocItem doc_item = new SyncService.Item.DocItem();
+                    FillSyncItem( doc_item, d );
+                    item.AddDocItem( doc_item );
+                }
+                foreach ( System.Xml.XmlElement fs in contract.SelectNodes( "financeSources/financeSource" ) )
+                {
+                    SyncService.Item.FinanceSourceItem fs_item = new SyncService.Item.FinanceSourceItem();
+                    FillSyncItem( fs_item, fs );
+                    item.AddFinanceSourceItem( fs_item );
+                }
+                sync_object.AddItem( item );
+            }
+            return sync_object;
+        }
+
+        private static void FillSyncItem( object target, System.Xml.XmlElement element, params string[] skip_elements )
+        {
+            foreach ( System.Xml.XmlAttribute att in element.Attributes )
+            {
+                System.Reflection.PropertyInfo prop = target.GetType().GetProperty( att.Name );
+                if ( prop == null || !prop.CanWrite ) continue;
+                string value = att.Value;
+                object converted;
+                if ( prop.PropertyType == typeof( string ) ) converted = value;
+                else if ( prop.PropertyType == typeof( DateTime ) ) converted = SyncService.GetDateFromString( value );
+                else if ( prop.PropertyType == typeof( bool ) ) converted = value == "1" || value.ToLower() == "true";
+                else converted = Convert.ChangeType( value, prop.PropertyType );
+                prop.SetValue( target, converted, null );
+            }
+            foreach ( System.Xml.XmlNode child in element.ChildNodes )
+            {
+                System.Xml.XmlElement child_element = child as System.Xml.XmlElement;
+                if ( child_element == null || Array.IndexOf( skip_elements, child_element.Name ) >= 0 ) continue;
+                FillSyncItem( target, child_element, skip_elements );
+            }
         }
         
         public bool SaveData( string user_name, string password, XmlDataFormat type, byte[] data, out string strError )
@@ -1624,7 +1705,7 @@ namespace CyraTia.DataBase
                 string strFileName = null;
                 if ( !string.IsNullOrEmpty( fileName ) )
                 {
-                    strFileName = Path.GetFileName( fileName );
+                    strFileName = System.IO.Path.GetFileName( fileName );
                 }
                 dmSyncError.DateTime = dateTime;
                 dmSyncError.FileName = strFileName;

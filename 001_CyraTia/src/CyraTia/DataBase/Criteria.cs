@@ -1,4 +1,5 @@
 using System;
+using Torbetra;
 using System.Collections.Generic;
 using System.Data.Common;
 
@@ -525,6 +526,22 @@ namespace CyraTia.DataBase
         public static Criteria LeftJoin(BaseQuery query, Column collumn1, CriterionOperator criterion_type, Column join_collumn2)
         {
             return Join(query, JoinMode.LeftJoin, collumn1, criterion_type, join_collumn2);
+        }
+
+        /// <summary>
+        /// Создает критерий отбора для INNER JOIN таблиц по имени колонки первого Query
+        /// </summary>
+        public static Criteria InnerJoin(BaseQuery query, string collumn1, CriterionOperator criterion_type, Column join_collumn2)
+        {
+            return InnerJoin(query, (Column)collumn1, criterion_type, join_collumn2);
+        }
+
+        /// <summary>
+        /// Создает критерий отбора для LEFT JOIN таблиц по имени колонки первого Query
+        /// </summary>
+        public static Criteria LeftJoin(BaseQuery query, string collumn1, CriterionOperator criterion_type, Column join_collumn2)
+        {
+            return LeftJoin(query, (Column)collumn1, criterion_type, join_collumn2);
         }
 
         /// <summary>

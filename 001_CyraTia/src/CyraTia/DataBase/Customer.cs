@@ -7,7 +7,7 @@ namespace CyraTia.DataBase
 	/// Summary description for Customer.
 	/// </summary>
 	[Serializable]
-	public class Customer: BaseObject
+	public partial class Customer: BaseObject
 	{
 		#region Поля объекта в БД
 		public const string aID = "ID";

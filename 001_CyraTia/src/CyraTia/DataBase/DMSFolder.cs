@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
-using DateComponents;
 using CyraTia.DataBase;
 
 namespace CyraTia.DataBase

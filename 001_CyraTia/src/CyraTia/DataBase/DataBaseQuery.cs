@@ -1,3 +1,4 @@
+using Configuration = Torbetra.Configuration;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -421,7 +422,7 @@ namespace CyraTia.DataBase
                     // The path is everything after the first '=' with quotes stripped, e.g. Data
                     // Source="C:\d\app.db3" gives C:\d\app.db3. So the connection string must hold
                     // only that one key.
-                    File.Delete(Configuration.ConnectionString.Substring(Configuration.ConnectionString.IndexOf('=') + 1).Replace("'", "").Replace("\"", ""));
+                    System.IO.File.Delete(Configuration.ConnectionString.Substring(Configuration.ConnectionString.IndexOf('=') + 1).Replace("'", "").Replace("\"", ""));
 
                     return true;
                 }
@@ -677,7 +678,7 @@ namespace CyraTia.DataBase
             {
                 string cstr = "";
                 string backup_file_name = "";
-                foreach (char c in Path.GetInvalidFileNameChars())
+                foreach (char c in System.IO.Path.GetInvalidFileNameChars())
                     bk_name = bk_name.Replace(c, '_');
                 cstr = Configuration.ConnectionString;
                 // The path is the text after "Data Source=" up to the first ';'. The key match is
@@ -686,8 +687,8 @@ namespace CyraTia.DataBase
                     cstr = cstr.Substring(cstr.IndexOf("Data Source=") + "Data Source=".Length);
                 if (cstr.IndexOf(";") >= 0)
                     cstr = cstr.Substring(0, cstr.IndexOf(";"));
-                backup_file_name = Path.Combine(Path.GetDirectoryName(cstr), bk_name + ".db3");
-                File.Copy(cstr, backup_file_name, true);
+                backup_file_name = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(cstr), bk_name + ".db3");
+                System.IO.File.Copy(cstr, backup_file_name, true);
                 return true;
             }
             else
@@ -711,14 +712,14 @@ namespace CyraTia.DataBase
                     cstr = cstr.Substring(cstr.IndexOf("Data Source=") + "Data Source=".Length);
                 if (cstr.IndexOf(";") >= 0)
                     cstr = cstr.Substring(0, cstr.IndexOf(";"));
-                string filename = Path.GetFileNameWithoutExtension(Configuration.ConnectionString.Replace("Data Source=", ""));
-                string datadir = Path.GetDirectoryName(cstr);
+                string filename = System.IO.Path.GetFileNameWithoutExtension(Configuration.ConnectionString.Replace("Data Source=", ""));
+                string datadir = System.IO.Path.GetDirectoryName(cstr);
                 string[] files = Directory.GetFiles(datadir, "*.db3");
                 string ret = "";
                 foreach (string file in files)
                 {
-                    if (Path.GetFileNameWithoutExtension(file).ToLower() != filename.ToLower())
-                        ret += Path.GetFileNameWithoutExtension(file) + ";";
+                    if (System.IO.Path.GetFileNameWithoutExtension(file).ToLower() != filename.ToLower())
+                        ret += System.IO.Path.GetFileNameWithoutExtension(file) + ";";
                 }
                 return ret;
             }
@@ -737,17 +738,17 @@ namespace CyraTia.DataBase
             {
                 string cstr = "";
                 string backup_file_name = "";
-                foreach (char c in Path.GetInvalidFileNameChars())
+                foreach (char c in System.IO.Path.GetInvalidFileNameChars())
                     bk_name = bk_name.Replace(c, '_');
                 cstr = Configuration.ConnectionString;
                 if (cstr.IndexOf("Data Source=") >= 0)
                     cstr = cstr.Substring(cstr.IndexOf("Data Source=") + "Data Source=".Length);
                 if (cstr.IndexOf(";") >= 0)
                     cstr = cstr.Substring(0, cstr.IndexOf(";"));
-                backup_file_name = Path.Combine(Path.GetDirectoryName(cstr), bk_name + ".db3");
+                backup_file_name = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(cstr), bk_name + ".db3");
                 // Copies the backup over the live file, in the opposite direction to
                 // BackUpDataBaseLocal.
-                File.Copy(backup_file_name, cstr, true);
+                System.IO.File.Copy(backup_file_name, cstr, true);
                 return true;
             }
             else

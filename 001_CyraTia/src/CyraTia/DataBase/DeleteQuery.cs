@@ -1,3 +1,4 @@
+using Configuration = Torbetra.Configuration;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

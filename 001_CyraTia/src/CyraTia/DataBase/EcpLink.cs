@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
-using DateComponents;
 using CyraTia.DataBase;
 
 namespace CyraTia.DataBase

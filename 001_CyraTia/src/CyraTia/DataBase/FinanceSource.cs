@@ -1,9 +1,5 @@
 using System;
-using CyraTia.Types;
-using SpecialTools;
 using System.Data;
-using CyraTia.Integration;
-using ITOCommonProject;
 
 namespace CyraTia.DataBase
 {

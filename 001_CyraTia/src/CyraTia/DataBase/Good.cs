@@ -2,13 +2,12 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
-using CyraTia.Layers.ObjectsSharedDataSet;
 
 namespace CyraTia.DataBase
 {
     ///<summary>Позиция лота (поставляемый товар)</summary> 
 	[Serializable]
-	public class Good : BaseObject
+	public partial class Good : BaseObject
 	{
         public override string ObjectType
         {

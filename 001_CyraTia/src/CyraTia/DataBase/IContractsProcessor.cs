@@ -1,8 +1,6 @@
 using System;
 
-using CyraTia.Base;
 using CyraTia.DataBase;
-using CyraTia.Base.Xml;
 using CyraTia.Synchronization;
 
 namespace CyraTia.DataBase

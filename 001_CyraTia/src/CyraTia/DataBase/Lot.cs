@@ -5,7 +5,7 @@ namespace CyraTia.DataBase
 	using System.Data;
 	
 	[Serializable()]
-	public class Lot : BaseObject
+	public partial class Lot : BaseObject
 	{	
 		#region Attribute literals
 		public const string aID = "ID";

@@ -1,8 +1,5 @@
 namespace CyraTia.DataBase
 {
-    using Torbetra.Data;
-    using Torbetra.Servers;
-    using Torbetra.Services;
     using System;
 	using System.Runtime.Serialization;
 

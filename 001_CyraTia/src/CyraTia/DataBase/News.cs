@@ -633,6 +633,26 @@ namespace CyraTia.DataBase
 			delete_query.Delete();
 		}
 		
+		/// <summary>
+		/// HTML последних новостей (заголовок, дата, аннотация) для стартовой страницы.
+		/// </summary>
+		public string getNews()
+		{
+			Query q = new Query(TypeObject);
+			q.Top = 5;
+			q.Condition.Add(Criteria.Operator(aEnable, CriterionOperator.Equal, true));
+			q.OrderBy.Add(new OrderBy(aDateTime, true));
+			System.Text.StringBuilder sb = new System.Text.StringBuilder();
+			try
+			{
+				foreach (News n in q.Run())
+					sb.AppendFormat("<p><b>{0:dd.MM.yyyy}</b> {1}<br/>{2}</p>", n.DateTime,
+						System.Web.HttpUtility.HtmlEncode(n.Name), System.Web.HttpUtility.HtmlEncode(n.Comment));
+			}
+			catch (Exception ex) { Torbetra.Log.LogException(ex); }
+			return sb.Length > 0 ? sb.ToString() : "Новостей нет";
+		}
+
 		public string GetWebPageLink()
 		{
 			// Unsaved items have no page link.

@@ -1,9 +1,7 @@
 namespace CyraTia.DataBase {
 using System;
 using System.Data;
-using Torbetra.Db;
 using Torbetra.Web;
-using Torbetra.Util;
 
 [Serializable()]
 

@@ -8,7 +8,7 @@ namespace CyraTia.DataBase {
     /// a-constants are the field keys, so renaming one changes the stored name.
     /// </summary>
     [Serializable]
-    public class Sale : BaseObject {
+    public partial class Sale : BaseObject {
         #region Attributes names
         public const string aID = "ID";
         public const string aSource = "Source";

@@ -1,4 +1,5 @@
 using System;
+using Torbetra;
 using System.Runtime.Serialization;
 
 namespace CyraTia.DataBase

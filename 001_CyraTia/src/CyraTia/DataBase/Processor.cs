@@ -1,4 +1,5 @@
 using System;
+using Torbetra;
 using System.Data;
 using System.Windows.Forms;
 using System.Web;

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Runtime.Serialization;
-using Torbetra.Services;
-using Torbetra.Data;
-using Torbetra.Servers;
 
 namespace CyraTia.DataBase
 {
@@ -11,7 +8,7 @@ namespace CyraTia.DataBase
     /// Производители
     /// </summary>
     [Serializable]
-    public class Producer : BaseObject
+    public partial class Producer : BaseObject
     {
         /// <summary>
         /// Producers are stored in the customer table and told apart by the IsCustomer and

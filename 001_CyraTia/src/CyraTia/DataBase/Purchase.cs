@@ -9,7 +9,7 @@ namespace CyraTia.DataBase
     /// Класс-обгертка для объекта данных Purchase. 
     /// </summary>
     [Serializable]
-    public class Purchase : BaseObject
+    public partial class Purchase : BaseObject
     {
         #region Attributes
         public const string aID = "ID";

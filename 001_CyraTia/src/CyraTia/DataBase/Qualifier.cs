@@ -10,7 +10,7 @@ namespace CyraTia.DataBase
 	/// Класс, описывающий сущность Qualifier
 	/// </summary>
 	[Serializable]
-	public class Qualifier : BaseObject
+	public partial class Qualifier : BaseObject
 	{
         /// <summary>
         /// Имя ID

@@ -1,3 +1,4 @@
+using Configuration = Torbetra.Configuration;
 using System;
 using System.Runtime.Serialization;
 using System.IO;
@@ -130,6 +131,13 @@ namespace CyraTia.DataBase
 			QueryPackage = 4
 		}
 
+		/// <summary>
+		/// Выполнить команду запроса: параметры передаются в RunLocal одним массивом.
+		/// </summary>
+		public object Run(params object[] param)
+		{
+			return base.Run((object)param);
+		}
 		/// <summary>
 		/// Запуск на сервере
 		/// </summary>
@@ -1399,7 +1407,7 @@ namespace CyraTia.DataBase
 			if (GetBaseObjectInstance() is Purchase)
 			{
 				if (!string.IsNullOrEmpty(Configuration.PurchaseQuerys))
-					using (StreamWriter sw = File.AppendText(Configuration.PurchaseQuerys))
+					using (StreamWriter sw = System.IO.File.AppendText(Configuration.PurchaseQuerys))
 					{
 						string q = RunToSqlCommandText();
 						PrepareCommandText(ref q);

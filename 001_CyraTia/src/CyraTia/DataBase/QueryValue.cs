@@ -1,4 +1,6 @@
+using Configuration = Torbetra.Configuration;
 using System;
+using Torbetra;
 using System.Collections.Generic;
 using System.Threading;
 using System.Data;
@@ -233,6 +235,12 @@ namespace CyraTia.DataBase
                     da = new System.Data.SqlClient.SqlDataAdapter(cmd as System.Data.SqlClient.SqlCommand);
                 if (cmd is System.Data.Odbc.OdbcCommand)
                     da = new System.Data.Odbc.OdbcDataAdapter(cmd as System.Data.Odbc.OdbcCommand); 
+                if (da == null)
+                {
+                    // SQLite, MySQL, OLE DB: адаптер от фабрики провайдера соединения
+                    da = System.Data.Common.DbProviderFactories.GetFactory(conn).CreateDataAdapter();
+                    da.SelectCommand = cmd;
+                }
 
                 BaseObject obj = GetBaseObjectInstance();
                 DataTable dataTable = new DataTable(obj.TableName);

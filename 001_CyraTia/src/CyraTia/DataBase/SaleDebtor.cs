@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
-using CyraTia.Layers.ObjectsSharedDataSet;
 
 namespace CyraTia.DataBase
 {

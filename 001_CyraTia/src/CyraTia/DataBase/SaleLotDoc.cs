@@ -1,7 +1,4 @@
 using System;
-using CyraTia.Types;
-using SpecialTools;
-using CyraTia.Integration;
 
 namespace CyraTia.DataBase
 {

@@ -1,3 +1,4 @@
+using Configuration = Torbetra.Configuration;
 using System;
 using System.Data.Common;
 using System.Runtime.Serialization;
@@ -45,6 +46,13 @@ namespace CyraTia.DataBase
             this.ObjectTypeName = objectTypeName;
         }
 
+        /// <summary>
+        /// Выполнить команду запроса: параметры передаются в RunLocal одним массивом.
+        /// </summary>
+        public object Run(params object[] param)
+        {
+        	return base.Run((object)param);
+        }
         /// <summary>
         /// Runs on the executing side. _obj is an object array whose first element is a Command.
         /// The objects to save are read from ObjectList, not from the arguments. A null _obj

@@ -1,3 +1,4 @@
+using Configuration = Torbetra.Configuration;
 using System;
 using System.Data.Common;
 using System.Collections.Generic;

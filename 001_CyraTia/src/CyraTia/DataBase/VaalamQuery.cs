@@ -20,6 +20,11 @@ namespace CyraTia.DataBase {
 			return System.Security.SecurityElement.Escape(value);
 		}
 
+		// адреса сервисов и учётные записи: appSettings Vaalam*
+		private static string Setting(string key) {
+			return System.Configuration.ConfigurationManager.AppSettings[key];
+		}
+
 		private enum Command {
 			Egrul_RequestSearch,
 			Egrul_SearchOrganization,
@@ -180,10 +185,10 @@ namespace CyraTia.DataBase {
 			wc.Headers.Remove("Content-Type");
 			wc.Headers.Add("Content-Type", "application/soap+xml; charset=utf-8; action=\"http://valaam-info.ru/Search?action=" + function + "\"");
 
-			string s = @"<?xml version=""1.0"" encoding=""UTF-8""?><env:Envelope xmlns:env=""http://www.w3.org/2003/05/soap-envelope"" xmlns:ns1=""http://valaam-info.ru/Search""><env:Header><ns1:user login=""YOUR_SEARCH_LOGIN"" password=""YOUR_SEARCH_PASSWORD""/></env:Header><env:Body>" + body + "</env:Body></env:Envelope>";
+			string s = @"<?xml version=""1.0"" encoding=""UTF-8""?><env:Envelope xmlns:env=""http://www.w3.org/2003/05/soap-envelope"" xmlns:ns1=""http://valaam-info.ru/Search""><env:Header><ns1:user login=""" + XmlText(Setting("VaalamSearchLogin")) + @""" password=""" + XmlText(Setting("VaalamSearchPassword")) + @"""/></env:Header><env:Body>" + body + "</env:Body></env:Envelope>";
 
 			byte[] buffer = System.Text.Encoding.UTF8.GetBytes(s);
-			byte[] b = wc.UploadData("http://bankruptcy.valaam-info.ru/ws/search/egrul.server.php", buffer);
+			byte[] b = wc.UploadData(Setting("VaalamEgrulUrl"), buffer);
 			string str = System.Text.Encoding.UTF8.GetString(b);
 			return str;
 		}
@@ -193,10 +198,10 @@ namespace CyraTia.DataBase {
 			wc.Headers.Remove("Content-Type");
 			wc.Headers.Add("Content-Type", "application/soap+xml; charset=utf-8; action=\"http://valaam-info.ru/Search?action=" + function + "\"");
 
-			string s = @"<?xml version=""1.0"" encoding=""UTF-8""?><env:Envelope xmlns:env=""http://www.w3.org/2003/05/soap-envelope"" xmlns:ns1=""http://valaam-info.ru/Search""><env:Header><ns1:user login=""YOUR_SEARCH_LOGIN"" password=""YOUR_SEARCH_PASSWORD""/></env:Header><env:Body>" + body + "</env:Body></env:Envelope>";
+			string s = @"<?xml version=""1.0"" encoding=""UTF-8""?><env:Envelope xmlns:env=""http://www.w3.org/2003/05/soap-envelope"" xmlns:ns1=""http://valaam-info.ru/Search""><env:Header><ns1:user login=""" + XmlText(Setting("VaalamSearchLogin")) + @""" password=""" + XmlText(Setting("VaalamSearchPassword")) + @"""/></env:Header><env:Body>" + body + "</env:Body></env:Envelope>";
 
 			byte[] buffer = System.Text.Encoding.UTF8.GetBytes(s);
-			byte[] b = wc.UploadData("http://bankruptcy.valaam-info.ru/ws/search/ids.server.php", buffer);
+			byte[] b = wc.UploadData(Setting("VaalamIdsUrl"), buffer);
 			string str = System.Text.Encoding.UTF8.GetString(b);
 			return str;
 		}
@@ -206,10 +211,10 @@ namespace CyraTia.DataBase {
 			wc.Headers.Remove("Content-Type");
 			wc.Headers.Add("Content-Type", "application/soap+xml; charset=utf-8; action=\"http://valaam-info.ru/Search?action=" + function + "\"");
 
-			string s = @"<?xml version=""1.0"" encoding=""UTF-8""?><env:Envelope xmlns:env=""http://www.w3.org/2003/05/soap-envelope"" xmlns:ns1=""http://valaam-info.ru/Search""><env:Header><ns1:user login=""YOUR_IDS2_LOGIN"" password=""YOUR_IDS2_PASSWORD""/></env:Header><env:Body>" + body + "</env:Body></env:Envelope>";
+			string s = @"<?xml version=""1.0"" encoding=""UTF-8""?><env:Envelope xmlns:env=""http://www.w3.org/2003/05/soap-envelope"" xmlns:ns1=""http://valaam-info.ru/Search""><env:Header><ns1:user login=""" + XmlText(Setting("VaalamIds2Login")) + @""" password=""" + XmlText(Setting("VaalamIds2Password")) + @"""/></env:Header><env:Body>" + body + "</env:Body></env:Envelope>";
 
 			byte[] buffer = System.Text.Encoding.UTF8.GetBytes(s);
-			byte[] b = wc.UploadData("http://bankruptcy.valaam-info.ru/ws/search/ids.server.php", buffer);
+			byte[] b = wc.UploadData(Setting("VaalamIdsUrl"), buffer);
 			string str = System.Text.Encoding.UTF8.GetString(b);
 			return str;
 		}
@@ -224,7 +229,7 @@ namespace CyraTia.DataBase {
 			string s = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\r\n" +
 				"<SOAP-ENV:Envelope xmlns:SOAP-ENV=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:ns1=\"http://valaam-info.ru/Search\">\r\n" +
 				"<SOAP-ENV:Header>\r\n" +
-				"<ns1:user login=\"YOUR_NAMES_LOGIN\" password=\"YOUR_NAMES_PASSWORD\"/>\r\n" +
+				"<ns1:user login=\"" + XmlText(Setting("VaalamNamesLogin")) + "\" password=\"" + XmlText(Setting("VaalamNamesPassword")) + "\"/>\r\n" +
 				"\r\n" +
 				"</SOAP-ENV:Header>\r\n" +
 				"<SOAP-ENV:Body>\r\n" +
@@ -235,7 +240,7 @@ namespace CyraTia.DataBase {
 				"</SOAP-ENV:Body>\r\n" +
 				"</SOAP-ENV:Envelope>                    \r\n";
 			byte[] buffer = System.Text.Encoding.UTF8.GetBytes(s);
-			byte[] b = wc.UploadData("https://www.vestnik-gosreg.ru/ws/egrul/", buffer);
+			byte[] b = wc.UploadData(Setting("VaalamNamesUrl"), buffer);
 			string str = System.Text.Encoding.UTF8.GetString(b);
 			return str;
 		}

@@ -161,7 +161,7 @@ namespace Torbetra.Token
             {
                 System.Console.WriteLine("p11_num_slots=" + pulCount);
                 CK_TOKEN_INFO pInfo = new CK_TOKEN_INFO();
-                res = C_GetTokenInfo(0, ref pInfo);
+                res = C_GetTokenInfo(slotID, ref pInfo);
 
                 Console.WriteLine(System.Text.Encoding.ASCII.GetString(pInfo.label));
                 Console.WriteLine(System.Text.Encoding.ASCII.GetString(pInfo.manufacturerID));
@@ -188,7 +188,7 @@ namespace Torbetra.Token
                     // -------------------------------------------------------
                     //  Sign, Close Session and Finalize
                     // -------------------------------------------------------
-                    res = C_Logout(slotID);
+                    res = C_Logout(hSession);
 
                     res = C_CloseSession(hSession);
                     if (res != CKR_OK)
@@ -244,7 +244,7 @@ namespace Torbetra.Token
                     return null;
                 }
                 CK_TOKEN_INFO pInfo = new CK_TOKEN_INFO();
-                res = C_GetTokenInfo(0, ref pInfo);
+                res = C_GetTokenInfo(slotID, ref pInfo);
                 if (res != CKR_OK)
                 {
                     LastError = "C_GetTokenInfo failed.\n\n(Error=" + res.ToString("x") + ")";
@@ -299,7 +299,7 @@ namespace Torbetra.Token
                     return false;
                 }
                 CK_TOKEN_INFO pInfo = new CK_TOKEN_INFO();
-                res = C_GetTokenInfo(0, ref pInfo);
+                res = C_GetTokenInfo(slotID, ref pInfo);
                 string serialNumber = System.Text.Encoding.ASCII.GetString(pInfo.serialNumber).Trim().ToUpper();                
                 // -------------------------------------------------------
                 //  Open Session and SignInit
@@ -319,7 +319,7 @@ namespace Torbetra.Token
                         LastError = "Logon to ruToken(" + serialNumber + ") - error (invalid pin)";
                         return false;
                     }
-                    res = C_Logout(slotID);
+                    res = C_Logout(hSession);
                     return true;
                 }
                 finally

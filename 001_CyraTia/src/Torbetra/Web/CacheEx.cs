@@ -8,7 +8,7 @@ namespace Torbetra.Web
 {
     public class CacheEx
     {
-        private static CacheItemRemovedCallback OnRemove;
+        private static CacheItemRemovedCallback OnRemove = new CacheItemRemovedCallback(OnCacheItemRemovedCallback);
         /// <summary>
         /// Passes every option straight to Cache.Add. A null key or value, or no current request,
         /// returns null without caching.
@@ -61,7 +61,10 @@ namespace Torbetra.Web
             {
                 // Any removal other than sliding expiry, including an explicit Remove, puts the
                 // item back for 30 minutes at high priority.
-                if (reason != CacheItemRemovedReason.Expired) AddHigh(key, value, 30);
+                // The callback may run outside any request, so the item goes back through
+                // HttpRuntime.Cache rather than the request's cache.
+                if (reason != CacheItemRemovedReason.Expired)
+                    HttpRuntime.Cache.Add(key, value, null, DateTime.MaxValue, TimeSpan.FromMinutes(30), CacheItemPriority.High, OnRemove);
             }
         }
 

@@ -178,7 +178,7 @@ namespace CyraTia.DataBase
 
                     // Starts from the main logon's exception so that a failure there is still
                     // reported after the linked logons run.
-                    Torbetra.Windows.Dialogs.AsyncException ex = form.Exception;
+                    Exception ex = form.Exception;
 
                     foreach (IProcessor p in list)                        
                     {
@@ -186,7 +186,7 @@ namespace CyraTia.DataBase
                         form = this.CurrentSplashForm;
                         form.Show(new ThreadStart(paramz2.Logon), true);
 
-                        User user2 = (User)paramz.Result;
+                        User user2 = (User)paramz2.Result;
                         if (form.Exception != null)
                             ex = form.Exception;
                     }

@@ -37,8 +37,8 @@ namespace Torbetra.Reporting
             str = str.Replace("<", "&#60;");
             str = str.Replace(">", "&#62;");
 
-            str = str.Replace("\n", "&#13;");
-            str = str.Replace("\r", "&#10;");
+            str = str.Replace("\n", "&#10;");
+            str = str.Replace("\r", "&#13;");
             str = str.Replace("\t", "&#09;");
 
             return str;
@@ -54,8 +54,8 @@ namespace Torbetra.Reporting
             {
                 return null;
             }
-            str = str.Replace("&#13;", "\n");
-            str = str.Replace("&#10;", "\r");
+            str = str.Replace("&#10;", "\n");
+            str = str.Replace("&#13;", "\r");
             str = str.Replace("&#09;", "\t");
             str = str.Replace("&quot;", "\"");
             str = str.Replace("&#34;", "\"");

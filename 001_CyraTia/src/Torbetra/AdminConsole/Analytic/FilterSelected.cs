@@ -111,9 +111,9 @@ namespace Torbetra.AdminConsole.Analytic
                 // The 100 fallback is applied before the role cap, so a non-positive request
                 // always ends up as 100.
                 if (_MaxRows <= 0) _MaxRows = 100;
-                if (Common.DataBase.User.CurrentPrincipal.IsInRole(User.Roles.Administrator) ||
-                    Common.DataBase.User.CurrentPrincipal.IsInRole(User.Roles.AgentHost) ||
-                    Common.DataBase.User.CurrentPrincipal.IsInRole(User.Roles.ContractStatusChecker))
+                if (CyraTia.DataBase.User.CurrentPrincipal.IsInRole(User.Roles.Administrator) ||
+                    CyraTia.DataBase.User.CurrentPrincipal.IsInRole(User.Roles.AgentHost) ||
+                    CyraTia.DataBase.User.CurrentPrincipal.IsInRole(User.Roles.ContractStatusChecker))
                 {
                     if (_MaxRows > 5000) _MaxRows = 5000;
                 }

@@ -699,15 +699,15 @@ namespace Torbetra.AdminConsole.Analytic
 				}
 				if (!string.IsNullOrEmpty(Параметры_организации_INN))
 				{
-					cc.Add(new Criteria(new Path(Sale.Columns.Organizer, "OrganizerINN").ToString(), CriterionOperator.Like, Параметры_организации_INN.Trim() + "%"));
+					cc.Add(new Criteria(new CyraTia.DataBase.Path(Sale.Columns.Organizer, "OrganizerINN").ToString(), CriterionOperator.Like, Параметры_организации_INN.Trim() + "%"));
 				}
 				if (!string.IsNullOrEmpty(Параметры_организации_KPP))
 				{
-					cc.Add(new Criteria(new Path(Sale.Columns.Organizer, "OrganizerKPP").ToString(), CriterionOperator.Like, Параметры_организации_KPP.Trim() + "%"));
+					cc.Add(new Criteria(new CyraTia.DataBase.Path(Sale.Columns.Organizer, "OrganizerKPP").ToString(), CriterionOperator.Like, Параметры_организации_KPP.Trim() + "%"));
 				}
 				if (!string.IsNullOrEmpty(Параметры_организации_Name))
 				{
-					cc.Add(new Criteria(new Path(Sale.Columns.Organizer, "OrganizerName").ToString(), CriterionOperator.Like, Параметры_организации_Name.Replace("\"", "").Replace("'", "").Replace("*", "%")));
+					cc.Add(new Criteria(new CyraTia.DataBase.Path(Sale.Columns.Organizer, "OrganizerName").ToString(), CriterionOperator.Like, Параметры_организации_Name.Replace("\"", "").Replace("'", "").Replace("*", "%")));
 				}
 
 				if (!string.IsNullOrEmpty(Регионы_РФ))
@@ -2254,9 +2254,9 @@ namespace Torbetra.AdminConsole.Analytic
 				this[aMaxRows] = value;
 				if ((int)this[aMaxRows] <= 0)
 					this[aMaxRows] = 100;
-				if (Common.DataBase.User.CurrentPrincipal.IsInRole((int)UserRole.uRole.Admin) ||
-					 Common.DataBase.User.CurrentPrincipal.IsInRole((int)UserRole.uRole.Support) ||
-					 Common.DataBase.User.CurrentPrincipal.IsInRole((int)UserRole.uRole.Shop)
+				if (CyraTia.DataBase.User.CurrentPrincipal.IsInRole((int)UserRole.uRole.Admin) ||
+					 CyraTia.DataBase.User.CurrentPrincipal.IsInRole((int)UserRole.uRole.Support) ||
+					 CyraTia.DataBase.User.CurrentPrincipal.IsInRole((int)UserRole.uRole.Shop)
 					 )
 				{
 					if ((int)this[aMaxRows] > 50000)

@@ -1,6 +1,5 @@
 using System;
 
-using CyraTia.Base;
 using CyraTia.DataBase;
 
 namespace Torbetra.AdminConsole.Analytic

@@ -110,7 +110,7 @@ namespace Torbetra.Windows.Dialogs
                     (VoidDelegate)
                     delegate()
                     {
-                        int t = Win32.GetTickCount();
+                        int t = (int)Win32.GetTickCount();
                         // The task may already have finished or been cancelled before the UI
                         // thread gets here; the window is then never shown.
                         if (!IsBreak && !endAction && thread.IsAlive)
@@ -253,8 +253,10 @@ namespace Torbetra.Windows.Dialogs
                         Win32.SetFocus(this.Handle);
                     }
                 }
-                else
+                else if (!this.Disposing && !this.IsDisposed)
                 {
+                    // A form that is already closing is not closed again: Mono raises LostFocus
+                    // while disposing, which would re-enter Close.
                     CloseThisPage();
                 }
             }

@@ -6,6 +6,8 @@ using Torbetra;
 using CyraTia;
 using CyraTia.DataBase;
 using System.IO;
+using File = System.IO.File;
+using Path = System.IO.Path;
 
 namespace Torbetra.Windows.Forms
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CyraTia.DataBase;
 using CyraTia;
 using System.ComponentModel;
-using CyraTia.Validation;
 using DevExpress.XtraEditors;
 
 namespace Torbetra.Windows.Forms

@@ -13,12 +13,12 @@ namespace Torbetra.Windows.Forms
 		private Label label1;
 		private Panel panel_Detail;
 		private TextBox ed_Detail;
-		private Button button_More;
+		private System.Windows.Forms.Button button_More;
 		private Label label_Message;
 		private Label label2;
-		private Button button_Close;
-		private Button button_Close2;
-		private Button bt_SendMail;
+		private System.Windows.Forms.Button button_Close;
+		private System.Windows.Forms.Button button_Close2;
+		private System.Windows.Forms.Button bt_SendMail;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>

@@ -595,7 +595,7 @@ namespace Torbetra.Windows.Forms
             // The bottom four rows are refilled with random warm colours in 4-column steps, and
             // each step writes 5 pixels. These rows go only into _bitmapOriginalBytes, so they
             // feed the next frame's averaging rather than this frame's output.
-            for (i = 0; i < _BITMAP_WIDTH - 2; i+=4)
+            for (i = 0; i + 4 < _BITMAP_WIDTH; i+=4)
             {
                 int y = _BITMAP_HEIGHT - 4;
                 int posw = _BITMAP_WIDTH * (_BITMAP_HEIGHT - 4);

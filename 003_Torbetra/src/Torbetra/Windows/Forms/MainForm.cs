@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Torbetra.Windows.App;
 using CyraTia;
 
 

@@ -16,7 +16,7 @@ namespace Torbetra.Windows.Forms
             get { return calendar; }
         }
 
-        private Button cancelButton = new Button();
+        private System.Windows.Forms.Button cancelButton = new System.Windows.Forms.Button();
         private MonthCalendar calendar = new MonthCalendar();
 
 		public MonthCalendarPopup(int x, int y)

@@ -818,7 +818,7 @@ namespace Torbetra.Windows.Forms
                 return Comparer<DateTime>.Default.Compare(kvp2.Value, kvp1.Value);
             }
             );
-            Common.DataBase.BaseObjectList list = new Common.DataBase.BaseObjectList();
+            CyraTia.DataBase.BaseObjectList list = new CyraTia.DataBase.BaseObjectList();
             for (int i = 0; i < ldates.Count; i++)
             {
                 DateTime date = dates[ldates[i].Key];
@@ -831,7 +831,7 @@ namespace Torbetra.Windows.Forms
                 string bReminder = reminds[ldates[i].Key] ? "Да" : "Нет";
                 int nReminder = reminds[ldates[i].Key] ? 1 : 0;
                 ulong hash = hashes[ldates[i].Key];
-                CyraTia.DataBase.BaseObject BObj = new Common.DataBase.BaseObject();
+                CyraTia.DataBase.BaseObject BObj = new CyraTia.DataBase.BaseObject();
                 BObj["ID"] = hash;
                 BObj["TimeStart"] = timestart;
                 BObj["TimeFinish"] = timefinish;

@@ -4,7 +4,6 @@ using Torbetra.Drawing;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Torbetra.IO;
 
 namespace Torbetra.Windows.Forms
 {

@@ -5,8 +5,6 @@ using System.Collections;
 
 using CyraTia;
 using CyraTia.DataBase;
-using Torbetra.Windows.Forms.Dialog;
-using Torbetra.Windows.App;
 using DataAttribute = CyraTia.DataBase.Attribute;
 
 namespace Torbetra.Windows.Forms

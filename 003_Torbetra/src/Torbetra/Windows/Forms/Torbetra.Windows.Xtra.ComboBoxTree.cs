@@ -26,7 +26,6 @@ using DevExpress.Skins;
 using DevExpress.Utils.Menu;
 using System.Threading;
 using Torbetra;
-using Torbetra.Windows.App;
 using Torbetra.Windows.Dialogs;
 using DevExpress.Utils.Drawing;
 

@@ -636,7 +636,7 @@ namespace Torbetra.Windows.Forms
 		}
 		private void Month_Select(object sender, EventArgs e)
 		{
-			MenuItem item = sender as MenuItem;
+			System.Windows.Forms.MenuItem item = sender as System.Windows.Forms.MenuItem;
 			// The menu item's position gives the month, which relies on CreateMenu adding exactly
 			// 12 items in calendar order. Unlike the arrows, this path does not raise DateModify.
 			int month = item.Index + 1;

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Configuration;
 using System.IO;
+using File = System.IO.File;
+using Path = System.IO.Path;
 
 using Torbetra;
 using CyraTia;

@@ -199,7 +199,7 @@ namespace Torbetra.Windows.Forms
                     String normal = GetQualifierSubQuery(this.ed_Классификатор_Name.Text);
                     CyraTia.DataBase.QueryValue subQuery = new CyraTia.DataBase.QueryValue(CyraTia.DataBase.Qualifier.TypeObject, normal);
                     subQuery.Attributes.Add("Code");
-                    q.Condition.Add(new CyraTia.DataBase.Criteria("Code", CyraTia.DataBase.CriterionOperator.IN, subQuery));
+                    q.Condition.Add(new CyraTia.DataBase.Criteria("Code", CyraTia.DataBase.CriterionOperator.In, subQuery));
                 }
                 q.Condition.Add(new CyraTia.DataBase.Criteria("Parent", ParentCode));
                 q.Attributes.Add(new string[] { "Name", "Code", "Parent" });
@@ -341,13 +341,13 @@ DirectReports_all([Code]) AS
                     q.SQLBefore = sqlBefore;
                     CyraTia.DataBase.QueryValue subQuery = new CyraTia.DataBase.QueryValue("", "DirectReports_all");
                     subQuery.Attributes.Add("Code");
-                    q.Condition.Add(new CyraTia.DataBase.Criteria("Code", CyraTia.DataBase.CriterionOperator.IN, subQuery));
+                    q.Condition.Add(new CyraTia.DataBase.Criteria("Code", CyraTia.DataBase.CriterionOperator.In, subQuery));
                 }
 
                 q.Condition.Add(new CyraTia.DataBase.Criteria("Parent", null));
                 q.Attributes.Add(new string[] { "Name", "Code", "Parent" });
                 CyraTia.DataBase.QueryValue subQuery1 = new CyraTia.DataBase.QueryValue(CyraTia.DataBase.Qualifier.TypeObject);
-                subQuery1.Condition.Add(new CyraTia.DataBase.Criteria("Parent", CyraTia.DataBase.CriterionOperator.IN_OR_EMPTY, q.GetColumn("Code")));
+                subQuery1.Condition.Add(new CyraTia.DataBase.Criteria("Parent", CyraTia.DataBase.CriterionOperator.Equal, q, "Code"));
                 subQuery1.Attributes.Add(new CyraTia.DataBase.AttributeCount());
                 q.Attributes.Add(new CyraTia.DataBase.Attribute(subQuery1, "sub_count"));
 
@@ -355,8 +355,8 @@ DirectReports_all([Code]) AS
 
                 CyraTia.DataBase.BaseObjectList recs;
                 // With an empty filter the cached file list is used; with a filter, q runs against
-                // the database, and its records must carry sub_count as a boxed int for the cast
-                // below.
+                // the database, whose count may come back as int or long (SQLite), so it is
+                // converted below.
                 if (string.IsNullOrEmpty(this.ed_Классификатор_Name.Text))
                 {
                     recs = OKP_List;
@@ -377,7 +377,7 @@ DirectReports_all([Code]) AS
                             // The code is wrapped in quotes so the tag matches the quoted form
                             // SelectedCode writes; for example code 123456 is stored as '123456'.
                             sNode.Tag = "'" + r.Code + "'";
-                            if (r["sub_count"] != null && (int)r["sub_count"] > 0)
+                            if (r["sub_count"] != null && Convert.ToInt32(r["sub_count"]) > 0)
                                 sNode.Nodes.Add("...");
                             cb_Классификатор.Nodes.Add(sNode);
                         }

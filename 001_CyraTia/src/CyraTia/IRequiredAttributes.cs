@@ -1,6 +1,6 @@
 using CyraTia.DataBase;
 
-namespace Torbetra.Web.WebControls
+namespace CyraTia
 {
 	public interface IRequiredAttributes
 	{

@@ -1,0 +1,5 @@
+CREATE TABLE [AttachedFileTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Name] nvarchar(255) NULL,
+	[Content] image NULL
+)

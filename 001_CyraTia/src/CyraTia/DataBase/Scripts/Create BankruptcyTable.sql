@@ -1,0 +1,20 @@
+CREATE TABLE [BankruptcyTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[BankruptcyInstance] nvarchar(255) NULL,
+	[BankruptcyParticipant] nvarchar(255) NULL,
+	[BankruptcyRelation] nvarchar(255) NULL,
+	[ExternID] nvarchar(255) NULL,
+	[Type] nvarchar(255) NULL,
+	[Court] nvarchar(255) NULL,
+	[NumberOfProceeding] nvarchar(255) NULL,
+	[ProceedingLink] nvarchar(255) NULL,
+	[DateOfProceeding] nvarchar(255) NULL,
+	[CardOfProceeding_Category] nvarchar(255) NULL,
+	[CardOfProceeding_Type] nvarchar(255) NULL,
+	[CardOfProceeding_Characteristics] nvarchar(255) NULL,
+	[ManagerOrganization] nvarchar(255) NULL,
+	[Publication] nvarchar(255) NULL,
+	[Link] nvarchar(255) NULL,
+	[DocumentLink] nvarchar(255) NULL,
+	[Comment] nvarchar(255) NULL
+)

@@ -1,0 +1,10 @@
+CREATE TABLE [CRM_FileTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Client] INTEGER NULL,
+	[CRM_ClientPrice] INTEGER NULL,
+	[Name] varchar(255) NULL,
+	[FileName] varchar(255) NULL,
+	[Content] image NULL,
+	[Comment] varchar(255) NULL,
+	[DateTime] timestamp NULL
+)

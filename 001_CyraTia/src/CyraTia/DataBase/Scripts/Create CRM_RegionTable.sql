@@ -1,0 +1,4 @@
+CREATE TABLE [CRM_RegionTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Name] varchar(255) NULL
+)

@@ -1,0 +1,6 @@
+CREATE TABLE [CategoryColorTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[User] INTEGER NULL,
+	[CategoryType] INTEGER NULL,
+	[Content] image NULL
+)

@@ -1,0 +1,6 @@
+CREATE TABLE [ComplaintProducerTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[ComplaintResult] nvarchar(255) NULL,
+	[ConsiderationName] nvarchar(255) NULL,
+	[SubmittedName] nvarchar(255) NULL
+)

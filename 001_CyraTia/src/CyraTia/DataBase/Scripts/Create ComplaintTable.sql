@@ -1,0 +1,5 @@
+CREATE TABLE [ComplaintTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[ConsiderationName] nvarchar(255) NULL,
+	[ComplaintResult] nvarchar(255) NULL
+)

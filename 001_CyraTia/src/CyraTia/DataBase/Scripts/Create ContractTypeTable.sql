@@ -1,0 +1,5 @@
+CREATE TABLE [ContractTypeTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Name] varchar(255) NULL,
+	[ShortName] varchar(255) NULL
+)

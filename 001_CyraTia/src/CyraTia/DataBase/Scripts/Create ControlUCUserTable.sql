@@ -1,0 +1,20 @@
+CREATE TABLE [ControlUCUserTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[User] INTEGER NULL,
+	[Name] nvarchar(255) NULL,
+	[Address] nvarchar(255) NULL,
+	[WorkTime] nvarchar(255) NULL,
+	[ChiefPerson] nvarchar(255) NULL,
+	[ContactPerson] nvarchar(255) NULL,
+	[Phone] nvarchar(255) NULL,
+	[EMail] nvarchar(255) NULL,
+	[ICQ] nvarchar(255) NULL,
+	[IsSupport] nvarchar(255) NULL,
+	[SupportPhone] nvarchar(255) NULL,
+	[SupportEMail] nvarchar(255) NULL,
+	[WebSite] nvarchar(255) NULL,
+	[CommonPhone] nvarchar(255) NULL,
+	[CommonEMail] nvarchar(255) NULL,
+	[Web] nvarchar(255) NULL,
+	[RootCertLinks] nvarchar(255) NULL
+)

@@ -1,0 +1,3 @@
+CREATE TABLE [CustomObjectTable] (
+	[ID] nvarchar(255) NOT NULL PRIMARY KEY
+)

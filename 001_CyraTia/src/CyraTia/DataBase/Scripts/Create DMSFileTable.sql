@@ -1,0 +1,5 @@
+CREATE TABLE [DMSFileTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Name] nvarchar(255) NULL,
+	[Content] image NULL
+)

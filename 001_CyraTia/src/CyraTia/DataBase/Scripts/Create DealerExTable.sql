@@ -1,0 +1,4 @@
+CREATE TABLE [DealerExTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Comment] ntext NULL
+)

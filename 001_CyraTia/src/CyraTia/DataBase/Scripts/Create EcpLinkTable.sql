@@ -1,0 +1,9 @@
+CREATE TABLE [EcpLinkTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Name] nvarchar(255) NULL,
+	[Link] nvarchar(255) NULL,
+	[Date] nvarchar(255) NULL,
+	[Comment] nvarchar(255) NULL,
+	[LinkWhere] nvarchar(255) NULL,
+	[Published] nvarchar(255) NULL
+)

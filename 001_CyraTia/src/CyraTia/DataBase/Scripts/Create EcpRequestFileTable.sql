@@ -1,0 +1,5 @@
+CREATE TABLE [EcpRequestFileTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Name] nvarchar(255) NULL,
+	[Content] image NULL
+)

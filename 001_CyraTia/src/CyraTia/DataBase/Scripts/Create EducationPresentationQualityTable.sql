@@ -1,0 +1,4 @@
+CREATE TABLE [EducationPresentationQualityTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Name] nvarchar(255) NULL
+)

@@ -1,0 +1,6 @@
+CREATE TABLE [EducationPriceUCRegionTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[EducationPrice] INTEGER NULL,
+	[UserUC] INTEGER NULL,
+	[Region] INTEGER NULL
+)

@@ -1,0 +1,4 @@
+CREATE TABLE [EducationRequestTypeTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Name] nvarchar(255) NULL
+)

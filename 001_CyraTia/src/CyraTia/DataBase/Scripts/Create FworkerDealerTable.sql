@@ -1,0 +1,5 @@
+CREATE TABLE [FworkerDealerTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Dealer] INTEGER NULL,
+	[Fworker] INTEGER NULL
+)

@@ -1,0 +1,7 @@
+CREATE TABLE [HtmlImageTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Html] INTEGER NULL,
+	[Name] varchar(255) NULL,
+	[Content] image NULL,
+	[DateTime] timestamp NULL
+)

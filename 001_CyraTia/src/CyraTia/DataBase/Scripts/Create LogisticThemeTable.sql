@@ -1,0 +1,4 @@
+CREATE TABLE [LogisticThemeTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Name] varchar(255) NULL
+)

@@ -1,0 +1,5 @@
+CREATE TABLE [LogisticViewUserTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[LogisticQuery] INTEGER NULL,
+	[User] INTEGER NULL
+)

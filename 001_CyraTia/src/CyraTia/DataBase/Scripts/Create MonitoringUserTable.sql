@@ -1,0 +1,5 @@
+CREATE TABLE [MonitoringUserTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[FreeUnitCount] INTEGER NULL,
+	[UsedUnitCount] INTEGER NULL
+)

@@ -1,0 +1,8 @@
+CREATE TABLE [News2FileTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[News] INTEGER NULL,
+	[Name] varchar(255) NULL,
+	[FileName] varchar(255) NULL,
+	[Content] image NULL,
+	[DateTime] timestamp NULL
+)

@@ -1,0 +1,7 @@
+CREATE TABLE [NewsImageTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[News] INTEGER NULL,
+	[Name] varchar(255) NULL,
+	[Content] image NULL,
+	[DateTime] timestamp NULL
+)

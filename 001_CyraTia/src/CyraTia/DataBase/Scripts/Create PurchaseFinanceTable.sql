@@ -1,0 +1,5 @@
+CREATE TABLE [PurchaseFinanceTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Purchase] INTEGER NULL,
+	[FinanceSource] INTEGER NULL
+)

@@ -1,0 +1,4 @@
+CREATE TABLE [REGCRM_DeveloperTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Name] nvarchar(255) NULL
+)

@@ -1,0 +1,5 @@
+CREATE TABLE [RingSupervisorRingerTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Supervisor] INTEGER NULL,
+	[Ringer] INTEGER NULL
+)

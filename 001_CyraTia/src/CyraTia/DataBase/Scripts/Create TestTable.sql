@@ -1,0 +1,3 @@
+CREATE TABLE [TestTable] (
+	[ID] nvarchar(255) NOT NULL PRIMARY KEY
+)

@@ -1,0 +1,7 @@
+CREATE TABLE [TradeUserGroupTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Parent] INTEGER NULL,
+	[Name] varchar(255) NULL,
+	[Comment] varchar(255) NULL,
+	[Enable] bit NULL
+)

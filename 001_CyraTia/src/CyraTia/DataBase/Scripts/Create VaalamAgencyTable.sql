@@ -1,0 +1,23 @@
+CREATE TABLE [VaalamAgencyTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Number] nvarchar(255) NULL,
+	[VaalamID] nvarchar(255) NULL,
+	[CompanyName] nvarchar(255) NULL,
+	[RegistrationDate] timestamp NULL,
+	[TypeInfoMessage] bit NULL,
+	[TypeMonitoring] bit NULL,
+	[TypeSubscription] bit NULL,
+	[TypeAds] bit NULL,
+	[Comment] nvarchar(255) NULL,
+	[BillingDate] timestamp NULL,
+	[PaidDate] timestamp NULL,
+	[JournalNumber] nvarchar(255) NULL,
+	[ContactPerson] nvarchar(255) NULL,
+	[ContactPhone] nvarchar(255) NULL,
+	[ContactMail] nvarchar(255) NULL,
+	[Sum] decimal(18,4) NULL,
+	[State] INTEGER NULL,
+	[Region] INTEGER NULL,
+	[ManagerUser] INTEGER NULL,
+	[VaalamAgencytFiles] nvarchar(255) NULL
+)

@@ -1,0 +1,5 @@
+CREATE TABLE [WordTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[Hash] INTEGER NULL,
+	[Word] varchar(255) NULL
+)

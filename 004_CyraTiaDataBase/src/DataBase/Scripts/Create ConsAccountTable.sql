@@ -1,0 +1,10 @@
+CREATE TABLE [ConsAccountTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[CountQuestion] INTEGER NULL,
+	[CountRequest] INTEGER NULL,
+	[CountRequestAnalize] INTEGER NULL,
+	[DateConnect] timestamp NULL,
+	[DateDisconnect] timestamp NULL,
+	[AcceptTerms] bit NULL,
+	[ShareTemplates] bit NULL
+)

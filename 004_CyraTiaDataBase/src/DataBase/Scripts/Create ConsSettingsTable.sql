@@ -1,0 +1,4 @@
+CREATE TABLE [ConsSettingsTable] (
+	[key] nvarchar(255) NOT NULL PRIMARY KEY,
+	[value] nvarchar(255) NULL
+)

@@ -1,0 +1,14 @@
+CREATE TABLE [ConsTemplateOrganizationTable] (
+	[ID] nvarchar(255) NOT NULL PRIMARY KEY,
+	[ChangeDate] timestamp NULL,
+	[Comment] nvarchar(255) NULL,
+	[CreateDate] timestamp NULL,
+	[Description] nvarchar(255) NULL,
+	[GroupID] INTEGER NULL,
+	[Name] nvarchar(255) NULL,
+	[TemplateCreateUserID] INTEGER NULL,
+	[TemplateForm] nvarchar(255) NULL,
+	[TypeID] INTEGER NULL,
+	[ZippedData] image NULL,
+	[UserGroupID] INTEGER NULL
+)

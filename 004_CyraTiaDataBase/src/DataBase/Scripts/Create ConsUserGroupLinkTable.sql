@@ -1,0 +1,7 @@
+CREATE TABLE [ConsUserGroupLinkTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[UserID] INTEGER NULL,
+	[GroupID] INTEGER NULL,
+	[IsAdmin] bit NULL,
+	[ConsRole] INTEGER NULL
+)

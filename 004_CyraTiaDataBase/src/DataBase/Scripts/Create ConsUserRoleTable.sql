@@ -1,0 +1,6 @@
+CREATE TABLE [ConsUserRoleTable] (
+	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+	[ChangeDate] timestamp NULL,
+	[CreateDate] timestamp NULL,
+	[Name] nvarchar(255) NULL
+)

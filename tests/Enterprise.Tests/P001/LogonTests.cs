@@ -1,0 +1,52 @@
+using CyraTia.DataBase;
+using Xunit;
+
+namespace Enterprise.Tests.P001
+{
+	[Collection("GlobalDB")]
+	public class LogonTests
+	{
+		static User CreateUser(string name, string password, bool enable)
+		{
+			User u = User.CreateInstance();
+			u.Name = name;
+			u.FullName = name;
+			u.Password = password;
+			u.Enable = enable;
+			u.Save();
+			return u;
+		}
+
+		[Fact]
+		public void Logon_RightPasswordAccepted_WrongRefused_ThenPasswordChanged()
+		{
+			Db001.Recreate(User.CreateInstance());
+			User created = CreateUser("manager", "Секрет-1", true);
+
+			User user = Processor.Default.Logon("manager", "Секрет-1", "test");
+			Assert.True(user.IsAuthenticated);
+			Assert.Equal(created.ID, user.ID);
+			Assert.False(string.IsNullOrEmpty(user.AuthenticatedID));
+			Assert.Same(user, Processor.GetUserByGUID(user.AuthenticatedID));
+
+			User wrong = Processor.Default.Logon("manager", "секрет-1", "test");
+			Assert.False(wrong.IsAuthenticated);
+			Assert.Equal("Guest", wrong.Name);
+
+			Assert.False(PasswordQuery.ChangePasswordS("manager", "не тот", "Новый-2"));
+			Assert.True(PasswordQuery.ChangePasswordS("manager", "Секрет-1", "Новый-2"));
+			Assert.False(Processor.Default.Logon("manager", "Секрет-1", "test").IsAuthenticated);
+			Assert.True(Processor.Default.Logon("manager", "Новый-2", "test").IsAuthenticated);
+		}
+
+		[Fact]
+		public void Logon_DisabledUserRefusedEvenWithRightPassword()
+		{
+			Db001.Recreate(User.CreateInstance());
+			CreateUser("blocked", "pwd", false);
+
+			Assert.False(Processor.Default.Logon("blocked", "pwd", "test").IsAuthenticated);
+			Assert.False(PasswordQuery.ChangePasswordS("blocked", "pwd", "other"));
+		}
+	}
+}

@@ -1,0 +1,142 @@
+using System.Collections.Generic;
+using System.IO;
+using File = System.IO.File;
+using Path = System.IO.Path;
+using System.Reflection;
+using System.Windows.Forms;
+using CyraTia.DataBase;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using Torbetra.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.P003
+{
+	[Collection("GlobalDB")]
+	public class XtraControlsTests
+	{
+		static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		static Form Host(Control c)
+		{
+			Form f = new Form();
+			f.Controls.Add(c);
+			f.Show();
+			return f;
+		}
+
+		static void AddQualifier(string code, string name, string parent)
+		{
+			Qualifier q = Qualifier.CreateInstance();
+			q.Code = code;
+			q.Name = name;
+			q.Parent = parent;
+			q.Save();
+		}
+
+		[Fact]
+		public void QualifierChooser_NameFilter_ShowsOnlyBranchesWithMatches()
+		{
+			Db003.Recreate(Qualifier.CreateInstance());
+			AddQualifier("100000", "Продукция сельского хозяйства", null);
+			AddQualifier("110000", "Молоко и молочная продукция", "100000");
+			AddQualifier("120000", "Зерно", "100000");
+			AddQualifier("200000", "Металлы", null);
+			// The classifier file beside the program supplies the children of an expanded node.
+			Query all = new Query(Qualifier.TypeObject);
+			all.Attributes.Add(new string[] { "Name", "Code", "Parent" });
+			string records = Path.GetDirectoryName(Application.ExecutablePath.Replace(@"file:///", "")) + "/Analytic/Records";
+			Directory.CreateDirectory(records);
+			all.Run().WriteToFile(records + "/OKP.bin");
+
+			XtraQualifierChooser chooser = new XtraQualifierChooser();
+			using (Form form = Host(chooser))
+			{
+				Field<TextEdit>(chooser, "ed_Классификатор_Name").Text = "Молоко";
+				Field<Button>(chooser, "bt_Filter_Классификатор").PerformClick();
+				XtraComboBoxTree tree = Field<XtraComboBoxTree>(chooser, "cb_Классификатор");
+
+				Assert.Single(tree.Nodes);
+				TreeNode root = tree.Nodes[0];
+				Assert.Equal("100000. Продукция сельского хозяйства", root.Text);
+				root.Expand();
+				Assert.Equal(2, root.Nodes.Count);
+				Assert.Equal("110000. Молоко и молочная продукция", root.Nodes[0].Text);
+
+				root.Nodes[0].Checked = true;
+				Assert.Equal("110000", chooser.SelectedCode);
+			}
+		}
+
+		[Fact]
+		public void Navigator_ButtonsMovePagesAndRaisePageChanged()
+		{
+			XtraNavigatorControl nav = new XtraNavigatorControl();
+			using (Host(nav)) {
+			List<int> pages = new List<int>();
+			nav.PageChanged += (s, page) => pages.Add(page);
+			nav.RowsCount = 250;
+			nav.PagesCount = 3;
+			nav.Update();
+			SimpleButton first = Field<SimpleButton>(nav, "btnFirst"), next = Field<SimpleButton>(nav, "btnNext"),
+				last = Field<SimpleButton>(nav, "btnLast"), prev = Field<SimpleButton>(nav, "btnPrevious");
+			Assert.False(first.Enabled);
+			Assert.True(next.Enabled);
+
+			next.PerformClick();
+			last.PerformClick();
+			nav.Update();
+			Assert.False(next.Enabled);
+			Assert.True(prev.Enabled);
+			next.PerformClick();
+			prev.PerformClick();
+
+			Assert.Equal(new[] { 2, 3, 2 }, pages);
+			Assert.Equal("Всего:250", Field<Label>(nav, "lblItemsCount").Text.Replace(" ", ""));
+			}
+		}
+
+		[Fact]
+		public void Grid_ShowsChildList_AndRestoresSavedLayout()
+		{
+			Region parent = Region.CreateInstance();
+			BaseObjectList rows = new BaseObjectList();
+			foreach (string name in new[] { "Тверь", "Клин" })
+			{
+				Region r = Region.CreateInstance();
+				r.Name = name;
+				r.Code = name.Length.ToString();
+				rows.Add(r);
+			}
+			XtraDbGridControl grid = new XtraDbGridControl();
+			GridView view = new GridView(grid);
+			view.Name = "gridView1";
+			grid.MainView = view;
+			GridColumn name_col = new GridColumn();
+			name_col.FieldName = "Name";
+			name_col.Visible = true;
+			name_col.Width = 120;
+			GridColumn code_col = new GridColumn();
+			code_col.FieldName = "Code";
+			code_col.Visible = true;
+			view.Columns.AddRange(new GridColumn[] { name_col, code_col });
+			grid.SaveStatePath = Path.Combine(Path.GetTempPath(), "p003_grid_layout.xml");
+
+			grid.RefreshList(rows);
+			Assert.Equal("Клин", view.GetRowCellValue(1, "Name"));
+			Assert.Equal(2, grid.RequiredAttributes.Count);
+
+			grid.SaveViewState();
+			name_col.Width = 40;
+			view.Columns["Code"].Visible = false;
+			grid.LoadViewState();
+
+			Assert.Equal(120, name_col.Width);
+			Assert.True(view.Columns["Code"].Visible);
+		}
+	}
+}
