@@ -105,8 +105,6 @@ namespace Consulting
             // TimeObjectInterval.
             if (TimeObjectInterval != null)
                 mmi = new MinMaxInterval(TimeObjectInterval);
-            if (BeforeTimeObjectInterval != null)
-                new MinMaxInterval(BeforeTimeObjectInterval);
 
             if (TimeObjectInterval == null)
                 return true;
@@ -196,9 +194,7 @@ namespace Consulting
                                     dt += new TimeSpan(1, 0, 0, 0);
                                     i++;
                                 }
-                            // This line reads BeforeTimeObjectInterval even when it is null, which
-                            // would throw.
-                            if (i < (BeforeTimeObjectInterval.max + 1))
+                            if (BeforeTimeObjectInterval != null && i < (BeforeTimeObjectInterval.max + 1))
                                 return false;
                             i = 0;
                             // Counts working days from the shifted date to the end date, with both

@@ -369,7 +369,7 @@ namespace Consulting
                             tt.Comment as Comment, 
                             tt.CreateDate as CreateDate,tt.ChangeDate,
 		                    TemplateCreateUserID, 
-                            case (isnull(tgt.Name,'')) when '' then 'По умолчанию' else tgt.Name end as GroupName,
+                            case (COALESCE(tgt.Name,'')) when '' then 'По умолчанию' else tgt.Name end as GroupName,
                             tgtt.TemplateGroupID as GroupID,
                             1 as isGlobal
                             {0}

@@ -20,7 +20,6 @@ namespace Consulting
                 Torbetra.Windows.Forms.ExceptionsHandler.Exception(e.Exception);
             };
 
-            Consulting.SQLite.IsNullFunction.Register();
             CreateGlobalTables();
 
             // Все запросы к глобальной базе идут через заставку. Вход выполняется через неё же,
@@ -41,7 +40,7 @@ namespace Consulting
         }
 
         /// <summary>
-        /// Новая глобальная база: таблицы объектов консалтинга (Cons*) создаются по их схемам
+        /// Новая глобальная база: таблицы объектов консалтинга (Cons*) и новостей создаются по их схемам
         /// (BaseObject.CreateTable); уже существующие не трогаются. Таблицу пользователей
         /// программа не создаёт: пока её нет, вход возможен только по пути администратора
         /// в Processor.Logon.
@@ -50,7 +49,10 @@ namespace Consulting
         {
             System.Reflection.Assembly cons = typeof(ConsSettings).Assembly;
             ObjectDescriptionManager.Current.FillFrom(cons);
-            foreach (Type t in cons.GetTypes())
+            System.Collections.Generic.List<Type> types = new System.Collections.Generic.List<Type>(cons.GetTypes());
+            // Новости стартовой страницы.
+            types.Add(typeof(News));
+            foreach (Type t in types)
             {
                 if (t.IsAbstract || t.BaseType != typeof(BaseObject))
                     continue;

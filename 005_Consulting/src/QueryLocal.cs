@@ -1204,7 +1204,7 @@ namespace Consulting
                 using (System.IO.MemoryStream tr = new System.IO.MemoryStream(utf.GetBytes(str)))
                 {
                     tr.Position = 0;
-                    ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(tr, zip_out_stream, bytes);
+                    ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(tr, zip_out_stream, new byte[4096]);
                     // Finish writes the end of the archive without closing memo_stream, which is
                     // read right after.
                     zip_out_stream.Finish();
@@ -1235,7 +1235,7 @@ namespace Consulting
                 using (System.IO.MemoryStream tr = new System.IO.MemoryStream(buffer))
                 {
                     tr.Position = 0; 
-                    ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(tr, zip_out_stream, buffer);
+                    ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(tr, zip_out_stream, new byte[4096]);
                     zip_out_stream.Finish();
                 }
                 
@@ -1256,21 +1256,10 @@ namespace Consulting
             // Only the first entry is read; any others are ignored.
             ICSharpCode.SharpZipLib.Zip.ZipEntry Z_entry = zipInput.GetNextEntry();
 
-            size = 4096;
-            while (true)
-            {
-                // Read returns 0 at the end of the entry, which ends the loop; an empty entry
-                // gives "".
-                size = zipInput.Read(data, 0, data.Length);
-                if (size > 0)
-                {
-                    ret += utf.GetString(data, 0, size);
-                }
-                else
-                {
-                    break;
-                }
-            }
+            // The whole entry is decoded as one UTF-8 text, so a character split between two
+            // reads stays whole; an empty entry gives "".
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(zipInput, utf))
+                ret = reader.ReadToEnd();
 
             return ret;
         }

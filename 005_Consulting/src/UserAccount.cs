@@ -50,7 +50,7 @@ namespace Consulting
                 return false;
 
             Query q = new Query(ConsAccount.ObjectType);
-            q.Attributes = ConsAccount._AllAttributes;
+            q.Attributes = ConsAccount._AllAttributes.Clone();
             q.AddCriterionEqual("AND", "ID", UserID);
             BaseObjectList acl;
             try
@@ -121,7 +121,7 @@ namespace Consulting
                         ret = true;
 
                     QueryValue qv = new QueryValue(ConsAccount.EntryName);
-                    qv.Attributes = ConsAccount._AllAttributes;
+                    qv.Attributes = ConsAccount._AllAttributes.Clone();
                     qv.AddCriterionEqual("AND", "ID", UserID);
                     // Reloaded even when saving failed, so the table shows the stored counters.
                     dtAccount = qv.QueryTable();

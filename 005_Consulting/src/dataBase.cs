@@ -334,7 +334,7 @@ namespace Consulting
             pb.ShowDialog(MainForm.Form);
             if (CyraTia.DataBase.Processor.Default is ProcessorWithSplashScreen)
             {
-                (CyraTia.DataBase.Processor.Default as ProcessorWithSplashScreen).ShowSplash = false;
+                (CyraTia.DataBase.Processor.Default as ProcessorWithSplashScreen).ShowSplash = true;
             }
 
             return true;

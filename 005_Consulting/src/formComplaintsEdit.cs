@@ -153,7 +153,7 @@ namespace Consulting
             if (ComplaintID == null)
             {
                 string query5 = @"
-                INSERT INTO ComplaintsTable
+                INSERT INTO consComplaintsTable
                         (
                             ID
                             ,DeclarantRepordNumber
@@ -220,7 +220,7 @@ namespace Consulting
             else
             {
                 string query6 = @"
-                        UPDATE ComplaintsTable
+                        UPDATE consComplaintsTable
                         SET
                             DeclarantRepordNumber=@DeclarantRepordNumber
                             ,DeclarantReportDate=@DeclarantReportDate

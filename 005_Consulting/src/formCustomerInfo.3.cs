@@ -127,7 +127,52 @@ namespace Consulting
 
          f.Text = "Регистрация";
          f.btnSave.Enabled = flag_can_reg;
-         f.ShowDialog(MainForm.Form);
+         f.isPurchase = false;
+         if (f.ShowDialog(MainForm.Form) == DialogResult.OK)
+         {
+            acRegister();
+         }
+      }
+
+      /// <summary>
+      /// Отправка заявления на регистрацию (006 CustomerRegister.Register) ключом программы и
+      /// выбранным сертификатом; ответ сервиса показывается пользователю.
+      /// </summary>
+      void acRegister()
+      {
+         NorleRen.ru.jaltario_ast.gov2test.WebServiceResponse r;
+         // Незаполненное заявление Register отклоняет исключением InvalidCustomerDataException.
+         try
+         {
+            r = cr.Register(NorleRen.Properties.Settings.Default.PublicAuthorizationKey, Thumbprint);
+         }
+         catch (Exception ex)
+         {
+            MessageBox.Show(ex.Message, "Регистрация");
+            return;
+         }
+
+         if (r == null)
+         {
+            MessageBox.Show("Сервис регистрации недоступен. Повторите попытку позже.", "Регистрация");
+            return;
+         }
+         if (r.Status != 0)
+         {
+            MessageBox.Show(r.Description, "Регистрация");
+            return;
+         }
+
+         string text = "";
+         Messages m = (Messages)TestHelper.FromXml(r.Response, typeof(Messages));
+         if (m != null && m.Items != null)
+         {
+            foreach (MessagesMessage msg in m.Items)
+            {
+               text += msg.ResultMessage + "\n";
+            }
+         }
+         MessageBox.Show(text == "" ? "Заявление на регистрацию отправлено." : text, "Регистрация");
       }
 
       /// <summary>
@@ -317,10 +362,10 @@ namespace Consulting
                System.Data.DataRow dr = dt.NewRow();
                dr["Thumbprint"] = cert.Thumbprint;
                string str;
-               if (cert.SubjectName.Name.IndexOf(",") != -1)
+               if (cert.SubjectName.Name.IndexOf(",", cert.SubjectName.Name.IndexOf("CN=") + 1) != -1)
                {
                   // Takes the CN value up to the next comma, e.g. "CN=Test, O=Org" → "Test".
-                  // Without a comma it takes everything after "CN=".
+                  // Without a comma after it (CN last, e.g. "O=Org, CN=Test") it takes everything after "CN=".
                   str = cert.SubjectName.Name.Substring(cert.SubjectName.Name.IndexOf("CN=") + 3, cert.SubjectName.Name.IndexOf(",", cert.SubjectName.Name.IndexOf("CN=")) - cert.SubjectName.Name.IndexOf("CN=") - 3);
                }
                else
@@ -328,7 +373,7 @@ namespace Consulting
                   str = cert.SubjectName.Name.Substring(cert.SubjectName.Name.IndexOf("CN=") + 3);
                }
                dr["Subject"] = str;
-               if (cert.IssuerName.Name.IndexOf(",") != -1)
+               if (cert.IssuerName.Name.IndexOf(",", cert.IssuerName.Name.IndexOf("CN=") + 1) != -1)
                {
                   str = cert.IssuerName.Name.Substring(cert.IssuerName.Name.IndexOf("CN=") + 3, cert.IssuerName.Name.IndexOf(",", cert.IssuerName.Name.IndexOf("CN=")) - cert.IssuerName.Name.IndexOf("CN=") - 3);
                }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Consulting
 {
     /// <summary>
-    /// Выбор закупки из списка, переданного строками ID и предметов (через ';').
+    /// Выбор закупки из списка, переданного строками ID и предметов (group_concat: через запятую).
     /// </summary>
     public partial class formPurchase : DevExpress.XtraEditors.XtraForm
     {
@@ -28,13 +28,22 @@ namespace Consulting
             DataTable dt = new DataTable();
             dt.Columns.Add("ID");
             dt.Columns.Add("Subj");
-            string[] id = (ids ?? "").Split(';');
-            string[] subj = (subjs ?? "").Split(';');
+            string[] id = (ids ?? "").Split(',');
+            string[] subj = (subjs ?? "").Split(',');
             for (int i = 0; i < id.Length; i++)
             {
                 if (id[i].Trim() == "")
                     continue;
-                dt.Rows.Add(id[i].Trim(), i < subj.Length ? subj[i] : "");
+                // Запятая может стоять и в самом предмете: тогда предмет берётся из закупки по ID.
+                string s = i < subj.Length ? subj[i] : "";
+                if (subj.Length != id.Length)
+                {
+                    System.Collections.SortedList sl = new System.Collections.SortedList();
+                    sl.Add("@ID", id[i].Trim());
+                    DataTable dtSubj = query.ql.ExecuteQuery("SELECT Subject FROM consPurchaseTable WHERE ID=@ID", sl);
+                    s = dtSubj.Rows.Count > 0 ? dtSubj.Rows[0][0].ToString() : "";
+                }
+                dt.Rows.Add(id[i].Trim(), s);
             }
             gcPurchase.DataSource = dt;
         }

@@ -724,7 +724,7 @@ namespace Consulting
                         {
                             // получение примеров документации по процедуре
                             QueryValue exampleQuery = new QueryValue(ConsExampleDocumentation.EntryName);
-                            exampleQuery.Attributes = ConsExampleDocumentation._AllAttributes;
+                            exampleQuery.Attributes = ConsExampleDocumentation._AllAttributes.Clone();
                             exampleQuery.AddCriterionEqual("AND", "QualifierID", qualifierIDexample);
                             DataTable dtExample = exampleQuery.QueryTable();
                             gcExample.DataSource = dtExample;

@@ -196,19 +196,19 @@ namespace Consulting
         {
 
             CyraTia.DataBase.QueryValue q = new CyraTia.DataBase.QueryValue(CyraTia.DataBase.ConsRequestsAndQuestions.EntryName);
-            q.Attributes = CyraTia.DataBase.ConsRequestsAndQuestions._AllAttributes;
+            q.Attributes = CyraTia.DataBase.ConsRequestsAndQuestions._AllAttributes.Clone();
             q.AddCriterion("AND", "ID='" + EscapeSqlValue(this.RQID) + "'");
             this.dtRQ = q.QueryTable();
 
 
             q = new CyraTia.DataBase.QueryValue(CyraTia.DataBase.ConsQuestions.EntryName);
-            q.Attributes = CyraTia.DataBase.ConsQuestions._AllAttributes;
+            q.Attributes = CyraTia.DataBase.ConsQuestions._AllAttributes.Clone();
             q.AddCriterion("AND", "ID='" + EscapeSqlValue(this.RQID) + "'");
             q.OrderBy.Add("intID", true);
             this.dtQ = q.QueryTable();
 
             q = new CyraTia.DataBase.QueryValue(CyraTia.DataBase.ConsRequestTemplate.EntryName);
-            q.Attributes = CyraTia.DataBase.ConsRequestTemplate._AllAttributes;
+            q.Attributes = CyraTia.DataBase.ConsRequestTemplate._AllAttributes.Clone();
             q.AddCriterion("AND", "ID='" + EscapeSqlValue(this.RQID) + "'");
             this.dtR = q.QueryTable();
 

@@ -193,6 +193,12 @@ namespace Consulting
                     }
                 }
             }
+            else
+            {
+                // Сводка регистрации (formCustomerInfo): кнопка доступна, только когда всё заполнено.
+                isOk = true;
+                Close();
+            }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -72,7 +72,7 @@ namespace Consulting
 
             if (dt != null && dt.Rows.Count > 0)
             {
-                lblName.Text = "Шаблон: " + dt.Rows[0]["Name"];
+                lblName.Text = "Шаблон: " + dt.Rows[0][dt.Columns.Contains("Name") ? "Name" : "TemplateName"];
                 string text = "";
                 if (dt.Columns.Contains("ZippedData") && dt.Rows[0]["ZippedData"] is byte[] && ((byte[])dt.Rows[0]["ZippedData"]).Length > 0)
                     text = query.ql.unzipping((byte[])dt.Rows[0]["ZippedData"]);

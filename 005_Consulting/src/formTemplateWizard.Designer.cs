@@ -266,7 +266,7 @@ namespace Consulting
             this.rbTypePurchase5.Size = new System.Drawing.Size(337, 17);
             this.rbTypePurchase5.TabIndex = 26;
             this.rbTypePurchase5.TabStop = true;
-            this.rbTypePurchase5.Tag = "4";
+            this.rbTypePurchase5.Tag = "5";
             this.rbTypePurchase5.Text = "Иной способ закупки (закупка у единственного поставщика)";
             this.rbTypePurchase5.UseVisualStyleBackColor = false;
             this.rbTypePurchase5.CheckedChanged += new System.EventHandler(this.chkTypePurchase_Change);

@@ -412,6 +412,8 @@ namespace Consulting
 
 
                 // Выгружаем запись о шаблонах
+                // Список перерисовывается один раз, когда все строки уже разложены по группам.
+                lvTemplate.BeginUpdate();
                 lvTemplate.Items.Clear();
 
                 // Users who are neither customers nor suppliers see the customer template list,
@@ -458,6 +460,7 @@ namespace Consulting
                     item.SubItems.Add(foundRows[i]["isGlobal"].ToString());
                     item.Group = lvTemplate.Groups[foundRows[i]["GroupName"].ToString()];
                 }
+                lvTemplate.EndUpdate();
             }
             catch
             {

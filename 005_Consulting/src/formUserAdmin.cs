@@ -63,7 +63,7 @@ namespace Consulting
                     @"(
                        SELECT distinct
 	                        a.[OrgID] as OrgID
-	                        ,isnull(b.[FullName],'Наименование не указано') as OrgName
+	                        ,COALESCE(b.[FullName],'Наименование не указано') as OrgName
                         FROM 
                             consUserGroupLinkTable as z
                         left join consOrganizationPermissionsTable as a on z.UserID=a.UserID
@@ -266,15 +266,15 @@ namespace Consulting
                     @"(
                        SELECT 
 	                        a.[OrgID] as OrgID
-	                        ,isnull(b.[FullName],'Наименование не указано') as OrgName
+	                        ,COALESCE(b.[FullName],'Наименование не указано') as OrgName
 	                        ,c.[ID] as UserID
-	                        ,isnull(CanReadOrg,0) as CanReadOrg
-	                        ,isnull(CanEditOrg,0) as CanEditOrg
-	                        ,isnull(CanCreateProject,0) as CanCreateProject
-	                        ,isnull(CanEditProject,0) as CanEditProject
+	                        ,COALESCE(CanReadOrg,0) as CanReadOrg
+	                        ,COALESCE(CanEditOrg,0) as CanEditOrg
+	                        ,COALESCE(CanCreateProject,0) as CanCreateProject
+	                        ,COALESCE(CanEditProject,0) as CanEditProject
                             ,c.FullName as UserFullName
                             ,c.Name as UserName
-                            ,isnull(d.AcceptTerms,0) as AcceptTerms
+                            ,COALESCE(d.AcceptTerms,0) as AcceptTerms
                         FROM 
                             consUserGroupLinkTable as z
                         left join consOrganizationPermissionsTable as a on z.UserID=a.UserID and OrgID='" + luSelectOrganization.EditValue.ToString().Replace("'", "''") + @"'

@@ -434,7 +434,7 @@ namespace StockServiceStub
             f["Volume"] = f["VolumeStock"] = last.Volume.ToString(CultureInfo.InvariantCulture);
             f["ValueRub"] = f["VolumeMoney"] = (last.Volume * last.Close).ToString("F0", Ru);
             f["TradesCount"] = f["NumberTrades"] = last.Trades.ToString(CultureInfo.InvariantCulture);
-            f["LastDate"] = last.Date;
+            f["LastDate"] = TradeEnd(last.Date);
             f["UpdateTime"] = TradeEnd(last.Date);
             f["Time"] = TradeEnd(last.Date).ToString("HH:mm:ss", CultureInfo.InvariantCulture);
             f["LastTradeTime"] = TradeEnd(last.Date).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);

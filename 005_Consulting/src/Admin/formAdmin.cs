@@ -85,7 +85,7 @@ namespace Consulting.Admin
                         SELECT
                             a.ID,a.ConsUserName,a.UserID,a.DateOpen,a.DateAccept,a.DateClose,a.TypeRQ,a.ConsUserID,a.DateCancel,
                             b.Question,b.Answer,b.QuestionType,b.[FileName],b.intID,
-                            c.QualifierID as QID,c.Result,isnull(c.TypeAuction,0) as TypeAuction,q.Name as QualifierName,isnull(c.Comment,'') as Comment
+                            c.QualifierID as QID,c.Result,COALESCE(c.TypeAuction,0) as TypeAuction,q.Name as QualifierName,COALESCE(c.Comment,'') as Comment
                         FROM [consRequestsAndQuestionsTable] as a
                             left join [consQuestionsTable] as b on a.ID=b.ID
                             left join [consRequestTemplateTable] as c on a.ID=c.ID

@@ -41,7 +41,7 @@ namespace Consulting.Admin
                             when 4 then 'Открытый конкурс'
                             when 5 then 'Закупка у единственного поставщика'
                         end as PurchaseType,
-                        [url], case isnull(c.ID,0) when 0 then 0 else 1 end as chk,
+                        [url], case COALESCE(c.ID,0) when 0 then 0 else 1 end as chk,
                         (select distinct COUNT(*) 
 						 from [consTemplatePurchaseStepsTable] as z 
 						 inner join " + GT_TemplateObject.Name.ToString() + @"Table as t on t.id = z.TemplateID
@@ -68,7 +68,7 @@ namespace Consulting.Admin
                             when 4 then 'Открытый конкурс'
                             when 5 then 'Закупка у единственного поставщика'
                         end as PurchaseType,
-                        [url], case isnull(c.ID,0) when 0 then 0 else 1 end as chk,
+                        [url], case COALESCE(c.ID,0) when 0 then 0 else 1 end as chk,
                         (select distinct COUNT(*) 
 						 from [consTemplatePurchaseStepsTable] as z 
 						 inner join " + GT_TemplateObject.Name.ToString() + @"Table as t on t.id = z.TemplateID

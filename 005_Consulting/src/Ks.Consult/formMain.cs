@@ -101,10 +101,15 @@ namespace Ks.Consult
             IPageUpdateContent content = page as IPageUpdateContent;
             if (content != null)
                 content.UpdateContent();
-            // Первая загрузка (UserControlBase.Init) прошла только сейчас: лента страницы
-            // до неё не строится, поэтому строим её ещё раз.
-            if (menu != null && !wasLoaded && UserControlBase.isLoad)
-                menu.UpdateMainMenu();
+            // Первая загрузка (UserControlBase.Init) прошла только сейчас: до неё лента страницы
+            // не строится, а данные страницы не заполняются, поэтому оба шага повторяются.
+            if (!wasLoaded && UserControlBase.isLoad)
+            {
+                if (menu != null)
+                    menu.UpdateMainMenu();
+                if (content != null)
+                    content.UpdateContent();
+            }
         }
 
         private void formMain_FormClosing(object sender, FormClosingEventArgs e)

@@ -55,8 +55,12 @@ namespace Consulting.Sync
                         sync_OneToOne(query);
                         break;
                     case TypeSync.UpdateGlobal:
+                        CheckOrganizationProjectUpdates();
                         break;
                     case TypeSync.All:
+                        sync_OneToOne(query);
+                        sync_update_local(query);
+                        CheckOrganizationProjectUpdates();
                         break;
                 }
             }
@@ -73,7 +77,7 @@ namespace Consulting.Sync
             DataTable dt;
 
             QueryValue consTemplatePurchaseStepQuery = new QueryValue(ConsTemplatePurchaseSteps.EntryName);
-            consTemplatePurchaseStepQuery.Attributes = ConsTemplatePurchaseSteps._AllAttributes;
+            consTemplatePurchaseStepQuery.Attributes = ConsTemplatePurchaseSteps._AllAttributes.Clone();
             dt = consTemplatePurchaseStepQuery.QueryTable();
 
             if (dt.Rows.Count > 0)
@@ -86,7 +90,7 @@ namespace Consulting.Sync
         {
             DataTable dt;
             QueryValue consTemplatePurchaseStepQuery = new QueryValue(ConsTemplatePurchaseSteps.EntryName);
-            consTemplatePurchaseStepQuery.Attributes = ConsTemplatePurchaseSteps._AllAttributes;
+            consTemplatePurchaseStepQuery.Attributes = ConsTemplatePurchaseSteps._AllAttributes.Clone();
             dt = consTemplatePurchaseStepQuery.QueryTable();
             if (dt.Rows.Count > 0)
             {
@@ -97,7 +101,7 @@ namespace Consulting.Sync
         public void sync_OneToOne(Query query)
         {
             Query sync_query = new Query(ConsStepDocs.EntryName);
-            sync_query.Attributes = ConsStepDocs._AllAttributes;
+            sync_query.Attributes = ConsStepDocs._AllAttributes.Clone();
             BaseObjectList bos = sync_query.Run();
             if (bos.Count > 0)
             {
@@ -105,7 +109,7 @@ namespace Consulting.Sync
             }
 
             sync_query = new Query(ConsStepsOfPurchase.EntryName);
-            sync_query.Attributes = ConsStepsOfPurchase._AllAttributes;
+            sync_query.Attributes = ConsStepsOfPurchase._AllAttributes.Clone();
             bos = sync_query.Run();
             if (bos.Count > 0)
             {
@@ -113,7 +117,7 @@ namespace Consulting.Sync
             }
 
             sync_query = new Query(ConsPurchaseType.EntryName);
-            sync_query.Attributes = ConsPurchaseType._AllAttributes;
+            sync_query.Attributes = ConsPurchaseType._AllAttributes.Clone();
             bos = sync_query.Run();
             if (bos.Count > 0)
             {
@@ -121,7 +125,7 @@ namespace Consulting.Sync
             }
             
             sync_query = new Query(ConsTemplateGroup.EntryName);
-            sync_query.Attributes = ConsTemplateGroup._AllAttributes;
+            sync_query.Attributes = ConsTemplateGroup._AllAttributes.Clone();
             bos = sync_query.Run();
             if (bos.Count > 0)
             {
@@ -129,19 +133,11 @@ namespace Consulting.Sync
             }
 
             sync_query = new Query(ConsTemplateGroupIDTemplateID.EntryName);
-            sync_query.Attributes = ConsTemplateGroupIDTemplateID._AllAttributes;
+            sync_query.Attributes = ConsTemplateGroupIDTemplateID._AllAttributes.Clone();
             bos = sync_query.Run();
             if (bos.Count > 0)
             {
                 query.ql.updateOneToOne("consTemplateGroupIDTemplateIDTable", "ID", bos);
-            }
-
-            sync_query = new Query(ConsPurchaseType.EntryName);
-            sync_query.Attributes = ConsPurchaseType._AllAttributes;
-            bos = sync_query.Run();
-            if (bos.Count > 0)
-            {
-                query.ql.updateOneToOne("consPurchaseTypeTable", "ID", bos);
             }
         }
 
@@ -208,7 +204,7 @@ namespace Consulting.Sync
                 ID = @FirmID", sl
             );
 
-            sqlQuery = String.Format("(SELECT isnull(b.ID,c.ID) as ID, b.ID as s_ID,c.ID as c_ID, isnull(b.ChangeDate,c.ChangeDate) as ChangeDate\r\n                    FROM [consProjectPermissionsTable] as a\r\n                    left join [consPurchaseSupplierTable] as b on a.ProjectID=b.ID\r\n                    left join [consPurchaseTable] as c on a.ProjectID=c.ID\r\n                    where a.[UserID]={0} and a.[CanRead]=1)",User.CurrentPrincipal.ID);
+            sqlQuery = String.Format("(SELECT COALESCE(b.ID,c.ID) as ID, b.ID as s_ID,c.ID as c_ID, COALESCE(b.ChangeDate,c.ChangeDate) as ChangeDate\r\n                    FROM [consProjectPermissionsTable] as a\r\n                    left join [consPurchaseSupplierTable] as b on a.ProjectID=b.ID\r\n                    left join [consPurchaseTable] as c on a.ProjectID=c.ID\r\n                    where a.[UserID]={0} and a.[CanRead]=1)",User.CurrentPrincipal.ID);
             query = new QueryValue(typeof(ConsAccount), sqlQuery);
             query.Attributes.Add("ChangeDate");
             query.Attributes.Add("s_ID");
@@ -226,12 +222,16 @@ namespace Consulting.Sync
                     ti = consPurchaseTable;
                 else
                     continue;
+                if (dtNewer.Rows[i]["ChangeDate"].ToString() == "")
+                    dtNewer.Rows[i]["ChangeDate"] = DateTime.MinValue;
                 if (NeedUpdate(dtNewer.Rows[i]["ID"].ToString(), ti, DateTime.Parse(dtNewer.Rows[i]["ChangeDate"].ToString())))
                 {
                     query = new QueryValue(ti.ObjectType);                                                        //Экземпляр запроса
                     query.Attributes.Add((AttributesCollection)ti.ObjectType.GetField("_AllAttributes").GetValue(ti)); //Запрос на выборку полей
                     query.Condition.Add(Criteria.Operator("ID", dtNewer.Rows[i]["ID"].ToString()));
                     DataTable dt = query.QueryTable();
+                    if (dt.Rows[0]["ChangeDate"].ToString() == "")
+                        dt.Rows[0]["ChangeDate"] = dt.Rows[0]["CreateDate"];
                     delete_all(ti, dt.Rows[0]["ID"].ToString(), ti.key);
                     InsertRowInTable(ti, dt, 0);
                     import_childs(ti, dt.Rows[0]["ID"].ToString());

@@ -219,7 +219,7 @@ namespace Consulting.UserControls
             _dtQualifier.Columns.Add("HaveTemplate");
             _dtQualifier.Columns["HaveTemplate"].DataType = typeof(string);
 
-            _dtQualifier.Columns["ID"].DataType = typeof(int);
+            { System.Data.DataTable typed = _dtQualifier.Clone(); typed.Columns["ID"].DataType = typeof(int); typed.Load(_dtQualifier.CreateDataReader()); _dtQualifier = typed; }
 
             // WriteXml needs a table name. Without one, the cached file could not be read back by
             // ReadXml.
@@ -292,7 +292,7 @@ namespace Consulting.UserControls
                     qv.Attributes.Add("HaveTemplate");
 
                     _dt4Qualifier = qv.QueryTable();
-                    _dt4Qualifier.Columns["ID"].DataType = typeof(int);
+                    { System.Data.DataTable typed = _dt4Qualifier.Clone(); typed.Columns["ID"].DataType = typeof(int); typed.Load(_dt4Qualifier.CreateDataReader()); _dt4Qualifier = typed; }
                 }
                 return _dt4Qualifier;
             }
@@ -306,7 +306,7 @@ namespace Consulting.UserControls
                 if (_dtHolidaysCalendar == null)
                 {
                     QueryValue DayCalendar = new CyraTia.DataBase.QueryValue(CyraTia.DataBase.ConsDayCalendar.EntryName);
-                    DayCalendar.Attributes = CyraTia.DataBase.ConsDayCalendar._AllAttributes;
+                    DayCalendar.Attributes = CyraTia.DataBase.ConsDayCalendar._AllAttributes.Clone();
                     DayCalendar.AddCriterionEqual("And ", "WorkDay", 0);
 
                     _dtHolidaysCalendar = DayCalendar.QueryTable();
@@ -323,7 +323,7 @@ namespace Consulting.UserControls
                 if (_dtNomenclature == null)
                 {
                     CyraTia.DataBase.QueryValue DayCalendar = new CyraTia.DataBase.QueryValue(CyraTia.DataBase.ConsNomenclatureTable.EntryName);
-                    DayCalendar.Attributes = CyraTia.DataBase.ConsNomenclatureTable._AllAttributes;
+                    DayCalendar.Attributes = CyraTia.DataBase.ConsNomenclatureTable._AllAttributes.Clone();
 
                     _dtNomenclature = DayCalendar.QueryTable();
                 }
@@ -339,7 +339,7 @@ namespace Consulting.UserControls
                 if (_dtConsRole == null)
                 {
                     CyraTia.DataBase.QueryValue DayCalendar = new CyraTia.DataBase.QueryValue(CyraTia.DataBase.ConsUserRole.EntryName);
-                    DayCalendar.Attributes = CyraTia.DataBase.ConsUserRole._AllAttributes;
+                    DayCalendar.Attributes = CyraTia.DataBase.ConsUserRole._AllAttributes.Clone();
 
                     _dtConsRole = DayCalendar.QueryTable();
                 }
@@ -942,6 +942,13 @@ namespace Consulting.UserControls
 
             Torbetra.AdminConsole.MenuControl.NewItem("Работа с базой данных", RibbonIcons.db_init,
                                                     DBService);
+
+            //Помощь эксперта: вопрос-консультация и запрос экспертного анализа
+            Torbetra.AdminConsole.MenuControl.NewGroup(pageHome, "Помощь эксперта");
+            Torbetra.AdminConsole.MenuControl.NewItem("Получить консультацию", RibbonIcons.rq_вопрос1,
+                                                    helpOfExpertConsultation);
+            Torbetra.AdminConsole.MenuControl.NewItem("Запрос экспертного анализа", RibbonIcons.rq_вопрос2,
+                                                    helpOfExpertRequestAnalize);
 
 
 

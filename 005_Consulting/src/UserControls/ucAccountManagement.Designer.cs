@@ -19,6 +19,36 @@ namespace Consulting.UserControls
             base.initRibbon();
         }
 
+        /// <summary>
+        /// Страница счёта: остаток консультаций, запросов шаблонов и экспертных анализов
+        /// текущего пользователя (ConsAccount), как на странице "Начало работы" — файлом HTML.
+        /// </summary>
+        public override void update()
+        {
+            TypeControl = typeof(ucAccountManagement);
+            ucb = this;
+
+            System.Data.DataTable dt = _ConsultingUser.ConsultingUserAccount.getAccountData();
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            sb.Append("<html><head><meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"></head><body>");
+            sb.Append("<h3>Управление счетом: " + System.Web.HttpUtility.HtmlEncode(CyraTia.DataBase.User.CurrentPrincipal.Name) + "</h3><table border=\"1\" cellpadding=\"4\">");
+            if (dt != null && dt.Rows.Count > 0)
+            {
+                sb.Append("<tr><td>Консультаций</td><td>" + dt.Rows[0]["CountQuestion"] + "</td></tr>");
+                sb.Append("<tr><td>Запросов шаблонов</td><td>" + dt.Rows[0]["CountRequest"] + "</td></tr>");
+                sb.Append("<tr><td>Экспертных анализов</td><td>" + dt.Rows[0]["CountRequestAnalize"] + "</td></tr>");
+            }
+            sb.Append("</table><p>Для пополнения обратитесь к администратору.</p></body></html>");
+
+            try
+            {
+                string path = System.Windows.Forms.Application.StartupPath + "\\Html\\Account.html";
+                System.IO.File.WriteAllText(path, sb.ToString(), System.Text.Encoding.UTF8);
+                wbStartPage.Navigate(new System.Uri(path));
+            }
+            catch { }
+        }
+
         /// <summary> 
         /// Освободить все используемые ресурсы.
         /// </summary>
@@ -57,7 +87,7 @@ namespace Consulting.UserControls
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.wbStartPage);
-            this.Name = "ucStartPage";
+            this.Name = "ucAccountManagement";
             this.Size = new System.Drawing.Size(713, 499);
             this.ResumeLayout(false);
 

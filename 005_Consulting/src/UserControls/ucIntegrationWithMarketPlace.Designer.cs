@@ -926,6 +926,7 @@ namespace Consulting.UserControls
                 buttonInputData.Id = 65532;
                 DevExpress.XtraBars.BarButtonItem buttonClearData = Torbetra.AdminConsole.MenuControl.NewItem("Очистить", RibbonIcons.Wrong, clearDataAccredit);
                 buttonClearData.Id = 65531;
+                Torbetra.AdminConsole.MenuControl.NewItem("Подписать файл", RibbonIcons.ico32_AssignFile, AssignFile);
                 base.initRibbon();
                 isFirstLoad = false;
             }

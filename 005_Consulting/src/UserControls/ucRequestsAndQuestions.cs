@@ -103,7 +103,7 @@ namespace Consulting.UserControls
         public void fillRQ()
         {
             QueryValue q = new QueryValue(ConsRequestsAndQuestions.EntryName);
-            q.Attributes = ConsRequestsAndQuestions._AllAttributes;
+            q.Attributes = ConsRequestsAndQuestions._AllAttributes.Clone();
             
             // Users who are neither consultant nor administrator see only their own records.
             if (!(User.CurrentPrincipal.IsInRole("Consalting: Консультант") || User.CurrentPrincipal.IsInRole("Consalting: Администратор")))
@@ -117,7 +117,7 @@ namespace Consulting.UserControls
                 return;
 
             QueryValue questionQuery = new QueryValue(ConsQuestions.EntryName);
-            questionQuery.Attributes = ConsQuestions._AllAttributes;
+            questionQuery.Attributes = ConsQuestions._AllAttributes.Clone();
             // One OR criterion per master row, so the detail queries fetch only children of the
             // rows just loaded.
             for (int i = 0; i < tb.Rows.Count; i++)
@@ -125,7 +125,7 @@ namespace Consulting.UserControls
             var tbQuestion = questionQuery.QueryTable();
 
             QueryValue requestQuery = new QueryValue(ConsRequestTemplate.EntryName);
-            requestQuery.Attributes = ConsRequestTemplate._AllAttributes;
+            requestQuery.Attributes = ConsRequestTemplate._AllAttributes.Clone();
             for (int i = 0; i < tb.Rows.Count; i++)
                 requestQuery.AddCriterion("OR", "ID='" + tb.Rows[i]["ID"].ToString() + "'");
 
@@ -312,9 +312,9 @@ namespace Consulting.UserControls
 				
 				form.RQID = dr[0]["ID"].ToString();
 
-				if (dr[0].Table.TableName == "consQuestionsTable")
+				if (gv.GetFocusedDataRow().Table.TableName == "consQuestionsTable")
 				{
-					int.TryParse(dr[0]["intID"].ToString(), out form.QintID);
+					int.TryParse(gv.GetFocusedDataRow()["intID"].ToString(), out form.QintID);
 					if (UserControlBase._ConsultingUser.TalnerenUser.IsInRole("Consalting: Консультант"))
 					{
 						form.vt = formQuestionAndRequesEdit.ViewType.Answer;
@@ -419,7 +419,7 @@ namespace Consulting.UserControls
 
 		public override void update()
 		{
-			TypeControl = typeof(ucComplaints);
+			TypeControl = typeof(ucRequestsAndQuestions);
 			UserControlBase.ucb = this;
 			fillRQ();
 		}
@@ -433,6 +433,8 @@ namespace Consulting.UserControls
                 pageHome = MenuControl.InitPage();
 
                 MenuControl.NewGroup(pageHome, "Действие");
+
+                MenuControl.NewItem("Задать вопрос", RibbonIcons.btnComplaintAdd_LargeGlyph, Add);
 
                 var item = MenuControl.NewItem("Ответить", RibbonIcons.btnComplaintEdit_LargeGlyph, Edit);
                 item.Id = 1000501;
@@ -525,6 +527,7 @@ namespace Consulting.UserControls
 
 		private void Add(object sender, ItemClickEventArgs e)
 		{
+			helpOfExpertConsultation(sender, e);
 		}
 
 		private void Del(object sender, ItemClickEventArgs e)

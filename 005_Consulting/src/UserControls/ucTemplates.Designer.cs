@@ -56,7 +56,7 @@ namespace Consulting.UserControls
             // colName
             // 
             this.colName.Caption = "Шаблон";
-            this.colName.FieldName = "Name";
+            this.colName.FieldName = "TemplateName";
             this.colName.Name = "colName";
             this.colName.Visible = true;
             this.colName.VisibleIndex = 0;

@@ -105,7 +105,7 @@ namespace Consulting.UserControls
                 MessageBox.Show("Общий шаблон удалить нельзя.", "Шаблоны", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (MessageBox.Show("Удалить шаблон " + dr["Name"] + "?", "Шаблоны", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+            if (MessageBox.Show("Удалить шаблон " + dr["TemplateName"] + "?", "Шаблоны", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return;
             SortedList sl = new SortedList();
             sl.Add("@ID", dr["ID"].ToString());

@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Enterprise.Tests.P005
+{
+	/// <summary>
+	/// Общая подготовка тестов 005: глобальная Global.db3 (MainDB из app.config) со схемами Cons*,
+	/// новая локальная LocalDB.db рядом с исполняемым файлом, вход администратора, а также доступ
+	/// к закрытым частям программы (Program, обработчики форм) так, как их вызывает сама программа.
+	/// </summary>
+	internal static class Db005
+	{
+		public static readonly Assembly Consulting = typeof(global::Consulting.Query).Assembly;
+
+		public static void CreateGlobalTables()
+		{
+			Consulting.GetType("Consulting.Program").GetMethod("CreateGlobalTables", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+		}
+
+		/// <summary>
+		/// Вход по пути администратора Processor.Logon (таблицы пользователей нет) и текущий пользователь.
+		/// </summary>
+		public static CyraTia.DataBase.User LogonAdministrator()
+		{
+			CyraTia.DataBase.User probe = CyraTia.DataBase.User.CreateInstance();
+			if (probe.IsTableExist) probe.DeleteTable();
+			CreateGlobalTables();
+			CyraTia.DataBase.User.CurrentPrincipal = CyraTia.DataBase.Processor.Base.Logon("administrator", "password", "test");
+			return CyraTia.DataBase.User.CurrentPrincipal;
+		}
+
+		public static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+		}
+
+		public static object Call(object owner, string method, params object[] args)
+		{
+			return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+		}
+
+		public static void Click(object form, string handler)
+		{
+			Call(form, handler, form, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Новая пустая локальная база LocalDB.db рядом с исполняемым файлом (как при первом запуске).
+		/// </summary>
+		public static global::Consulting.QueryLocal FreshLocalDb()
+		{
+			global::Consulting.QueryLocal ql = new global::Consulting.Query().ql;
+			PropertyInfo connection = typeof(global::Consulting.QueryLocal).GetProperty("_connection", BindingFlags.Static | BindingFlags.NonPublic);
+			connection.GetValue(null);
+			connection.SetValue(null, null);
+			// Соединения из пула держат старый файл открытым.
+			System.Data.SQLite.SQLiteConnection.ClearAllPools();
+			string file = Path.Combine(Application.StartupPath, "LocalDB.db");
+			if (File.Exists(file)) File.Delete(file);
+			Call(ql, "CreateDBStruct");
+			Call(ql, "CheckDBStruct");
+			return ql;
+		}
+	}
+}

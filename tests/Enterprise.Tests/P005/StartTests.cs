@@ -1,0 +1,114 @@
+using System.Data;
+using System.Windows.Forms;
+using CyraTia.DataBase;
+using CyviRix.DevExpress;
+using Consulting.UserControls;
+using Ks.Consult;
+using Xunit;
+
+namespace Enterprise.Tests.P005
+{
+	[Collection("GlobalDB")]
+	public class StartTests
+	{
+		[Fact]
+		public void NewGlobalDb_GetsConsTables_AndAdministratorLogsInThroughLoginForm()
+		{
+			// Пустая база пользователей: таблицы нет, как в новой Global.db3.
+			User probe = User.CreateInstance();
+			if (probe.IsTableExist) probe.DeleteTable();
+			ConsSettings settings = new ConsSettings();
+			if (settings.IsTableExist) settings.DeleteTable();
+
+			Db005.CreateGlobalTables();
+			Assert.True(settings.IsTableExist);
+			Assert.False(probe.IsTableExist);
+
+			formLogin login = new formLogin(Processor.Base);
+			Db005.Field<DevExpress.XtraEditors.TextEdit>(login, "teUser").Text = "administrator";
+			Db005.Field<DevExpress.XtraEditors.TextEdit>(login, "tePassword").Text = "password";
+			Db005.Click(login, "btnOk_Click");
+
+			Assert.Equal(DialogResult.OK, login.DialogResult);
+			Assert.True(User.CurrentPrincipal.IsAuthenticated);
+			Assert.Equal("administrator", User.CurrentPrincipal.Name);
+		}
+
+		[Fact]
+		public void MainWindow_RegistersTheNavbarItemsRefreshNavbarReads()
+		{
+			formMain main = new formMain();
+			string[] captions = { "Начало работы", "Проекты закупок", "Проекты поставок", "Планирование", "Ресурсы", "Шаблоны",
+				"Отчёты по проектам", "Вопросы и запросы", "Управление счетами", "Центр работы с площадками", "Жалобы" };
+			foreach (string caption in captions)
+				Assert.NotNull(NavBarUtil.Main.navBarControl.Items[NavBarUtil.GetMenuKey("Консалтинг", caption)]);
+			Assert.IsType<ucGantt>(NavBarUtil.Main.GetLinkControl(NavBarUtil.GetMenuKey("Консалтинг", "Проекты поставок")));
+			Assert.IsType<ucTemplates>(NavBarUtil.Main.GetLinkControl(NavBarUtil.GetMenuKey("Консалтинг", "Шаблоны")));
+			Assert.IsType<StockExchange.StockControl>(NavBarUtil.Main.GetLinkControl(NavBarUtil.GetMenuKey("Биржа", "Биржевые котировки")));
+
+			ucStartPage start = (ucStartPage)NavBarUtil.Main.GetLinkControl(NavBarUtil.GetMenuKey("Консалтинг", "Начало работы"));
+			Assert.True(start.refresh_navbar(true));
+			Assert.False(NavBarUtil.Main.navBarControl.Items[NavBarUtil.GetMenuKey("Консалтинг", "Ресурсы")].Visible);
+
+			UserControlBase.userType = userTypes.supplier;
+			Assert.True(start.refresh_navbar(false));
+			var drafts = NavBarUtil.Main.navBarControl.Items[NavBarUtil.GetMenuKey("Консалтинг", "Планирование")];
+			Assert.Equal("Черновики", drafts.Caption);
+			Assert.True(NavBarUtil.Main.navBarControl.Items[NavBarUtil.GetMenuKey("Консалтинг", "Проекты поставок")].Visible);
+			Assert.False(NavBarUtil.Main.navBarControl.Items[NavBarUtil.GetMenuKey("Консалтинг", "Проекты закупок")].Visible);
+			UserControlBase.userType = userTypes.customer;
+			main.Dispose();
+		}
+
+		[Fact]
+		public void FreshLocalDb_RunsEveryScriptOnce_WithCataloguesAndLaterColumns()
+		{
+			Consulting.QueryLocal ql = Db005.FreshLocalDb();
+
+			Assert.Equal(105L, (long)ql.ExecuteQuery("SELECT COUNT(*) FROM UpdateScripts").Rows[0][0]);
+			// Повторная проверка ничего не выполняет.
+			Assert.False((bool)Db005.Call(ql, "CheckDBStruct"));
+
+			Assert.Equal(5, ql.ExecuteQuery("SELECT * FROM consPurchaseTypeTable").Rows.Count);
+			Assert.Equal(3, ql.ExecuteQuery("SELECT * FROM consOrganizationRoleTable").Rows.Count);
+			DataTable template = ql.ExecuteQuery("SELECT isGlobal, UserGroupID FROM consTemplateTable");
+			Assert.Equal(2, template.Columns.Count);
+			Assert.True(ql.ExecuteQuery("SELECT UserID, IsMain, isCustomer, isSupplier FROM consOrganizationTable").Columns.Contains("UserID"));
+
+			ql.setSettingsValue("UserType", "supplier");
+			Assert.Equal("supplier", ql.getSettingsValue("UserType").ToString());
+		}
+
+		[Fact]
+		public void StartPage_CountsProjectsOfOwnOrganisation_AndShowsEnabledNews()
+		{
+			Db005.LogonAdministrator();
+			Consulting.QueryLocal ql = Db005.FreshLocalDb();
+			ql.ExecuteNonQuery("INSERT INTO consOrganizationTable (ID, Name, IsMain, isCustomer, isSupplier) VALUES ('org-1', 'Own', 1, 1, 1)", null);
+			ql.ExecuteNonQuery("INSERT INTO consOrganizationTable (ID, Name, IsMain) VALUES ('org-2', 'Other', 0)", null);
+			ql.ExecuteNonQuery("INSERT INTO consPurchaseTable (ID, OrganizationID, Subject, IsDraft) VALUES ('p1', 'org-1', 'A', 0), ('p2', 'org-1', 'B', 0), ('p3', 'org-2', 'C', 0)", null);
+			ql.ExecuteNonQuery("INSERT INTO consPurchaseSupplierTable (ID, OrganizationID, Subject, IsDraft) VALUES ('s1', 'org-1', 'D', 0)", null);
+
+			News news = new News();
+			if (news.IsTableExist) news.DeleteTable();
+			news.CreateTable();
+			foreach (bool enable in new[] { true, false })
+			{
+				News n = new News();
+				n.Name = enable ? "Новость дня" : "Скрытая";
+				n.Comment = "Текст";
+				n.DateTime = System.DateTime.Today;
+				n.Enable = enable;
+				n.Save();
+			}
+
+			ucStartPage page = new ucStartPage();
+			string html = (string)Db005.Call(page, "getStartPage");
+			Assert.Contains("Проекты закупок</td><td class=\"num\">2<", html);
+			Assert.Contains("Проекты поставок</td><td class=\"num\">1<", html);
+			Assert.Contains("Новость дня", html);
+			Assert.DoesNotContain("Скрытая", html);
+			Assert.DoesNotContain("[<", html);
+		}
+	}
+}
