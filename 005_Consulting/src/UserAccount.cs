@@ -133,6 +133,8 @@ namespace Consulting
                 acc.CountQuestion = 10;
                 acc.CountRequest = 3;
                 acc.CountRequestAnalize = 3;
+                acc.AcceptTerms = false;
+                acc.ShareTemplates = false;
                 acc.ID = UserID;
                 acc.Save();
                 // A missing account is created with the default quota (10 consultations, 3

@@ -32,7 +32,8 @@ namespace Consulting
         private void formDocuments_Shown(object sender, EventArgs e)
         {
             TaskItem task = gi as TaskItem;
-            object pid = task != null ? task.GetProperty("PID") : null;
+            // «Все документы» стоит на проекте (GroupItem), «Документы» — на этапе: PID есть у обоих.
+            object pid = gi.GetProperty("PID");
             purchaseID = pid == null ? "" : pid.ToString();
             object ts = task != null ? task.GetProperty("TypeStep") : null;
             if (ts != null)

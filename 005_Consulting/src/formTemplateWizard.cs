@@ -395,6 +395,8 @@ namespace Consulting
             try
             {
                 // Заполняем список групп
+                // Список перерисовывается один раз, когда все группы и строки уже добавлены.
+                lvTemplate.BeginUpdate();
                 lvTemplate.Groups.Clear();
                 // ListView groups are keyed by name. An item whose GroupName matches no group ends
                 // up with a null group.
@@ -412,8 +414,6 @@ namespace Consulting
 
 
                 // Выгружаем запись о шаблонах
-                // Список перерисовывается один раз, когда все строки уже разложены по группам.
-                lvTemplate.BeginUpdate();
                 lvTemplate.Items.Clear();
 
                 // Users who are neither customers nor suppliers see the customer template list,
@@ -512,7 +512,7 @@ namespace Consulting
                     // row is first unselected and then selected again only if it is already linked
                     // to the template.
                     gvStepType.UnselectRow(i);
-                    if (Convert.ToInt32(gvStepType.GetRowCellValue(i, cSelected)) != -1)
+                    if (Convert.ToString(gvStepType.GetRowCellValue(i, cSelected)) != "-1")
                     {
                         gvStepType.SelectRows(i, i);
                     }

@@ -328,12 +328,12 @@ namespace Consulting
 				CyraTia.DataBase.ConsOrganizationPermissions obj = new CyraTia.DataBase.ConsOrganizationPermissions();
 				// UserID comes from UserTable via a left join and is cast straight to int, so a
 				// group member with no UserTable row would make this cast throw.
-				obj.UserID = (int)gvUsers.GetRowCellValue(i, "UserID");
+				obj.UserID = Convert.ToInt32(gvUsers.GetRowCellValue(i, "UserID"));
 				obj.OrgID = luSelectOrganization.EditValue.ToString();
-				obj.CanCreateProject = (bool)gvUsers.GetRowCellValue(i, "CanCreateProject");
-				obj.CanEditOrg = (bool)gvUsers.GetRowCellValue(i, "CanEditOrg");
-				obj.CanEditProject = (bool)gvUsers.GetRowCellValue(i, "CanEditProject");
-				obj.CanReadOrg = (bool)gvUsers.GetRowCellValue(i, "CanReadOrg");
+				obj.CanCreateProject = Convert.ToBoolean(gvUsers.GetRowCellValue(i, "CanCreateProject"));
+				obj.CanEditOrg = Convert.ToBoolean(gvUsers.GetRowCellValue(i, "CanEditOrg"));
+				obj.CanEditProject = Convert.ToBoolean(gvUsers.GetRowCellValue(i, "CanEditProject"));
+				obj.CanReadOrg = Convert.ToBoolean(gvUsers.GetRowCellValue(i, "CanReadOrg"));
 
 				obj.Save();
 			}

@@ -25,7 +25,9 @@ namespace Ks.Consult
             User user = null;
             try
             {
-                user = processor.Logon(teUser.Text.Trim(), tePassword.Text, "Консалтинг; " + Environment.MachineName);
+                User saved = processor.Logon(teUser.Text.Trim(), tePassword.Text, "Консалтинг; " + Environment.MachineName);
+                if (saved != null && saved.IsAuthenticated)
+                    user = saved;
             }
             catch (Exception ex)
             {
@@ -39,6 +41,24 @@ namespace Ks.Consult
                 tePassword.Text = "";
                 tePassword.Focus();
                 return;
+            }
+
+            // Вход администратора в новую базу (путь Processor.Logon без таблицы пользователей):
+            // таблица создаётся с этим администратором, чтобы программа находила имена
+            // пользователей, а следующий вход шёл обычным путём.
+            User admin = User.CreateInstance();
+            if (user.IsAdmin && !admin.IsTableExist)
+            {
+                admin.CreateTable();
+                admin.Name = user.Name;
+                admin.FullName = user.Name;
+                admin.Password = tePassword.Text;
+                admin.Enable = true;
+                admin.IsAdmin = true;
+                admin.Save();
+                User saved = processor.Logon(teUser.Text.Trim(), tePassword.Text, "Консалтинг; " + Environment.MachineName);
+                if (saved != null && saved.IsAuthenticated)
+                    user = saved;
             }
 
             User.CurrentPrincipal = user;

@@ -17,6 +17,8 @@ namespace Enterprise.Tests.P003
 		public void MenuControl_BuildsHomePageGroupAndButtons_OnDefaultRibbon()
 		{
 			RibbonControl ribbon = new RibbonControl();
+			// Главное окно, оставленное другими тестами, взяло бы меню на себя.
+			Torbetra.Windows.Forms.MainForm.Form = null;
 			MenuControl.default_ribbonControl = ribbon;
 			int clicks = 0;
 

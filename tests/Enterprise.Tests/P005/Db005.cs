@@ -31,6 +31,15 @@ namespace Enterprise.Tests.P005
 			return CyraTia.DataBase.User.CurrentPrincipal;
 		}
 
+		/// <summary>
+		/// Пустая глобальная таблица объекта (пересоздаётся по схеме).
+		/// </summary>
+		public static void Recreate(CyraTia.DataBase.BaseObject obj)
+		{
+			if (obj.IsTableExist) obj.DeleteTable();
+			obj.CreateTable();
+		}
+
 		public static T Field<T>(object owner, string name)
 		{
 			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

@@ -32,6 +32,11 @@ namespace Enterprise.Tests.P005
 			Assert.Equal(DialogResult.OK, login.DialogResult);
 			Assert.True(User.CurrentPrincipal.IsAuthenticated);
 			Assert.Equal("administrator", User.CurrentPrincipal.Name);
+			// Таблица пользователей создана с этим администратором: следующий вход — обычный.
+			Assert.True(probe.IsTableExist);
+			Assert.True(User.CurrentPrincipal.ID > 0);
+			Assert.True(Processor.Base.Logon("administrator", "password", "test").IsAuthenticated);
+			Assert.False(Processor.Base.Logon("administrator", "Password", "test").IsAuthenticated);
 		}
 
 		[Fact]
@@ -109,6 +114,48 @@ namespace Enterprise.Tests.P005
 			Assert.Contains("Новость дня", html);
 			Assert.DoesNotContain("Скрытая", html);
 			Assert.DoesNotContain("[<", html);
+		}
+
+		[Fact]
+		public void FirstPageLoad_WithNewerGlobalVersion_CopiesCatalogues_AndStartsSyncTimer()
+		{
+			Db005.LogonAdministrator();
+			Db005.Recreate(new ConsSettings());
+			Db005.Recreate(new ConsPurchaseType());
+			ConsSettings version = new ConsSettings();
+			version.key = "Version";
+			version.value = "2";
+			version.Save();
+			foreach (string name in new[] { "ОАЭФ", "Запрос котировок", "Открытый аукцион" })
+			{
+				ConsPurchaseType type = new ConsPurchaseType();
+				type.Name = name + " (сервер)";
+				type.Save();
+			}
+
+			Consulting.QueryLocal ql = Db005.FreshLocalDb();
+			ql.ExecuteNonQuery("INSERT INTO consOrganizationTable (ID, Name, IsMain, isCustomer, isSupplier) VALUES ('org-1', 'Own', 1, 1, 1)", null);
+			ql.setSettingsValue("db_filled", "1");
+			ql.setSettingsValue("SyncTimer", "5");
+			ql.setSettingsValue("UpdateOnStart", "0");
+
+			UserControlBase.isLoad = false;
+			UserControlBase.local_db_ver = -1;
+			UserControlBase.global_db_ver = -1;
+			formMain main = new formMain();
+			ucStartPage start = (ucStartPage)NavBarUtil.Main.GetLinkControl(NavBarUtil.GetMenuKey("Консалтинг", "Начало работы"));
+			Assert.True(start.Init());
+
+			Assert.True(UserControlBase.isLoad);
+			Assert.Equal("2", ql.getSettingsValue("Version").ToString());
+			DataTable types = ql.ExecuteQuery("SELECT Name FROM consPurchaseTypeTable ORDER BY ID");
+			Assert.Equal(3, types.Rows.Count);
+			Assert.Equal("ОАЭФ (сервер)", types.Rows[0]["Name"]);
+			Assert.NotNull(start.UpdateProjectTimer);
+			Assert.True(start.UpdateProjectTimer.Enabled);
+			Assert.Equal(5 * 60000, start.UpdateProjectTimer.Interval);
+			start.UpdateProjectTimer.Enabled = false;
+			main.Dispose();
 		}
 	}
 }

@@ -638,7 +638,7 @@ namespace CyraTia.DataBase
 		/// </summary>
 		public string getNews()
 		{
-			Query q = new Query(TypeObject);
+			Query q = new Query(TypeObject, AttributesCollection.Create(aID, aName, aComment, aDateTime));
 			q.Top = 5;
 			q.Condition.Add(Criteria.Operator(aEnable, CriterionOperator.Equal, true));
 			q.OrderBy.Add(new OrderBy(aDateTime, true));

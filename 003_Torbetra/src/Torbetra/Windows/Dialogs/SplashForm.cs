@@ -230,6 +230,9 @@ namespace Torbetra.Windows.Dialogs
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // Работа могла закончиться между проверкой endAction и показом формы: тогда DoAction
+            // её не закрыл (форма ещё не была видна), и закрываем её здесь.
+            if (endAction) BeginInvoke((VoidDelegate)CloseThisPage);
         }
 
         protected override void OnVisibleChanged(EventArgs e)
