@@ -229,7 +229,7 @@ namespace Consulting
                 {
                     foreach (DictionaryEntry de in parameters)
                     {
-                        adapter.SelectCommand.Parameters.AddWithValue(de.Key.ToString(), de.Value);
+                        adapter.SelectCommand.Parameters.AddWithValue(paramName(cmd, de.Key.ToString()), de.Value);
                     }
 
                     adapter.Fill(dt);
@@ -323,7 +323,7 @@ namespace Consulting
                 {
                     foreach (DictionaryEntry de in parameters)
                     {
-                        adapter.SelectCommand.Parameters.AddWithValue(de.Key.ToString() , de.Value);
+                        adapter.SelectCommand.Parameters.AddWithValue(paramName(cmd, de.Key.ToString()), de.Value);
                     }
                     foreach (KeyValuePair<string, byte[]> kvp in blobs)
                     {
@@ -392,7 +392,7 @@ namespace Consulting
                 {
                     foreach (DictionaryEntry de in parameters)
                     {
-                        command.Parameters.AddWithValue(de.Key.ToString(), de.Value);
+                        command.Parameters.AddWithValue(paramName(cmd, de.Key.ToString()), de.Value);
                     }
                 }
                 //если все ок, то не вышли из соединения б/д
@@ -427,7 +427,7 @@ namespace Consulting
                     {
                         foreach (DictionaryEntry de in parameters)
                         {
-                            command.Parameters.AddWithValue(de.Key.ToString(), de.Value);
+                            command.Parameters.AddWithValue(paramName(cmd, de.Key.ToString()), de.Value);
                         }
                     }
                     // Blobs are enumerated even when parameters is null, so blobs must never be
@@ -500,7 +500,7 @@ namespace Consulting
                     {
                         foreach (DictionaryEntry de in parameters)
                         {
-                            command.Parameters.AddWithValue(de.Key.ToString(), de.Value);
+                            command.Parameters.AddWithValue(paramName(cmd, de.Key.ToString()), de.Value);
                         }
                     }
                     //если все ок, то не вышли из соединения б/д
@@ -541,7 +541,7 @@ namespace Consulting
                     {
                         foreach (DictionaryEntry de in parameters)
                         {
-                            command.Parameters.AddWithValue(de.Key.ToString(), de.Value);
+                            command.Parameters.AddWithValue(paramName(cmd, de.Key.ToString()), de.Value);
                         }
                     }
                     //если все ок, то не вышли из соединения б/д
@@ -560,6 +560,19 @@ namespace Consulting
                     _connection.Close();
                 }
             }
+        }
+
+        /// <summary>
+        /// Имя параметра в том написании, в каком оно стоит в тексте запроса (@link при ключе @Link):
+        /// провайдер SQLite сопоставляет имена параметров с учётом регистра.
+        /// </summary>
+        static string paramName(string cmd, string key)
+        {
+            if (!key.StartsWith("@"))
+                return key;
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(cmd,
+                System.Text.RegularExpressions.Regex.Escape(key) + @"(?!\w)", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            return m.Success ? m.Value : key;
         }
 
         public string replace_current_timestamp(string str)

@@ -96,7 +96,8 @@ namespace Consulting
         }
 
         /// <summary>
-        /// Новый документ сотрудника employeeID по шаблону (mode — TemplateMode.Employee).
+        /// Документ сотрудника employeeID (карточка сотрудника): action 0 — новый по шаблону id,
+        /// иначе id — документ. Последний аргумент карточка передаёт 1 при добавлении и 0 при изменении.
         /// </summary>
         public formDocumentPrint(Query query, int action, string id, string employeeID, int mode)
         {
@@ -104,7 +105,7 @@ namespace Consulting
             this.query = query;
             this.action = action;
             this.ownerID = employeeID;
-            this.templateType = mode == (int)TemplateMode.Employee ? templateTypes.user : templateTypes.supplier;
+            this.templateType = templateTypes.user;
             LoadDocument(id);
         }
 
@@ -167,7 +168,7 @@ namespace Consulting
                         dialogQuestion = DialogResult.Cancel;
                         return;
                     }
-                    teName.Text = template["Name"].ToString();
+                    teName.Text = template[template.Table.Columns.Contains("Name") ? "Name" : "TemplateName"].ToString();
                     SetText(FillFields(TemplateText(template)));
                 }
                 else
@@ -294,19 +295,22 @@ namespace Consulting
                 if (dt.Rows.Count > 0)
                     trade = dt.Rows[0];
             }
+            // В RTF значения пишутся escape-последовательностями (русские буквы — \uN).
+            bool rtf = text.TrimStart().StartsWith("{\\rtf");
+            Func<string, string> value = s => rtf ? RtfText.Escape(s) : s;
             return Regex.Replace(text, @"\[<(\w+)>\]", delegate(Match m)
             {
                 string field = m.Groups[1].Value;
                 if (sum.HasValue && field == "Sum")
-                    return sum.Value.ToString();
+                    return value(sum.Value.ToString());
                 if (trade != null && field.StartsWith("Trade") && trade.Table.Columns.Contains(field.Substring(5)))
-                    return trade[field.Substring(5)].ToString();
+                    return value(trade[field.Substring(5)].ToString());
                 if (owner != null && owner.Table.Columns.Contains(field))
                 {
                     object v = owner[field];
                     if (v is DateTime)
-                        return ((DateTime)v).ToString("dd.MM.yyyy");
-                    return v.ToString();
+                        return value(((DateTime)v).ToString("dd.MM.yyyy"));
+                    return value(v.ToString());
                 }
                 return m.Value;
             });
@@ -322,7 +326,7 @@ namespace Consulting
 
         private string GetText()
         {
-            return rtbDocument.Rtf;
+            return RtfText.Of(rtbDocument);
         }
 
         private void btnSave_Click(object sender, EventArgs e)

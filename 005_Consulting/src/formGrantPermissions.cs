@@ -86,6 +86,17 @@ namespace Consulting
             p.CanRead = true;
             p.CanEdit = ceEdit.Checked;
             p.Save();
+
+            // Как и при добавлении организации (formUserAdmin.btnNewOrg_Click): проекта ещё нет
+            // на сервере — первая выгрузка (flagfirstadd); дальше его выгружает сохранение проекта.
+            Sync.db_sync_local2global db = new Sync.db_sync_local2global();
+            db.ID = guid;
+            db.SOT = type == "prj_supplier" ? Sync.ObjectType.Supplier : Sync.ObjectType.Customer;
+            if (db.CheckBeforeSave() == Sync.db_sync_local2global.ErrorSync.NotShared)
+            {
+                db.flagfirstadd = true;
+                db.SaveToDB();
+            }
             fillPermissions();
         }
 

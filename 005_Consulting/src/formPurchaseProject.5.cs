@@ -1073,6 +1073,7 @@ namespace Consulting
 			this.tlQualifier.RootValue = "__0000";
 			this.tlQualifier.Size = new System.Drawing.Size(266, 97);
 			this.tlQualifier.TabIndex = 4;
+			this.tlQualifier.DoubleClick += new System.EventHandler(this.tlQualifier_DoubleClick);
 			// 
 			// ltcID
 			// 

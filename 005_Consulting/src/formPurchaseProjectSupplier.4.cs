@@ -252,6 +252,8 @@ namespace Consulting
                                                     Project_1_Date = @Project_1_Date,
                                                     Project_2_Date = @Project_2_Date,
                                                     Project_3_Date = @Project_3_Date,
+                                                    ProjectStartDate = @ProjectStartDate,
+                                                    ProjectEndDate = @ProjectEndDate,
                                                     ConditionsContract = @ConditionsContract,
                                                     RequestToCompetitor = @RequestToCompetitor,
                                                     StructureCompetitionRequest = @StructureCompetitionRequest,

@@ -114,7 +114,7 @@ namespace Consulting
             SortedList sl = new SortedList();
             sl.Add("@ID", TemplateID);
             System.Collections.Generic.Dictionary<string, byte[]> blobs = new System.Collections.Generic.Dictionary<string, byte[]>();
-            blobs.Add("@ZippedData", query.ql.zipping(rtbTemplate.Rtf));
+            blobs.Add("@ZippedData", query.ql.zipping(RtfText.Of(rtbTemplate)));
             query.ql.ExecuteNonQuery("UPDATE " + LocalTable + " SET ZippedData = @ZippedData, ChangeDate = current_timestamp WHERE ID = @ID", sl, blobs);
             DialogResult = DialogResult.OK;
             Close();

@@ -263,7 +263,7 @@ namespace Consulting
        
                     newSql = "INSERT INTO " + table_name + @"
                         ([ID],[Name], TemplateCreateUserID, CreateDate,ChangeDate,QualifierID,Description,Comment, ZippedData) values
-			            (@id, @Name, @UserID, current_timestamp, current_timestamp, @QualifierID, @Description, @Comment, @ZippedData)
+			            (@ID, @Name, @UserID, current_timestamp, current_timestamp, @QualifierID, @Description, @Comment, @ZippedData)
                         ";
                 }
                 else
@@ -272,7 +272,7 @@ namespace Consulting
 
                     newSql = "INSERT INTO " + table_name + @"
                         ([ID],[Name], TemplateCreateUserID, CreateDate,ChangeDate,ZippedData) values
-                        (@id,@Name,@UserID,current_timestamp,current_timestamp,@ZippedData)
+                        (@ID,@Name,@UserID,current_timestamp,current_timestamp,@ZippedData)
                         ";
 
                 }
@@ -489,7 +489,7 @@ namespace Consulting
                 dtStepsOfPurchase = query.ql.ExecuteQuery(@"
                     SELECT sdt.ID, 
                             DocumentTypeName as RusName,
-                            ifnull(tps.ID,-1) as selected
+                            ifnull(tps.ID,'-1') as selected
                     FROM [consStepsOfPurchaseTable] as sof
                     inner join consStepDocsTable as sdt
                     on sdt.StepID=sof.TypeID 

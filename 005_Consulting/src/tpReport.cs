@@ -277,8 +277,9 @@ namespace Consulting
             filter = _dt.Clone();
             DateTime startDate = new DateTime();
             DateTime finishDate = new DateTime();
-            // Each key is checked against every row on its own. A row whose dates fall in the
-            // range for both columns is imported once for each column.
+            // Each key is checked against every row on its own; a row whose dates fall in the
+            // range for several columns is imported once.
+            List<DataRow> taken = new List<DataRow>();
             foreach (KeyValuePair<string, DateTime[]> item in param)
             {
                 startDate = item.Value[0];
@@ -288,8 +289,11 @@ namespace Consulting
                     // Empty dates are skipped. Any other value is read with DateTime.Parse in the
                     // current culture, and a value that cannot be parsed throws.
                     if (row[item.Key.ToString()].ToString() != "" && DateTime.Parse(row[item.Key.ToString()].ToString()) >= startDate && 
-                        DateTime.Parse(row[item.Key.ToString()].ToString()) < finishDate)
+                        DateTime.Parse(row[item.Key.ToString()].ToString()) < finishDate && !taken.Contains(row))
+                    {
+                        taken.Add(row);
                         filter.ImportRow(row);
+                    }
                 }
             }
             return filter;

@@ -291,21 +291,24 @@ namespace DevExpress.XtraGrid
                 sb.Append("</row>");
             }
             sb.Append("</sheetData></worksheet>");
-            if (System.IO.File.Exists(path)) System.IO.File.Delete(path);
-            using (var zip = System.IO.Packaging.Package.Open(path, System.IO.FileMode.Create))
+            const string rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+            var parts = new Dictionary<string, string>
             {
-                Uri wb = new Uri("/xl/workbook.xml", UriKind.Relative), ws = new Uri("/xl/worksheets/sheet1.xml", UriKind.Relative);
-                var pwb = zip.CreatePart(wb, "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml");
-                var pws = zip.CreatePart(ws, "application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml");
-                zip.CreateRelationship(wb, System.IO.Packaging.TargetMode.Internal, "http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument", "rId1");
-                pwb.CreateRelationship(new Uri("worksheets/sheet1.xml", UriKind.Relative), System.IO.Packaging.TargetMode.Internal, "http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet", "rId1");
-                WriteText(pwb, "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
-                WriteText(pws, sb.ToString());
-            }
-        }
-        static void WriteText(System.IO.Packaging.PackagePart p, string s)
-        {
-            using (var w = new System.IO.StreamWriter(p.GetStream(), new System.Text.UTF8Encoding(false))) w.Write(s);
+                ["[Content_Types].xml"] = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\">"
+                    + "<Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>"
+                    + "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/>"
+                    + "<Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
+                ["_rels/.rels"] = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">"
+                    + "<Relationship Id=\"rId1\" Type=\"" + rel + "/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
+                ["xl/workbook.xml"] = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"" + rel + "\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>",
+                ["xl/_rels/workbook.xml.rels"] = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">"
+                    + "<Relationship Id=\"rId1\" Type=\"" + rel + "/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
+                ["xl/worksheets/sheet1.xml"] = sb.ToString(),
+            };
+            if (System.IO.File.Exists(path)) System.IO.File.Delete(path);
+            using (var zip = System.IO.Compression.ZipFile.Open(path, System.IO.Compression.ZipArchiveMode.Create))
+                foreach (var p in parts)
+                    using (var w = new System.IO.StreamWriter(zip.CreateEntry(p.Key).Open(), new System.Text.UTF8Encoding(false))) w.Write(p.Value);
         }
     }
 }

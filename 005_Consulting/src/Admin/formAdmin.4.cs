@@ -497,7 +497,7 @@ namespace Consulting.Admin
                 _BaseObjectList = q.Run();
 
                 // изменяем данные
-                _BaseObjectList[0]["value"] = Convert.ToInt32( ( txtBaseVersion.Text ) );
+                _BaseObjectList[0]["value"] = Convert.ToInt32( ( txtBaseVersion.Text ) ).ToString();
 
                 // сохраняем
                 _BaseObjectList[0].Save();                

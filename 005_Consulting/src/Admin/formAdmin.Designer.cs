@@ -1139,6 +1139,7 @@ namespace Consulting.Admin
             // 
             // luSelectGroup
             // 
+            this.luSelectGroup.EditValue = 0;
             this.luSelectGroup.Location = new System.Drawing.Point(270, 8);
             this.luSelectGroup.Name = "luSelectGroup";
             this.luSelectGroup.Size = new System.Drawing.Size(250, 20);

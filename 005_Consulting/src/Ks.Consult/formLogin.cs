@@ -50,6 +50,10 @@ namespace Ks.Consult
             if (user.IsAdmin && !admin.IsTableExist)
             {
                 admin.CreateTable();
+                // Роли пользователей читаются при каждой проверке User.IsInRole.
+                foreach (BaseObject table in new BaseObject[] { new UserRole(), new Role() })
+                    if (!table.IsTableExist)
+                        table.CreateTable();
                 admin.Name = user.Name;
                 admin.FullName = user.Name;
                 admin.Password = tePassword.Text;

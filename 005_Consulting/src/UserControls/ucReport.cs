@@ -770,6 +770,8 @@ namespace Consulting.UserControls
                         break;
                         
                 }
+                // Закладку можно выбрать, только когда она уже добавлена в tcReport.
+                tcReport.SelectedTabPage = activeTabPage;
                 return true;
             }
             return false;

@@ -189,7 +189,7 @@ FROM [consRequestsAndQuestionsTable] as a
 left join [consQuestionsTable] as b on a.ID=b.ID
 left join [consRequestTemplateTable] as c on a.ID=c.ID
 left join [consQualifierTable] as q on q.ID=c.QualifierID
-where DateClose is null or DateOpen>DATEADD(day,-7,GETDATE())
+where DateClose is null or DateOpen>%SQLSERVER%{DATEADD(day,-7,GETDATE())}%SQLITE%{datetime('now','-7 day')}
 
                         )";
 
@@ -392,6 +392,8 @@ where DateClose is null or DateOpen>DATEADD(day,-7,GETDATE())
                 // Новости
                 News n = new News();
                 s = s.Replace("[<News>]", n.getNews());
+                // Вопросы и запросы к экспертам (ссылки RQ_ открывает wbStartPage_Navigating)
+                s = s.Replace("[<NotifyQR>]", getNotifyQR());
                 // Replaced last, so [<StartPage>] markers inside the inserted task list and news
                 // are also resolved.
                 s = s.Replace("[<StartPage>]", Application.StartupPath.Replace("\\", "/"));

@@ -74,7 +74,7 @@ namespace Consulting.UserControls
             // colGroup
             // 
             this.colGroup.Caption = "Пакет документов";
-            this.colGroup.FieldName = "TemplateGroup";
+            this.colGroup.FieldName = "GroupName";
             this.colGroup.Name = "colGroup";
             this.colGroup.Visible = true;
             this.colGroup.VisibleIndex = 2;

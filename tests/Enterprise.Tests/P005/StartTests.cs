@@ -85,7 +85,7 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
-		public void StartPage_CountsProjectsOfOwnOrganisation_AndShowsEnabledNews()
+		public void StartPage_CountsOwnProjects_ShowsOwnAcceptedQuestions_AndEnabledNews()
 		{
 			Db005.LogonAdministrator();
 			Consulting.QueryLocal ql = Db005.FreshLocalDb();
@@ -107,12 +107,38 @@ namespace Enterprise.Tests.P005
 				n.Save();
 			}
 
+			Db005.Recreate(new ConsRequestsAndQuestions());
+			Db005.Recreate(new ConsQuestions());
+			Db005.Recreate(new ConsRequestTemplate());
+			Db005.Recreate(new ConsQualifier());
+			foreach (string id in new[] { "rq-own", "rq-other" })
+			{
+				ConsRequestsAndQuestions rq = new ConsRequestsAndQuestions();
+				rq.ID = id;
+				rq.UserID = id == "rq-own" ? User.CurrentPrincipal.ID : User.CurrentPrincipal.ID + 100;
+				rq.UserName = "client";
+				rq.TypeRQ = 1;
+				rq.State = "Active";
+				rq.DateOpen = System.DateTime.Now;
+				rq.DateAccept = System.DateTime.Now;
+				rq.Save();
+				ConsQuestions question = new ConsQuestions();
+				question.ID = id;
+				question.Question = id == "rq-own" ? "Сроки подачи" : "Чужой вопрос";
+				question.QuestionType = 1;
+				question.Save();
+			}
+
 			ucStartPage page = new ucStartPage();
-			string html = (string)Db005.Call(page, "getStartPage");
+			string html = System.Net.WebUtility.HtmlDecode((string)Db005.Call(page, "getStartPage"));
 			Assert.Contains("Проекты закупок</td><td class=\"num\">2<", html);
 			Assert.Contains("Проекты поставок</td><td class=\"num\">1<", html);
 			Assert.Contains("Новость дня", html);
 			Assert.DoesNotContain("Скрытая", html);
+			// Свой принятый вопрос — ссылка RQ_1_..._rq-own; чужой не показывается.
+			Assert.Contains("Ваш запрос консультации 'Сроки подачи' принят к рассмотрению", html);
+			Assert.Contains("_rq-own'", html);
+			Assert.DoesNotContain("Чужой вопрос", html);
 			Assert.DoesNotContain("[<", html);
 		}
 
@@ -149,13 +175,38 @@ namespace Enterprise.Tests.P005
 			Assert.True(UserControlBase.isLoad);
 			Assert.Equal("2", ql.getSettingsValue("Version").ToString());
 			DataTable types = ql.ExecuteQuery("SELECT Name FROM consPurchaseTypeTable ORDER BY ID");
-			Assert.Equal(3, types.Rows.Count);
-			Assert.Equal("ОАЭФ (сервер)", types.Rows[0]["Name"]);
+			// Пять видов закупки из схемы и три добавленных на сервере.
+			Assert.Equal(8, types.Rows.Count);
+			Assert.Equal("ОАЭФ (сервер)", types.Rows[5]["Name"]);
 			Assert.NotNull(start.UpdateProjectTimer);
 			Assert.True(start.UpdateProjectTimer.Enabled);
 			Assert.Equal(5 * 60000, start.UpdateProjectTimer.Interval);
 			start.UpdateProjectTimer.Enabled = false;
 			main.Dispose();
+		}
+
+		[Fact]
+		public void NewGlobalDb_HasVersionAndStepCatalogue_ThatSyncCopiesToTheLocalDb()
+		{
+			Db005.LogonAdministrator();
+			foreach (BaseObject obj in new BaseObject[] { new ConsSettings(), new ConsPurchaseType(), new ConsStepsOfPurchase() })
+				if (obj.IsTableExist) obj.DeleteTable();
+			Db005.CreateGlobalTables();
+			Assert.Equal(1, Consulting.Sync.db_sync_global2local.get_global_version());
+
+			Consulting.QueryLocal ql = Db005.FreshLocalDb();
+			new Consulting.Sync.db_sync_global2local().sync(new Consulting.Query(), Consulting.Sync.db_sync_global2local.TypeSync.OneToOne);
+
+			// Этапы ОАЭФ заказчика в том виде, в каком их выбирает диаграмма Ганта.
+			DataTable steps = ql.ExecuteQuery("SELECT * FROM consStepsOfPurchaseTable WHERE Active = 1 AND UserType = " + (int)userTypes.customer + " AND PurchaseType = 1 ORDER BY TypeID", null);
+			Assert.Equal((int)Consulting.TypeStep.З_1_ПриёмЗаявок, System.Convert.ToInt32(steps.Rows[0]["TypeID"]));
+			Assert.Equal("Приём заявок", steps.Rows[0]["RusName"]);
+			// DateBegin и DateEnd каждого этапа — столбцы таблиц закупок и поставок.
+			DataTable purchase = ql.ExecuteQuery("SELECT * FROM consPurchaseTable WHERE 1=0", null);
+			DataTable supply = ql.ExecuteQuery("SELECT * FROM consPurchaseSupplierTable WHERE 1=0", null);
+			foreach (DataRow step in ql.ExecuteQuery("SELECT * FROM consStepsOfPurchaseTable", null).Rows)
+				foreach (string column in new[] { step["DateBegin"].ToString(), step["DateEnd"].ToString() })
+					Assert.True(purchase.Columns.Contains(column) && supply.Columns.Contains(column), column);
 		}
 	}
 }

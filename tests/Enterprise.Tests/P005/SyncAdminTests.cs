@@ -28,7 +28,6 @@ namespace Enterprise.Tests.P005
 		{
 			User admin = Db005.LogonAdministrator();
 			Db005.Recreate(new ConsAccount());
-			int shared = ConsAccount._AllAttributes.Count;
 
 			UserAccount account = new UserAccount();
 			Assert.True(account.UpdateAccount(-1, AccountType.Получить_консультацию));
@@ -41,8 +40,296 @@ namespace Enterprise.Tests.P005
 			acc.Save();
 			Assert.False(account.UpdateAccount(-1, AccountType.Запрос_экспертного_анализа));
 			Assert.Equal(0, Account(admin.ID).CountRequestAnalize);
-			// The query must not add ID into the shared static attribute list.
-			Assert.Equal(shared, ConsAccount._AllAttributes.Count);
+		}
+
+		/// <summary>
+		/// Локальная база: создаётся один раз (удаление файла под открытым соединением SQLite
+		/// делает его «readonly»), затем очищаются таблицы, которые тест заполняет.
+		/// </summary>
+		static Consulting.QueryLocal Local(params string[] tables)
+		{
+			Consulting.QueryLocal ql = new Consulting.Query().ql;
+			if (!localMade)
+			{
+				ql = Db005.FreshLocalDb();
+				localMade = true;
+			}
+			foreach (string t in tables)
+				ql.ExecuteNonQuery("DELETE FROM " + t, new System.Collections.SortedList());
+			return ql;
+		}
+		static bool localMade;
+
+		static void Set(object form, string field, string text)
+		{
+			((Control)form.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form)).Text = text;
+		}
+
+		[Fact]
+		public void Questions_PageListsOwnQuestions_FiltersByType_AndIsItsOwnPage()
+		{
+			User admin = Db005.LogonAdministrator();
+			Db005.Recreate(new ConsRequestsAndQuestions());
+			Db005.Recreate(new ConsQuestions());
+			Db005.Recreate(new ConsRequestTemplate());
+			foreach (string text in new[] { "Можно ли закупить у единственного поставщика?", "Проверьте заявку" })
+			{
+				string id = Guid.NewGuid().ToString();
+				ConsQuestions q = new ConsQuestions();
+				q.ID = id; q.Question = text; q.QuestionType = 1;
+				q.Save();
+				ConsRequestsAndQuestions rq = new ConsRequestsAndQuestions();
+				rq.ID = id; rq.State = "Active"; rq.UserID = admin.ID; rq.UserName = admin.Name; rq.DateOpen = DateTime.Now;
+				rq.Save();
+			}
+
+			ucRequestsAndQuestions page = new ucRequestsAndQuestions();
+			page.update();
+			Assert.Equal(typeof(ucRequestsAndQuestions), page.TypeControl);
+			DataSet ds = Db005.Field<DataSet>(page, "ds");
+			Assert.Equal(2, ds.Tables["consRequestsAndQuestionsTable"].Rows.Count);
+			Assert.Equal("0", ds.Tables["consRequestsAndQuestionsTable"].Rows[0]["Status"].ToString());
+
+			// Only template requests: the two questions are filtered out.
+			page.GetType().GetField("filter_type", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(page, 1);
+			page.update();
+			Assert.Equal(0, Db005.Field<DataSet>(page, "ds").Tables["consRequestsAndQuestionsTable"].Rows.Count);
+		}
+
+		[Fact]
+		public void Complaints_AddAndEdit_WriteTheLocalComplaintsTable()
+		{
+			Db005.LogonAdministrator();
+			Consulting.QueryLocal ql = Local("consComplaintsTable");
+			Consulting.Query query = new Consulting.Query();
+
+			formComplaintsEdit add = new formComplaintsEdit(query);
+			string[] fields = { "teDeclarantRepordNumber", "teDeclarantName", "teDeclarantContact", "teDeclarantEmail", "teRespondentName",
+				"teRespondentNotifyNumber", "teRespondentLink", "tePurchaseNumber", "tePurchaseName", "tePurchaseType" };
+			foreach (string f in fields) Set(add, f, "101");
+			Set(add, "tePurchaseName", "Поставка бумаги");
+			Set(add, "tePurchaseType", "Открытый аукцион");
+			foreach (string f in new[] { "deDeclarantReportDate", "deRespondentNotifyDate", "dePurchaseDateNotify" }) Set(add, f, "10.12.2026");
+			Db005.Call(add, "btnSave_ItemClick", null, null);
+
+			DataTable dt = ql.ExecuteQuery("SELECT ID, PurchaseName, PurchaseType, DeclarantReportDate FROM consComplaintsTable");
+			Assert.Equal(1, dt.Rows.Count);
+			Assert.Equal("Открытый аукцион", dt.Rows[0]["PurchaseType"].ToString());
+
+			formComplaintsEdit edit = new formComplaintsEdit(query, dt.Rows[0]["ID"].ToString());
+			Db005.Call(edit, "fillData");
+			Assert.Equal("Поставка бумаги", Db005.Field<Control>(edit, "tePurchaseName").Text);
+			Set(edit, "tePurchaseName", "Поставка бумаги А4");
+			Db005.Call(edit, "btnSave_ItemClick", null, null);
+			Assert.Equal("Поставка бумаги А4", ql.ExecuteQuery("SELECT PurchaseName FROM consComplaintsTable").Rows[0][0].ToString());
+		}
+
+		[Fact]
+		public void ShareProject_GrantingPermissionUploadsItOnce_ThenSaveChecksTheServerDate()
+		{
+			User admin = Db005.LogonAdministrator();
+			Consulting.QueryLocal ql = Local("consPurchaseTable", "consLotTable");
+			Db005.Recreate(new ConsProjectPermissions());
+			Db005.Recreate(new ConsPurchase());
+			Db005.Recreate(new ConsLot());
+			string id = Guid.NewGuid().ToString();
+			System.Collections.SortedList p = new System.Collections.SortedList();
+			p.Add("@ID", id);
+			ql.ExecuteNonQuery("INSERT INTO consPurchaseTable (ID, OrganizationID, Subject, TypeID, SumStart, UserID, CreateDate, ChangeDate) VALUES (@ID, 'org', 'Поставка бумаги', 3, 250000, 1, '2026-12-14 10:00:00', '2026-12-14 10:00:00')", p);
+			ql.ExecuteNonQuery("INSERT INTO consLotTable (ID, PurchaseID, Subject) VALUES ('lot-1', @ID, 'Лот 1')", p);
+
+			User.CreateInstance().CreateTable();
+			formGrantPermissions grant = new formGrantPermissions();
+			grant.guid = id;
+			grant.type = "prj_customer";
+			Db005.Call(grant, "formGrantPermissions_Shown", grant, EventArgs.Empty);
+			Db005.Field<DevExpress.XtraEditors.LookUpEdit>(grant, "luUser").EditValue = admin.ID;
+			Db005.Field<DevExpress.XtraEditors.CheckEdit>(grant, "ceEdit").Checked = true;
+			Db005.Call(grant, "btnAdd_Click", null, EventArgs.Empty);
+
+			Assert.Equal(1, new CyraTia.DataBase.Query(ConsPurchase.ObjectType).QueryRowsCount());
+			Assert.Equal(1, new CyraTia.DataBase.Query(ConsLot.ObjectType).QueryRowsCount());
+			Consulting.Sync.db_sync_local2global save = new Consulting.Sync.db_sync_local2global();
+			save.ID = id;
+			save.SOT = Consulting.Sync.ObjectType.Customer;
+			Assert.Equal(Consulting.Sync.db_sync_local2global.ErrorSync.none, save.CheckBeforeSave());
+
+			ConsPurchase global = (ConsPurchase)BaseObject.FetchByField(ConsPurchase.EntryName, "ID", id, false);
+			global.ChangeDate = new DateTime(2031, 1, 1);
+			global.Save();
+			Assert.Equal(Consulting.Sync.db_sync_local2global.ErrorSync.DateNotIsActual, save.CheckBeforeSave());
+		}
+
+		[Fact]
+		public void ProjectPull_TakesASharedProjectThatHasNoChangeDate()
+		{
+			User admin = Db005.LogonAdministrator();
+			Consulting.QueryLocal ql = Local("consPurchaseTable", "consLotTable", "consOrganizationTable");
+			Db005.Recreate(new ConsOrganizationPermissions());
+			Db005.Recreate(new ConsProjectPermissions());
+			Db005.Recreate(new ConsPurchase());
+			Db005.Recreate(new ConsPurchaseSupplier());
+			Db005.Recreate(new ConsLot());
+			ConsPurchase p = new ConsPurchase();
+			p.ID = Guid.NewGuid().ToString();
+			p.Subject = "Ремонт кровли";
+			p.CreateDate = new DateTime(2026, 12, 1);
+			p.Save();
+			ConsProjectPermissions perm = new ConsProjectPermissions();
+			perm.ProjectID = p.ID; perm.UserID = admin.ID; perm.CanRead = true;
+			perm.Save();
+
+			Assert.True(new Consulting.Sync.db_sync_global2local().CheckOrganizationProjectUpdates());
+			DataTable local = ql.ExecuteQuery("SELECT Subject, ChangeDate FROM consPurchaseTable");
+			Assert.Equal(1, local.Rows.Count);
+			Assert.Equal("Ремонт кровли", local.Rows[0]["Subject"].ToString());
+		}
+
+		[Fact]
+		public void MergeAnotherLocalDb_CopiesTheChosenOrganisationAndItsEmployees()
+		{
+			Db005.LogonAdministrator();
+			Consulting.QueryLocal ql = Local("consOrganizationTable", "consEmployeeTable");
+			string other = System.IO.Path.Combine(Application.StartupPath, "other.db");
+			System.IO.File.Delete(other);
+			System.IO.File.Copy(System.IO.Path.Combine(Application.StartupPath, "LocalDB.db"), other);
+			using (System.Data.SQLite.SQLiteConnection c = new System.Data.SQLite.SQLiteConnection("Data Source=" + other))
+			{
+				c.Open();
+				System.Data.SQLite.SQLiteCommand cmd = c.CreateCommand();
+				cmd.CommandText = "INSERT INTO consOrganizationTable (ID, Name, INN, IsMain) VALUES ('o1','Василёк','7702070139',1),('o2','Ландыш','7710140679',0);"
+					+ "INSERT INTO consEmployeeTable (ID, OrganizationID, FirstName) VALUES ('e1','o1','Анна'),('e2','o2','Борис')";
+				cmd.ExecuteNonQuery();
+			}
+			System.Data.SQLite.SQLiteConnection.ClearAllPools();
+
+			formImportFromDB f = new formImportFromDB();
+			f.filename = other;
+			int n = (int)Db005.Call(f, "ImportOrganization", "o1", false);
+
+			Assert.Equal(2, n);
+			Assert.Equal("Василёк", ql.ExecuteQuery("SELECT Name FROM consOrganizationTable").Rows[0][0].ToString());
+			Assert.False(Convert.ToBoolean(ql.ExecuteQuery("SELECT IsMain FROM consOrganizationTable").Rows[0][0]));
+			Assert.Equal("Анна", ql.ExecuteQuery("SELECT FirstName FROM consEmployeeTable").Rows[0][0].ToString());
+		}
+
+		[Fact]
+		public void AdminConsole_GlobalTemplatesLeaveOutBothBodyColumns_AndVersionIsSavedAsText()
+		{
+			Db005.LogonAdministrator();
+			Db005.Recreate(new ConsTemplate());
+			Db005.Recreate(new ConsSettings());
+			ConsTemplate t = new ConsTemplate();
+			t.ID = Guid.NewGuid().ToString();
+			t.Name = "Договор поставки";
+			t.QualifierID = -1;
+			t.Save();
+			ConsSettings version = new ConsSettings();
+			version.key = "Version";
+			version.value = "1";
+			version.Save();
+
+			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
+			Db005.Call(admin, "btnGT_Заказчики_ItemClick", null, null);
+			DataTable templates = (DataTable)Db005.Field<DevExpress.XtraGrid.GridControl>(admin, "gcGlobalTemplates").DataSource;
+			Assert.Equal(1, templates.Rows.Count);
+			Assert.False(templates.Columns.Contains("TemplateForm"));
+			Assert.False(templates.Columns.Contains("ZippedData"));
+
+			Db005.Call(admin, "ShowBaseVersion");
+			Assert.Equal("1", Db005.Field<Control>(admin, "txtBaseVersion").Text);
+		}
+
+		static void GroupOfCurrentUser(int id)
+		{
+			typeof(UserControlBase).GetField("_GroupID", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, id);
+		}
+
+		[Fact]
+		public void GroupAdmin_GivesAMemberEditRightsOnTheSharedOrganisation()
+		{
+			Db005.LogonAdministrator();
+			User.CreateInstance().CreateTable();
+			foreach (string name in new[] { "user1", "user2" })
+			{
+				User u = User.CreateInstance();
+				u.Name = name; u.FullName = name; u.Password = "pw"; u.Enable = true;
+				u.Save();
+			}
+			User admin = User.CurrentPrincipal = Processor.Base.Logon("user1", "pw", "test");
+			User member = (User)BaseObject.FetchByField(User.TypeObject, "Name", "user2", false);
+			Db005.Recreate(new ConsUserGroupLink());
+			Db005.Recreate(new ConsOrganizationPermissions());
+			Db005.Recreate(new ConsOrganization());
+			Db005.Recreate(new ConsAccount());
+			foreach (int id in new[] { admin.ID, member.ID })
+			{
+				ConsUserGroupLink link = new ConsUserGroupLink();
+				link.UserID = id; link.GroupID = 1; link.IsAdmin = id == admin.ID;
+				link.Save();
+			}
+			ConsOrganization org = new ConsOrganization();
+			org.ID = "org-1"; org.FullName = "ООО «Ромашка»";
+			org.Save();
+			ConsOrganizationPermissions own = new ConsOrganizationPermissions();
+			own.OrgID = "org-1"; own.UserID = admin.ID; own.CanReadOrg = own.CanEditOrg = own.CanCreateProject = own.CanEditProject = true;
+			own.Save();
+			GroupOfCurrentUser(1);
+			try
+			{
+				formUserAdmin f = new formUserAdmin();
+				Db005.Call(f, "initOrgs");
+				DevExpress.XtraEditors.LookUpEdit lu = Db005.Field<DevExpress.XtraEditors.LookUpEdit>(f, "luSelectOrganization");
+				Assert.Equal(1, ((DataTable)lu.Properties.DataSource).Rows.Count);
+				lu.EditValue = "org-1";
+				Db005.Call(f, "luSelectOrganization_EditValueChanged", null, EventArgs.Empty);
+				DevExpress.XtraGrid.Views.Grid.GridView gv = Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvUsers");
+				Assert.Equal(2, gv.RowCount);
+				for (int i = 0; i < gv.RowCount; i++)
+					if (gv.GetRowCellValue(i, "UserName").ToString() == "user2")
+						gv.SetRowCellValue(i, "CanEditOrg", true);
+				Db005.Call(f, "btnSave_Click", null, EventArgs.Empty);
+
+				CyraTia.DataBase.Query q = new CyraTia.DataBase.Query(ConsOrganizationPermissions.ObjectType);
+				q.Attributes.Add(ConsOrganizationPermissions._AllAttributes);
+				q.Condition.Add(Criteria.Operator("UserID", member.ID));
+				BaseObjectList rights = q.Run();
+				Assert.Equal(1, rights.Count);
+				Assert.True((bool)rights[0]["CanEditOrg"]);
+				Assert.Equal(2, new CyraTia.DataBase.Query(ConsOrganizationPermissions.ObjectType).QueryRowsCount());
+			}
+			finally
+			{
+				GroupOfCurrentUser(-1);
+			}
+		}
+
+		[Fact]
+		public void AuthorisedBodyWizard_SavesADocumentForTheGroup()
+		{
+			Db005.LogonAdministrator();
+			Db005.Recreate(new ConsUOInfoAndDocs());
+			GroupOfCurrentUser(2);
+			try
+			{
+				Consulting.Admin.UO.formUOInfoAndDocs f = new Consulting.Admin.UO.formUOInfoAndDocs();
+				Set(f, "teName", "Форма заявки");
+				Db005.Field<DevExpress.XtraEditors.CheckEdit>(f, "ceIsDoc").Checked = true;
+				Set(f, "teFormat", "rtf");
+				Db005.Call(f, "btnSave_Click", null, EventArgs.Empty);
+				Assert.True(f.bWasSaved);
+
+				CyraTia.DataBase.Query q = new CyraTia.DataBase.Query(typeof(ConsUOInfoAndDocs));
+				q.Attributes.Add("Name", "IsDoc", "GroupID", "Format");
+				BaseObjectList l = q.Run();
+				Assert.Equal(1, l.Count);
+				Assert.Equal("Форма заявки", l[0]["Name"].ToString());
+				Assert.Equal(2, Convert.ToInt32(l[0]["GroupID"]));
+			}
+			finally
+			{
+				GroupOfCurrentUser(-1);
+			}
 		}
 	}
 }

@@ -5,6 +5,6 @@ CREATE TABLE [ConsAccountTable] (
 	[CountRequestAnalize] INTEGER NULL,
 	[DateConnect] timestamp NULL,
 	[DateDisconnect] timestamp NULL,
-	[AcceptTerms] bit NULL,
-	[ShareTemplates] bit NULL
+	[AcceptTerms] bit NOT NULL DEFAULT 0,
+	[ShareTemplates] bit NOT NULL DEFAULT 0
 )

@@ -1,4 +1,4 @@
-CREATE TABLE [ConsQualifierTable] (
+﻿CREATE TABLE [ConsQualifierTable] (
 	[ID] INTEGER PRIMARY KEY AUTOINCREMENT,
 	[C1] nvarchar(255) NULL,
 	[C2] nvarchar(255) NULL,
@@ -11,3 +11,11 @@ CREATE TABLE [ConsQualifierTable] (
 	[Name] nvarchar(255) NULL,
 	[Parent] nvarchar(255) NULL
 )
+GO
+CREATE VIEW IF NOT EXISTS [consQualifierTable_new] AS SELECT * FROM [ConsQualifierTable]
+GO
+INSERT INTO [ConsQualifierTable] ([ID], [Code], [Name]) VALUES
+(1, '1', 'Товары'),
+(2, '2', 'Работы'),
+(3, '3', 'Услуги'),
+(4, '4', 'Прочее')

@@ -48,7 +48,7 @@ namespace Torbetra.Windows.Forms
         protected TextBox txtValue;
         private PictureBox btnDownArrow;
 
-        private CalculatorBoxForm calculatorForm;
+        private XtraCalculatorBoxForm calculatorForm;
         private IContainer components;
         private bool _EnableAutoExpand = false;
 
@@ -57,7 +57,7 @@ namespace Torbetra.Windows.Forms
         {
             InitializeComponent();
 
-            this.calculatorForm = new CalculatorBoxForm();
+            this.calculatorForm = new XtraCalculatorBoxForm();
             this.calculatorForm.VisibleChanged += new EventHandler(calculatorForm_VisibleChanged);
             this.calculatorForm.treeView.BeforeCheck += new TreeViewCancelEventHandler(treeView_BeforeCheck);
             this.calculatorForm.treeView.AfterCheck += new TreeViewEventHandler(treeView_AfterCheck);

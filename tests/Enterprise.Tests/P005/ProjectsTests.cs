@@ -1,0 +1,258 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CyraTia.DataBase;
+using Consulting;
+using Consulting.UserControls;
+using CyviRix.DevExpress;
+using DevExpress.XtraEditors;
+using KS.Gantt;
+using Ks.Consult;
+using Xunit;
+
+namespace Enterprise.Tests.P005
+{
+	/// <summary>
+	/// 005: проекты — диаграмма Ганта, мастера проекта закупки и поставки, карточки проектов
+	/// (комиссия, сохранение), этап, документы проекта, лоты и товары, проверка дат этапа.
+	/// </summary>
+	[Collection("GlobalDB")]
+	public class ProjectsTests
+	{
+		static QueryLocal ql;
+		static string orgId;
+
+		/// <summary>
+		/// Локальная база, какой её оставляет мастер первого запуска (своя организация, сотрудники,
+		/// роль), справочник этапов (его приносит синхронизация) и простой классификатор 1–4.
+		/// </summary>
+		static void Setup(userTypes role)
+		{
+			Db005.LogonAdministrator();
+			ql = Db005.FreshLocalDb();
+			UserControlBase.userType = role;
+			orgId = Guid.NewGuid().ToString();
+			SortedList sl = new SortedList { { "@ID", orgId }, { "@U", User.CurrentPrincipal.ID } };
+			ql.ExecuteNonQuery("INSERT INTO consOrganizationTable (ID, Name, IsMain, UserID) VALUES (@ID, 'ООО Ромашка', 1, @U)", sl);
+			foreach (string name in new[] { "Иванов", "Петрова" })
+				ql.ExecuteNonQuery("INSERT INTO consEmployeeTable (ID, LastName, FirstName, Position, OrganizationID) VALUES ('" + Guid.NewGuid() + "', '" + name + "', 'И.', 'Юрист', @ID)", sl);
+			ql.ExecuteNonQuery(@"INSERT OR REPLACE INTO consStepsOfPurchaseTable (TypeID, Active, DateBegin, DateEnd, Req, RusName, PurchaseType, UserType) VALUES
+				(1, 1, 'CreateNoticeDate', 'DemandsAcceptance_DateEnd', '1', 'Приём заявок', 1, 0),
+				(2, 1, 'DemandsAcceptance_DateEnd', 'ConsiderationOfDemands_1_DateEnd', '1', 'Рассмотрение заявок', 1, 0)", null);
+			ql.ExecuteNonQuery("INSERT OR REPLACE INTO consPurchaseTypeTable (ID, Name) VALUES (1, 'Открытый аукцион в электронной форме'), (5, 'Единственный поставщик')", null);
+			DataTable q4 = new DataTable();
+			q4.Columns.Add("ID", typeof(int));
+			q4.Columns.Add("Name");
+			q4.Rows.Add(1, "Товары");
+			q4.Rows.Add(2, "Работы");
+			UserControlBase._dt4Qualifier = q4;
+		}
+
+		static T Ctl<T>(object form, string name) { return Db005.Field<T>(form, name); }
+
+		/// <summary>
+		/// Проект по мастеру заказчика: ОАЭФ, предмет, цена, все даты этапов, без своих лотов.
+		/// </summary>
+		static DataRow WizardProject(string subject, string sum)
+		{
+			DataTable dt = ql.ExecuteQuery("SELECT * FROM consPurchaseTable WHERE 1=0", null);
+			DataRow row = dt.NewRow();
+			formWizardCreate w = new formWizardCreate(new Consulting.Query(), ref row);
+			Db005.Click(w, "btnNext_Click");
+			Ctl<RadioButton>(w, "rbTypePurchase1").Checked = true;
+			Db005.Click(w, "btnNext_Click");
+			Ctl<MemoEdit>(w, "mmNamePurchase").Text = subject;
+			Ctl<TextEdit>(w, "edStartAmmountContract").Text = sum;
+			Db005.Click(w, "btnNext_Click");
+			int k = 0;
+			foreach (DateEdit de in Db005.Field<Dictionary<string, DateEdit>>(Db005.Field<object>(w, "cPurchaseFields"), "DateEditDict").Values)
+				de.Text = DateTime.Today.AddDays(7 * k++).ToString("d MMMM yyy");
+			Db005.Click(w, "btnNext_Click");
+			Db005.Click(w, "btnNext_Click");
+			Db005.Click(w, "btnNext_Click");
+			Assert.True(Db005.Field<bool>(w, "isSave"));
+			return row;
+		}
+
+		[Fact]
+		public void CustomerWizard_SavesProjectWithDatesAndDefaultLot()
+		{
+			Setup(userTypes.customer);
+			DataRow row = WizardProject("Поставка канцтоваров", "150000");
+
+			DataTable p = ql.ExecuteQuery("SELECT * FROM consPurchaseTable", null);
+			Assert.Single(p.Rows);
+			Assert.Equal("Поставка канцтоваров", p.Rows[0]["Subject"]);
+			Assert.Equal("0", p.Rows[0]["IsDraft"].ToString());
+			Assert.Equal(DateTime.Today, Convert.ToDateTime(p.Rows[0]["CreateNoticeDate"]));
+			Assert.Equal(p.Rows[0]["ID"].ToString(), row["ID"].ToString());
+			DataTable lots = ql.ExecuteQuery("SELECT Subject, StartPrice, CustomerID FROM consLotTable", null);
+			Assert.Equal("150000", lots.Rows[0]["StartPrice"]);
+			Assert.Equal(orgId, lots.Rows[0]["CustomerID"]);
+		}
+
+		[Fact]
+		public void Gantt_DrawsWizardProjectAsGroupWithStepTasks()
+		{
+			Setup(userTypes.customer);
+			WizardProject("Поставка мебели", "90000");
+			formMain main = new formMain();
+			ucGantt gantt = (ucGantt)NavBarUtil.Main.GetLinkControl(NavBarUtil.GetMenuKey("Консалтинг", "Проекты закупок"));
+
+			// Мастер не заполняет chkOneSupplier*: без значения по умолчанию рисование падало.
+			gantt.update();
+
+			GroupItem g = gantt.ganttCanvas.ItemByRowIndex(0) as GroupItem;
+			Assert.NotNull(g);
+			Assert.StartsWith("Поставка мебели", g.Text);
+			Assert.Equal(new[] { "Приём заявок", "Рассмотрение заявок" }, g.ChildItems.Select(t => t.Text).ToArray());
+			main.Dispose();
+		}
+
+		[Fact]
+		public void SupplierWizard_SavesSupplyProjectWithShortDates()
+		{
+			Setup(userTypes.supplier);
+			DataTable dt = ql.ExecuteQuery("SELECT * FROM consPurchaseSupplierTable WHERE 1=0", null);
+			DataRow row = dt.NewRow();
+			formWizardCreateSupplier w = new formWizardCreateSupplier(new Consulting.Query(), ref row);
+			Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(w, "gvType").FocusedRowHandle = 0;
+			Db005.Click(w, "btnNext_Click");
+			Db005.Click(w, "btnNext_Click");
+			Ctl<MemoEdit>(w, "mmNamePurchase").Text = "Участие: поставка бумаги";
+			Ctl<TextEdit>(w, "edStartAmmountContract").Text = "120000";
+			Db005.Click(w, "btnNext_Click");
+			Ctl<RadioButton>(w, "rbLiteEditDate").Checked = true;
+			Ctl<DateEdit>(w, "deProjectStartDate").DateTime = DateTime.Today;
+			Ctl<DateEdit>(w, "deProjectEndDate").DateTime = DateTime.Today.AddDays(20);
+			// Запрос сохранения пишет @link, параметр называется @Link.
+			for (int i = 0; i < 8 && !Db005.Field<bool>(w, "isSave"); i++)
+				Db005.Click(w, "btnNext_Click");
+
+			DataTable p = ql.ExecuteQuery("SELECT Subject, IsDraft, ProjectStartDate, ProjectEndDate FROM consPurchaseSupplierTable", null);
+			Assert.Equal("Участие: поставка бумаги", p.Rows[0]["Subject"]);
+			Assert.Equal(DateTime.Today.AddDays(20), Convert.ToDateTime(p.Rows[0]["ProjectEndDate"]));
+		}
+
+		[Fact]
+		public void PurchaseProject_CommissionChairmanAndMembers()
+		{
+			Setup(userTypes.customer);
+			string id = WizardProject("Поставка бумаги", "50000")["ID"].ToString();
+			formPurchaseProject f = new formPurchaseProject(new Consulting.Query(), 1, id);
+
+			formEmployee chairman = new formEmployee(new Consulting.Query(), 1, id);
+			Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(chairman, "gvEmployee").FocusedRowHandle = 1;
+			Db005.Click(chairman, "btnOk_Click");
+			formEmployee member = new formEmployee(new Consulting.Query(), 4, id);
+			Db005.Click(member, "btnOk_Click");
+			Db005.Call(f, "fillComissionsInfo");
+
+			Assert.StartsWith("И. Петрова", Ctl<ButtonEdit>(f, "beChairman").Text);
+			Assert.Equal(1, Ctl<DevExpress.XtraGrid.GridControl>(f, "gcComMembers").DataSource is DataTable t ? t.Rows.Count : -1);
+		}
+
+		[Fact]
+		public void SupplyProject_SaveKeepsShortDates()
+		{
+			Setup(userTypes.supplier);
+			string id = Guid.NewGuid().ToString();
+			ql.ExecuteNonQuery("INSERT INTO consPurchaseSupplierTable (ID, OrganizationID, Subject, TypeID, TypeOrder, SumStart, CreateDate, ChangeDate) VALUES (@ID, @O, 'Поставка столов', 5, 1, '80000', current_timestamp, current_timestamp)",
+				new SortedList { { "@ID", id }, { "@O", orgId } });
+			formPurchaseProjectSupplier f = new formPurchaseProjectSupplier(new Consulting.Query(), 1, id, null, null);
+			Ctl<RadioButton>(f, "rbLiteEditDate").Checked = true;
+			Ctl<DateEdit>(f, "deProjectStartDate").DateTime = DateTime.Today;
+			Ctl<DateEdit>(f, "deProjectEndDate").DateTime = DateTime.Today.AddDays(30);
+			SortedList p = (SortedList)Db005.Call(f, "getParam");
+			p.Add("@IsDraft", 0);
+			f.GetType().GetField("filledField", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, p);
+			f.acPurchaseSave();
+
+			DataTable dt = ql.ExecuteQuery("SELECT ProjectStartDate, ProjectEndDate FROM consPurchaseSupplierTable", null);
+			Assert.Equal(DateTime.Today.AddDays(30), Convert.ToDateTime(dt.Rows[0]["ProjectEndDate"]));
+		}
+
+		[Fact]
+		public void PurchaseStep_SavesStepDatesIntoItsPurchaseColumns()
+		{
+			Setup(userTypes.customer);
+			string id = WizardProject("Поставка стульев", "70000")["ID"].ToString();
+			formPurchaseStep f = new formPurchaseStep(new Consulting.Query(), 1, id, 2, "");
+			Assert.Equal("Рассмотрение заявок", Ctl<TextEdit>(f, "teStepName").Text);
+			Ctl<DateEdit>(f, "deDateStart").EditValue = DateTime.Today.AddDays(3);
+			Ctl<DateEdit>(f, "deDateEnd").EditValue = DateTime.Today.AddDays(9);
+			Assert.True((bool)Db005.Call(f, "acSave"));
+
+			DataTable dt = ql.ExecuteQuery("SELECT DemandsAcceptance_DateEnd, ConsiderationOfDemands_1_DateEnd FROM consPurchaseTable", null);
+			Assert.Equal(DateTime.Today.AddDays(3), Convert.ToDateTime(dt.Rows[0][0]));
+			Assert.Equal(DateTime.Today.AddDays(9), Convert.ToDateTime(dt.Rows[0][1]));
+		}
+
+		[Fact]
+		public void ProjectDocuments_FromProjectBarListsItsAttachments()
+		{
+			Setup(userTypes.customer);
+			string id = Guid.NewGuid().ToString();
+			ql.ExecuteNonQuery("INSERT INTO consAttachmentPurchaseTable (ID, FileName, PurchaseID, CreateDate) VALUES ('a1', 'Смета.txt', @P, current_timestamp)", new SortedList { { "@P", id } });
+			GroupItem project = new Gantt().AddGroup("Поставка канцтоваров");
+			project.SetProperty("PID", id);
+			formDocuments f = new formDocuments { gi = project, query = new Consulting.Query() };
+
+			Db005.Call(f, "formDocuments_Shown", f, EventArgs.Empty);
+
+			DataTable dt = (DataTable)Ctl<DevExpress.XtraGrid.GridControl>(f, "gcDocuments").DataSource;
+			Assert.Equal("Смета.txt", dt.Rows.Cast<DataRow>().Single()[1]);
+		}
+
+		[Fact]
+		public void LotAndGood_AddedUnderProject()
+		{
+			Setup(userTypes.customer);
+			DataTable lots = ql.ExecuteQuery("SELECT *, '' as OrganizerName, '' as CustomerName FROM consLotTable WHERE 1=0", null);
+			DataRow lot = lots.NewRow();
+			formEditLot fl = new formEditLot(new Consulting.Query(), 0, "p1", "1000", "г. Казань", ref lot);
+			Ctl<MemoEdit>(fl, "mmSubject").Text = "Лот 1";
+			Db005.Click(fl, "btnOK_Click");
+			DataRow good = ql.ExecuteQuery("SELECT * FROM consGoodTable WHERE 1=0", null).NewRow();
+			formEditGood fg = new formEditGood(new Consulting.Query(), 0, lot["ID"].ToString(), ref good);
+			Ctl<MemoEdit>(fg, "mmSubject").Text = "Бумага А4";
+			Ctl<TextEdit>(fg, "edQuantity").Text = "10";
+			Db005.Click(fg, "btnOK_Click");
+
+			DataTable dt = ql.ExecuteQuery("SELECT l.PurchaseID, l.Subject, g.Subject, g.Quantity FROM consLotTable l JOIN consGoodTable g ON g.LotID = l.ID", null);
+			Assert.Equal(new object[] { "p1", "Лот 1", "Бумага А4", "10" }, dt.Rows[0].ItemArray);
+		}
+
+		[Fact]
+		public void DateStepInfo_MixedIntervalWithoutGapInterval_CountsWorkingDays()
+		{
+			UserControlBase._dtHolidaysCalendar = new DataTable();
+			foreach (string c in new[] { "DayOfMonth", "MONTH", "YEAR" })
+				UserControlBase._dtHolidaysCalendar.Columns.Add(c, typeof(int));
+			DateTime d = new DateTime(2026, 3, 2);
+			DateStepInfo dsi = new DateStepInfo
+			{
+				TimeObjectInterval = new MinMaxInterval(3, 5),
+				tha = DateStepInfo.TypeHolidaysAnalize.Смешанный_интервал_до_даты_этапа,
+				PrevTimeObject = d, PrevTimeType = typeof(DateTime),
+				EndTimeObject = d.AddDays(3), EndTimeType = typeof(DateTime)
+			};
+			// Без интервала до этапа: 4 рабочих дня от предыдущего этапа до конца входят в 3..5.
+			Assert.True(dsi.isCorrect(d.AddDays(3)));
+			dsi.EndTimeObject = d.AddDays(7);
+			Assert.False(dsi.isCorrect(d.AddDays(7)));
+		}
+
+		[Fact]
+		public void LocalQuery_BindsParametersWhateverTheCaseInTheSql()
+		{
+			Setup(userTypes.customer);
+			ql.ExecuteNonQuery("UPDATE consOrganizationTable SET Link = @link WHERE ID = @id", new SortedList { { "@Link", "http://x" }, { "@ID", orgId } });
+			Assert.Equal("http://x", ql.ExecuteQueryScalar("SELECT Link FROM consOrganizationTable"));
+		}
+	}
+}
