@@ -555,6 +555,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
+        CheckState shownState = CheckState.Unchecked;
         public bool Checked
         {
             get { return CheckState == CheckState.Checked; }
@@ -577,6 +578,8 @@ namespace DevExpress.XtraEditors
                 foreach (Control c in Parent.Controls)
                     if (c != this && c is CheckEdit o && o.Properties.RadioGroupIndex == Properties.RadioGroupIndex && o.Checked) o.Checked = false;
             base.OnEditValueChanged();
+            CheckState was = shownState; shownState = CheckState;
+            if (was == shownState) return;
             CheckedChanged?.Invoke(this, EventArgs.Empty);
             CheckStateChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseCheckedChanged(this, EventArgs.Empty);

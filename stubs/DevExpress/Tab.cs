@@ -39,6 +39,11 @@ namespace DevExpress.XtraTab
         public int ImageIndex { get; set; } = -1;
         public XtraTabPageAppearance Appearance { get; } = new XtraTabPageAppearance();
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); TabControl?.RebuildHeaders(); }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && TabControl != null && !TabControl.Disposing && !TabControl.IsDisposed) TabControl.TabPages.Remove(this);
+            base.Dispose(disposing);
+        }
     }
 
     public class XtraTabPageCollection : CollectionBase, IEnumerable<XtraTabPage>
@@ -55,7 +60,7 @@ namespace DevExpress.XtraTab
         public bool Contains(XtraTabPage page) { return List.Contains(page); }
         public int IndexOf(XtraTabPage page) { return List.IndexOf(page); }
         protected override void OnInsertComplete(int index, object value) { owner.OnPageAdded((XtraTabPage)value); }
-        protected override void OnRemoveComplete(int index, object value) { owner.OnPageRemoved((XtraTabPage)value); }
+        protected override void OnRemoveComplete(int index, object value) { owner.OnPageRemoved((XtraTabPage)value, index); }
         protected override void OnClear() { foreach (XtraTabPage p in List.Cast<XtraTabPage>().ToList()) List.Remove(p); }
         IEnumerator<XtraTabPage> IEnumerable<XtraTabPage>.GetEnumerator() { foreach (XtraTabPage p in List) yield return p; }
     }
@@ -122,11 +127,11 @@ namespace DevExpress.XtraTab
             if (selected == null && p.PageVisible) SelectedTabPage = p;
             else RebuildHeaders();
         }
-        internal void OnPageRemoved(XtraTabPage p)
+        internal void OnPageRemoved(XtraTabPage p, int index)
         {
             client.Controls.Remove(p);
             p.TabControl = null;
-            if (selected == p) { selected = null; SelectFirstVisible(p); }
+            if (selected == p) { selected = null; SelectFirstVisible(p, index); }
             RebuildHeaders();
         }
         internal void OnPageVisibilityChanged(XtraTabPage p)
@@ -135,9 +140,11 @@ namespace DevExpress.XtraTab
             else if (p.PageVisible && selected == null) SelectedTabPage = p;
             RebuildHeaders();
         }
-        void SelectFirstVisible(XtraTabPage prev)
+        // Selects the nearest visible page: the first from index on, else the last before it.
+        void SelectFirstVisible(XtraTabPage prev, int index = 0)
         {
-            XtraTabPage next = TabPages.Cast<XtraTabPage>().FirstOrDefault(x => x.PageVisible && x != prev);
+            var pages = TabPages.Cast<XtraTabPage>().ToList();
+            XtraTabPage next = pages.Skip(index).FirstOrDefault(x => x.PageVisible && x != prev) ?? pages.Take(index).LastOrDefault(x => x.PageVisible && x != prev);
             if (next != null) SelectedTabPage = next;
             else if (selected == prev) { XtraTabPage old = selected; selected = null; old.Visible = false; SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(old, null)); }
         }

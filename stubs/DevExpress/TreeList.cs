@@ -50,7 +50,7 @@ namespace DevExpress.XtraTreeList
     {
         readonly List<TreeListNode> nodes = new List<TreeListNode>();
         public int Count { get { return nodes.Count; } }
-        public TreeListNode this[int i] { get { return nodes[i]; } }
+        public TreeListNode this[int i] { get { return i >= 0 && i < nodes.Count ? nodes[i] : null; } }
         public void Add(TreeListNode n) { if (n != null && !nodes.Contains(n)) nodes.Add(n); }
         public void Clear() { nodes.Clear(); }
         public bool Contains(TreeListNode n) { return nodes.Contains(n); }

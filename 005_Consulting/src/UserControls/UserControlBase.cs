@@ -16,9 +16,9 @@ namespace Consulting.UserControls
 {
     public enum userTypes
     {
-        //Заказчик, поставщик
-        customer,
-        supplier
+        //Заказчик, поставщик (значения 1 и 2, как в справочниках шагов и документов)
+        customer = 1,
+        supplier = 2
     }
 
     public class UserControlBase : UserControl, Torbetra.AdminConsole.IPageUpdateContent, Torbetra.AdminConsole.IPageUpdateMainMenu

@@ -46,8 +46,8 @@ namespace Enterprise.Tests.P005
 			UserControlBase.userType = userTypes.customer;
 			orgId = Guid.NewGuid().ToString();
 			ql.ExecuteNonQuery("INSERT INTO consOrganizationTable (ID, Name, IsMain, isCustomer, UserID) VALUES (@ID, 'ГБУ Ромашка', 1, 1, @U)", new SortedList { { "@ID", orgId }, { "@U", User.CurrentPrincipal.ID } });
-			ql.ExecuteNonQuery(@"INSERT OR REPLACE INTO consStepsOfPurchaseTable (TypeID, Active, RusName, PurchaseType, UserType) VALUES (1, 1, 'Извещение', 1, 0), (2, 1, 'Контракт', 1, 0);
-				INSERT OR REPLACE INTO consStepDocsTable (ID, StepID, DocumentTypeName, ForTemplate, UserType) VALUES (3, 1, 'Извещение о проведении аукциона', 1, 0), (5, 2, 'Проект контракта', 1, 0);
+			ql.ExecuteNonQuery(@"INSERT OR REPLACE INTO consStepsOfPurchaseTable (TypeID, Active, RusName, PurchaseType, UserType) VALUES (1, 1, 'Извещение', 1, 1), (2, 1, 'Контракт', 1, 1);
+				INSERT OR REPLACE INTO consStepDocsTable (ID, StepID, DocumentTypeName, ForTemplate, UserType) VALUES (3, 1, 'Извещение о проведении аукциона', 1, 1), (5, 2, 'Проект контракта', 1, 1);
 				INSERT OR REPLACE INTO consTemplateGroupTable (ID, Name) VALUES (1, 'Документация аукциона'), (2, 'Договоры');", null);
 			DataTable q4 = new DataTable();
 			q4.Columns.Add("ID", typeof(int));
@@ -205,7 +205,7 @@ namespace Enterprise.Tests.P005
 			Db005.Recreate(new ConsTemplatePurchaseSteps());
 			Db005.Recreate(new ConsStepDocs());
 			GlobalSql(@"INSERT INTO ConsTemplateTable (ID, Name, TemplateCreateUserID, UserGroupID, ChangeDate) VALUES ('aaaaaaaa-0000-0000-0000-000000000001', 'Общее извещение', @p0, 0, '2024-01-10');
-				INSERT INTO ConsStepDocsTable (ID, StepID, DocumentTypeName, ForTemplate, UserType) VALUES (3, 1, 'Извещение о проведении аукциона', 1, 0);
+				INSERT INTO ConsStepDocsTable (ID, StepID, DocumentTypeName, ForTemplate, UserType) VALUES (3, 1, 'Извещение о проведении аукциона', 1, 1);
 				INSERT INTO ConsTemplatePurchaseStepsTable (ID, DocStepID, TemplateID) VALUES (1, 3, 'aaaaaaaa-0000-0000-0000-000000000001')", User.CurrentPrincipal.ID);
 
 			ucTemplates page = new ucTemplates();

@@ -41,8 +41,8 @@ namespace Enterprise.Tests.P005
 			foreach (string name in new[] { "Иванов", "Петрова" })
 				ql.ExecuteNonQuery("INSERT INTO consEmployeeTable (ID, LastName, FirstName, Position, OrganizationID) VALUES ('" + Guid.NewGuid() + "', '" + name + "', 'И.', 'Юрист', @ID)", sl);
 			ql.ExecuteNonQuery(@"INSERT OR REPLACE INTO consStepsOfPurchaseTable (TypeID, Active, DateBegin, DateEnd, Req, RusName, PurchaseType, UserType) VALUES
-				(1, 1, 'CreateNoticeDate', 'DemandsAcceptance_DateEnd', '1', 'Приём заявок', 1, 0),
-				(2, 1, 'DemandsAcceptance_DateEnd', 'ConsiderationOfDemands_1_DateEnd', '1', 'Рассмотрение заявок', 1, 0)", null);
+				(1, 1, 'CreateNoticeDate', 'DemandsAcceptance_DateEnd', '1', 'Приём заявок', 1, 1),
+				(2, 1, 'DemandsAcceptance_DateEnd', 'ConsiderationOfDemands_1_DateEnd', '1', 'Рассмотрение заявок', 1, 1)", null);
 			ql.ExecuteNonQuery("INSERT OR REPLACE INTO consPurchaseTypeTable (ID, Name) VALUES (1, 'Открытый аукцион в электронной форме'), (5, 'Единственный поставщик')", null);
 			DataTable q4 = new DataTable();
 			q4.Columns.Add("ID", typeof(int));
