@@ -54,9 +54,14 @@ namespace Enterprise.Tests.P007
         private readonly System.Windows.Forms.Timer _watchdog;
         private readonly CultureInfo _culture;
         private readonly CultureInfo _defaultCulture;
+        private readonly FileStream _lock;
 
         public StockTestHost()
         {
+            // Html\Stock каталога testhost общий для всех процессов dotnet test: пока один раздел пишет
+            // в него страницы, другой не удаляет их при закрытии (OnAppClosing)
+            _lock = new FileStream(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "p007.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            for (; ; Thread.Sleep(50)) try { _lock.Lock(0, 1); break; } catch (IOException) { }
             // программа рассчитана на русскую Windows: русские форматы во всех потоках
             _culture = Thread.CurrentThread.CurrentCulture;
             _defaultCulture = CultureInfo.DefaultThreadCurrentCulture;
@@ -201,6 +206,7 @@ namespace Enterprise.Tests.P007
             _watchdog.Stop();
             Form.Dispose();
             Service.Dispose();
+            _lock.Dispose();
             Thread.CurrentThread.CurrentCulture = _culture;
             CultureInfo.DefaultThreadCurrentCulture = _defaultCulture;
         }
