@@ -13,6 +13,8 @@ using DevExpress.XtraEditors;
 using KS.Gantt;
 using Ks.Consult;
 using Xunit;
+using File = System.IO.File;
+using Path = System.IO.Path;
 
 namespace Enterprise.Tests.P005
 {
@@ -33,6 +35,7 @@ namespace Enterprise.Tests.P005
 		static void Setup(userTypes role)
 		{
 			Db005.LogonAdministrator();
+			Torbetra.Windows.Forms.MainForm.Form = null;
 			ql = Db005.FreshLocalDb();
 			UserControlBase.userType = role;
 			orgId = Guid.NewGuid().ToString();
@@ -206,6 +209,58 @@ namespace Enterprise.Tests.P005
 
 			DataTable dt = (DataTable)Ctl<DevExpress.XtraGrid.GridControl>(f, "gcDocuments").DataSource;
 			Assert.Equal("Смета.txt", dt.Rows.Cast<DataRow>().Single()[1]);
+		}
+
+		[Fact]
+		public void ProjectDocument_FromTemplate_ExportsAsRtfNamedByTemplateAndDate()
+		{
+			Setup(userTypes.customer);
+			string id = WizardProject("Поставка мебели", "90000")["ID"].ToString();
+			string tpl = Guid.NewGuid().ToString();
+			ql.ExecuteNonQuery("INSERT INTO consTemplateTable (ID, Name, TemplateCreateUserID, CreateDate, ChangeDate, PurchaseTypeID, ZippedData) VALUES (@ID, 'Извещение', @U, current_timestamp, current_timestamp, 1, @Z)",
+				new SortedList { { "@ID", tpl }, { "@U", User.CurrentPrincipal.ID } }, new Dictionary<string, byte[]> { { "@Z", ql.zipping(@"{\rtf1\ansi Izveshchenie\par}") } });
+			// Как кнопка «Добавить» на вкладке документов проекта (acTemplateAdd): новый документ по шаблону.
+			formDocumentPrint doc = new formDocumentPrint(new Consulting.Query(), 0, id, tpl);
+			Db005.Click(doc, "btnSave_Click");
+			formPurchaseProject f = new formPurchaseProject(new Consulting.Query(), 1, id);
+			f.fillDocument();
+			Ctl<DevExpress.XtraTab.XtraTabControl>(f, "tcComplaint").SelectedTabPageIndex = 5;
+			Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvDocumentToComplaint").FocusedRowHandle = 0;
+			string dir = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			Ctl<FolderBrowserDialog>(f, "fbgExport").SelectedPath = dir;
+			string cwd = Directory.GetCurrentDirectory();
+			// Окно выбора папки модальное: «OK» нажимает таймер.
+			Timer t = new Timer { Interval = 100 };
+			t.Tick += delegate
+			{
+				foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList())
+					foreach (Button b in AllControls(dlg).OfType<Button>().Where(b => b.Text == "OK")) b.PerformClick();
+			};
+			t.Start();
+			// Имя файла — текст даты создания: под русской культурой программы в нём точки, не «/».
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
+			Db005.Call(f, "btnExport_ItemClick", null, null);
+			string created = ql.ExecuteQueryScalar("SELECT CreateDate FROM consDocumentTable").ToString();
+			System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			t.Stop();
+			Directory.SetCurrentDirectory(cwd);
+
+			string file = Path.Combine(dir, "Извещение_" + created.Replace(":", "_") + ".rtf");
+			string rtf = File.ReadAllText(file);
+			Assert.StartsWith(@"{\rtf1", rtf);
+			Assert.Contains("Izveshchenie", rtf);
+			Directory.Delete(dir, true);
+		}
+
+		static IEnumerable<Control> AllControls(Control root)
+		{
+			foreach (Control c in root.Controls)
+			{
+				yield return c;
+				foreach (Control d in AllControls(c)) yield return d;
+			}
 		}
 
 		[Fact]

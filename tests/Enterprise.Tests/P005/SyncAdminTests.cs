@@ -186,6 +186,55 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void DbService_ExportThenImport_BringsBackTheSavedCopy()
+		{
+			Db005.LogonAdministrator();
+			UserControlBase.userType = userTypes.customer;
+			Consulting.QueryLocal ql = Local("consOrganizationTable");
+			ql.ExecuteNonQuery("INSERT INTO consOrganizationTable (ID, Name, IsMain, isCustomer, isSupplier, UserID) VALUES ('o1', 'Ромашка', 1, 1, 0, @U)", new System.Collections.SortedList { { "@U", User.CurrentPrincipal.ID } });
+			string copy = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "copy-" + Guid.NewGuid().ToString("N") + ".db");
+			// Вопрос «Продолжить?» — «Yes»; в окне выбора файла вводится путь копии и нажимается Save/Open.
+			Timer t = new Timer { Interval = 20 };
+			t.Tick += delegate
+			{
+				foreach (Form f in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<Form>(Application.OpenForms), x => x.Visible && x.Modal && x.Tag as string != x.Text)))
+				{
+					f.Tag = f.Text;
+					foreach (Control c in All(f))
+						if (c is ComboBox && c.Text == "LocalDB.db") c.Text = copy;
+					foreach (Control c in All(f))
+					{
+						string b = c.Text.Replace("&", "");
+						if (c is Button && (b == "Yes" || b == "Save" || b == "Open")) { f.BeginInvoke((MethodInvoker)((Button)c).PerformClick); break; }
+					}
+				}
+			};
+			t.Start();
+			// Импорт заново загружает страницы программы: нужна панель навигации главного окна.
+			Ks.Consult.formMain main = new Ks.Consult.formMain();
+			Db005.Click(new frmDBService(), "btnExport_Click");
+			Assert.True(System.IO.File.Exists(copy));
+			ql.ExecuteNonQuery("UPDATE consOrganizationTable SET Name = 'Изменено'", null);
+			Db005.Click(new frmDBService(), "btnImport_Click");
+			t.Stop();
+			main.Dispose();
+			Torbetra.Windows.Forms.MainForm.Form = null;
+
+			Assert.Equal("Ромашка", new Consulting.Query().ql.ExecuteQueryScalar("SELECT Name FROM consOrganizationTable").ToString());
+			Assert.True(System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "LocalDB.db.bak")));
+			System.IO.File.Delete(copy);
+		}
+
+		static System.Collections.Generic.IEnumerable<Control> All(Control root)
+		{
+			foreach (Control c in root.Controls)
+			{
+				yield return c;
+				foreach (Control d in All(c)) yield return d;
+			}
+		}
+
+		[Fact]
 		public void MergeAnotherLocalDb_CopiesTheChosenOrganisationAndItsEmployees()
 		{
 			Db005.LogonAdministrator();

@@ -44,6 +44,10 @@ namespace Torbetra.Windows.Dialogs
                     {
                         try
                         {
+                            // Mono waits inside Show for the new window's map messages and runs
+                            // other calls meanwhile; closing it then leaves that wait unending.
+                            // OnShown closes it instead.
+                            if (this.Visible && !shown) return;
                             // In dialog mode, Close ends the ShowDialog call. Otherwise focus goes
                             // back to the parent or main form before hiding, so another
                             // application does not take it.
@@ -68,7 +72,7 @@ namespace Torbetra.Windows.Dialogs
                     };
                     this.Invoke(del);
                 }
-                else
+                else if (!this.Visible || shown)
                 {
                     this.Hide();
                     Close();
@@ -230,8 +234,16 @@ namespace Torbetra.Windows.Dialogs
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            // Работа могла закончиться между проверкой endAction и показом формы: тогда DoAction
-            // её не закрыл (форма ещё не была видна), и закрываем её здесь.
+        }
+
+        bool shown = false;
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            shown = true;
+            // Работа могла закончиться до показа формы или во время него: тогда закрытие
+            // пропущено (см. CloseThisPage), и форма закрывается здесь.
             if (endAction) BeginInvoke((VoidDelegate)CloseThisPage);
         }
 
