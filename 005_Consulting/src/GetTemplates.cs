@@ -414,7 +414,7 @@ namespace Consulting
                 }
                 if (QualifierID != -1)
                 {
-                    where = AddWhere("IsNull(tt.QualifierID," + QualifierID + ") = " + QualifierID, where);
+                    where = AddWhere("COALESCE(tt.QualifierID," + QualifierID + ") = " + QualifierID, where);
                 }
                 // stepID is checked only inside this block, so setting stepID alone adds neither
                 // the join nor the filter.
@@ -599,7 +599,7 @@ namespace Consulting
             String where = "";
             if (QualifierID != -1)
             {
-                where = AddWhere("IsNull(tt.QualifierID," + QualifierID + ") = " + QualifierID, where);
+                where = AddWhere("COALESCE(tt.QualifierID," + QualifierID + ") = " + QualifierID, where);
             }
 
             if (UserControlBase.ShareTemplates)

@@ -663,7 +663,8 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class PopupContainerControl : PanelControl { }
+    /// <summary>Panel shown only inside its editor's drop-down: hidden where the designer places it.</summary>
+    public class PopupContainerControl : PanelControl { public PopupContainerControl() { Visible = false; } }
 
     public class PopupContainerEdit : PopupBaseEdit
     {

@@ -227,6 +227,25 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void TemplateChooser_OfProjectDocuments_ListsCommonAndOwnTemplatesOfTheClassifier()
+		{
+			Setup();
+			LocalTemplate("Своё извещение", "Своё", 3, "0");
+			Db005.Recreate(new ConsTemplate());
+			Db005.Recreate(new ConsTemplatePurchaseSteps());
+			Db005.Recreate(new ConsStepDocs());
+			GlobalSql(@"INSERT INTO ConsTemplateTable (ID, Name, UserGroupID, QualifierID) VALUES ('aaaaaaaa-0000-0000-0000-000000000001', 'Общее извещение', 0, 1), ('aaaaaaaa-0000-0000-0000-000000000002', 'Извещение на работы', 0, 2);
+				INSERT INTO ConsStepDocsTable (ID, StepID, DocumentTypeName, ForTemplate, UserType) VALUES (3, 1, 'Извещение о проведении аукциона', 1, 1);
+				INSERT INTO ConsTemplatePurchaseStepsTable (ID, DocStepID, TemplateID) VALUES (1, 3, 'aaaaaaaa-0000-0000-0000-000000000001'), (2, 3, 'aaaaaaaa-0000-0000-0000-000000000002')");
+
+			// Как кнопка «Добавить» на вкладке документов проекта (acTemplateAdd) с классификатором «Товары».
+			formTemplate chooser = new formTemplate(Q, null, 1);
+
+			DataTable dt = (DataTable)Db005.Field<DevExpress.XtraGrid.GridControl>(chooser, "gridTemplate").DataSource;
+			Assert.Equal(new[] { "Общее извещение", "Своё извещение" }, dt.Rows.Cast<DataRow>().Select(r => r["TemplateName"].ToString()).OrderBy(n => n));
+		}
+
+		[Fact]
 		public void DocumentFromEmployeeTemplate_FillsFields_SavesAndReopensFromTheCard()
 		{
 			Setup();
