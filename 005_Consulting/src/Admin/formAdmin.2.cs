@@ -41,9 +41,9 @@ namespace Consulting.Admin
 	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z left join consQuestionsTable as x on x.ID = z.ID where z.ConsUserID=a.ConsUserID and z.TypeRQ=1 and x.QuestionType=2) as QCount_all_2,
 	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z where z.ConsUserID=a.ConsUserID and z.TypeRQ=2) as RCount_all,
 
-	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z left join consQuestionsTable as x on x.ID = z.ID where z.ConsUserID=a.ConsUserID and z.TypeRQ=1 and DateOpen>DATEADD(day,-30,GETDATE()) and x.QuestionType=1) as QCount_month_1,
-	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z left join consQuestionsTable as x on x.ID = z.ID where z.ConsUserID=a.ConsUserID and z.TypeRQ=1 and DateOpen>DATEADD(day,-30,GETDATE()) and x.QuestionType=2) as QCount_month_2,
-	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z where z.ConsUserID=a.ConsUserID and z.TypeRQ=2 and DateOpen>DATEADD(day,-30,GETDATE())) as RCount_month
+	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z left join consQuestionsTable as x on x.ID = z.ID where z.ConsUserID=a.ConsUserID and z.TypeRQ=1 and DateOpen>%SQLSERVER%{DATEADD(day,-30,GETDATE())}%SQLITE%{datetime('now','-30 day')} and x.QuestionType=1) as QCount_month_1,
+	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z left join consQuestionsTable as x on x.ID = z.ID where z.ConsUserID=a.ConsUserID and z.TypeRQ=1 and DateOpen>%SQLSERVER%{DATEADD(day,-30,GETDATE())}%SQLITE%{datetime('now','-30 day')} and x.QuestionType=2) as QCount_month_2,
+	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z where z.ConsUserID=a.ConsUserID and z.TypeRQ=2 and DateOpen>%SQLSERVER%{DATEADD(day,-30,GETDATE())}%SQLITE%{datetime('now','-30 day')}) as RCount_month
                                     ,u.FullName
                                 from [consRequestsAndQuestionsTable] as a
                                     left join UserTable as u on a.ConsUserID=u.ID

@@ -289,6 +289,28 @@ namespace Enterprise.Tests.P005
 			Assert.Equal("1", Db005.Field<Control>(admin, "txtBaseVersion").Text);
 		}
 
+		[Fact]
+		public void AdminStatistics_CountsAClientsRequestsInAllAndInTheLast30Days()
+		{
+			Db005.LogonAdministrator();
+			User.CreateInstance().CreateTable();
+			Db005.Recreate(new ConsRequestsAndQuestions());
+			Db005.Recreate(new ConsAccount());
+			foreach (int daysAgo in new[] { 3, 60 })
+			{
+				ConsRequestsAndQuestions rq = new ConsRequestsAndQuestions();
+				rq.ID = Guid.NewGuid().ToString(); rq.UserID = 1; rq.UserName = "administrator"; rq.TypeRQ = 2; rq.DateOpen = DateTime.Now.AddDays(-daysAgo);
+				rq.Save();
+			}
+
+			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
+			Db005.Call(admin, "ShowStatRQUser");
+
+			DataRow client = ((DataSet)Db005.Field<DevExpress.XtraGrid.GridControl>(admin, "gcStatRQUser").DataSource).Tables["QRUser"].Rows[0];
+			Assert.Equal("2", client["RCount_all"].ToString());
+			Assert.Equal("1", client["RCount_month"].ToString());
+		}
+
 		static void GroupOfCurrentUser(int id)
 		{
 			typeof(UserControlBase).GetField("_GroupID", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, id);
