@@ -69,6 +69,9 @@ namespace Enterprise.Tests.P003
 
 				root.Nodes[0].Checked = true;
 				Assert.Equal("110000", chooser.SelectedCode);
+				// Выпадающее окно дерева — отдельная форма, которую не закрывает Dispose элемента; оставшись
+				// видимым, оно мешало страницам биржи (P007) в том же процессе.
+				Field<Form>(tree, "calculatorForm").Dispose();
 			}
 		}
 
