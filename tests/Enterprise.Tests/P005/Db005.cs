@@ -50,6 +50,31 @@ namespace Enterprise.Tests.P005
 			return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
 		}
 
+		/// <summary>
+		/// Все вложенные элементы окна (для обслуживания модальных окон по таймеру).
+		/// </summary>
+		public static System.Collections.Generic.IEnumerable<Control> AllControls(Control root)
+		{
+			foreach (Control c in root.Controls)
+			{
+				yield return c;
+				foreach (Control d in AllControls(c)) yield return d;
+			}
+		}
+
+		/// <summary>
+		/// Простой классификатор (Товары, Работы), как его читает UserControlBase.dt4Qualifier.
+		/// </summary>
+		public static void SimpleQualifier()
+		{
+			System.Data.DataTable q4 = new System.Data.DataTable();
+			q4.Columns.Add("ID", typeof(int));
+			q4.Columns.Add("Name");
+			q4.Rows.Add(1, "Товары");
+			q4.Rows.Add(2, "Работы");
+			global::Consulting.UserControls.UserControlBase._dt4Qualifier = q4;
+		}
+
 		public static void Click(object form, string handler)
 		{
 			Call(form, handler, form, EventArgs.Empty);

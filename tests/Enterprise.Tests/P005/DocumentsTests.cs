@@ -49,12 +49,7 @@ namespace Enterprise.Tests.P005
 			ql.ExecuteNonQuery(@"INSERT OR REPLACE INTO consStepsOfPurchaseTable (TypeID, Active, RusName, PurchaseType, UserType) VALUES (1, 1, 'Извещение', 1, 1), (2, 1, 'Контракт', 1, 1);
 				INSERT OR REPLACE INTO consStepDocsTable (ID, StepID, DocumentTypeName, ForTemplate, UserType) VALUES (3, 1, 'Извещение о проведении аукциона', 1, 1), (5, 2, 'Проект контракта', 1, 1);
 				INSERT OR REPLACE INTO consTemplateGroupTable (ID, Name) VALUES (1, 'Документация аукциона'), (2, 'Договоры');", null);
-			DataTable q4 = new DataTable();
-			q4.Columns.Add("ID", typeof(int));
-			q4.Columns.Add("Name");
-			q4.Rows.Add(1, "Товары");
-			q4.Rows.Add(2, "Работы");
-			UserControlBase._dt4Qualifier = q4;
+			Db005.SimpleQualifier();
 			GetTemplates.dtTemplateGroups = null;
 		}
 

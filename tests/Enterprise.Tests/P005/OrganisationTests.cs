@@ -78,7 +78,7 @@ namespace Enterprise.Tests.P005
 						{
 							FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 							Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
-							Button b = AllControls(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "").StartsWith(answer, StringComparison.OrdinalIgnoreCase));
+							Button b = Db005.AllControls(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "").StartsWith(answer, StringComparison.OrdinalIgnoreCase));
 							if (b != null) b.PerformClick(); else f.Close();
 						}
 						else if (onForm != null && onForm(f))
@@ -88,15 +88,6 @@ namespace Enterprise.Tests.P005
 					}
 				};
 				timer.Start();
-			}
-
-			static IEnumerable<Control> AllControls(Control root)
-			{
-				foreach (Control c in root.Controls)
-				{
-					yield return c;
-					foreach (Control d in AllControls(c)) yield return d;
-				}
 			}
 
 			public void Dispose() { timer.Stop(); timer.Dispose(); }

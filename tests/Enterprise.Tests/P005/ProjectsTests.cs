@@ -47,12 +47,7 @@ namespace Enterprise.Tests.P005
 				(1, 1, 'CreateNoticeDate', 'DemandsAcceptance_DateEnd', '1', 'Приём заявок', 1, 1),
 				(2, 1, 'DemandsAcceptance_DateEnd', 'ConsiderationOfDemands_1_DateEnd', '1', 'Рассмотрение заявок', 1, 1)", null);
 			ql.ExecuteNonQuery("INSERT OR REPLACE INTO consPurchaseTypeTable (ID, Name) VALUES (1, 'Открытый аукцион в электронной форме'), (5, 'Единственный поставщик')", null);
-			DataTable q4 = new DataTable();
-			q4.Columns.Add("ID", typeof(int));
-			q4.Columns.Add("Name");
-			q4.Rows.Add(1, "Товары");
-			q4.Rows.Add(2, "Работы");
-			UserControlBase._dt4Qualifier = q4;
+			Db005.SimpleQualifier();
 		}
 
 		static T Ctl<T>(object form, string name) { return Db005.Field<T>(form, name); }
@@ -235,7 +230,7 @@ namespace Enterprise.Tests.P005
 			t.Tick += delegate
 			{
 				foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList())
-					foreach (Button b in AllControls(dlg).OfType<Button>().Where(b => b.Text == "OK")) b.PerformClick();
+					foreach (Button b in Db005.AllControls(dlg).OfType<Button>().Where(b => b.Text == "OK")) b.PerformClick();
 			};
 			t.Start();
 			// Имя файла — текст даты создания: под русской культурой программы в нём точки, не «/».
@@ -252,15 +247,6 @@ namespace Enterprise.Tests.P005
 			Assert.StartsWith(@"{\rtf1", rtf);
 			Assert.Contains("Izveshchenie", rtf);
 			Directory.Delete(dir, true);
-		}
-
-		static IEnumerable<Control> AllControls(Control root)
-		{
-			foreach (Control c in root.Controls)
-			{
-				yield return c;
-				foreach (Control d in AllControls(c)) yield return d;
-			}
 		}
 
 		[Fact]

@@ -200,9 +200,9 @@ namespace Enterprise.Tests.P005
 				foreach (Form f in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<Form>(Application.OpenForms), x => x.Visible && x.Modal && x.Tag as string != x.Text)))
 				{
 					f.Tag = f.Text;
-					foreach (Control c in All(f))
+					foreach (Control c in Db005.AllControls(f))
 						if (c is ComboBox && c.Text == "LocalDB.db") c.Text = copy;
-					foreach (Control c in All(f))
+					foreach (Control c in Db005.AllControls(f))
 					{
 						string b = c.Text.Replace("&", "");
 						if (c is Button && (b == "Yes" || b == "Save" || b == "Open")) { f.BeginInvoke((MethodInvoker)((Button)c).PerformClick); break; }
@@ -223,15 +223,6 @@ namespace Enterprise.Tests.P005
 			Assert.Equal("Ромашка", new Consulting.Query().ql.ExecuteQueryScalar("SELECT Name FROM consOrganizationTable").ToString());
 			Assert.True(System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "LocalDB.db.bak")));
 			System.IO.File.Delete(copy);
-		}
-
-		static System.Collections.Generic.IEnumerable<Control> All(Control root)
-		{
-			foreach (Control c in root.Controls)
-			{
-				yield return c;
-				foreach (Control d in All(c)) yield return d;
-			}
 		}
 
 		[Fact]
