@@ -60,6 +60,14 @@ namespace Ks.Consult
                 admin.Enable = true;
                 admin.IsAdmin = true;
                 admin.Save();
+                // Первый администратор получает обе роли консалтинга (строки RoleTable из её схемы).
+                foreach (int role in new int[] { Role.iConsalting_Администратор, Role.iConsalting_Консультант })
+                {
+                    UserRole link = new UserRole();
+                    link.UserID = admin.ID;
+                    link.RoleID = role;
+                    link.Save();
+                }
                 User saved = processor.Logon(teUser.Text.Trim(), tePassword.Text, "Консалтинг; " + Environment.MachineName);
                 if (saved != null && saved.IsAuthenticated)
                     user = saved;

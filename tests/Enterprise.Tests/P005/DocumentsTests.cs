@@ -222,6 +222,33 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void FreshInstall_TemplateMadeInTheWizard_IsOnTheTemplatesPage()
+		{
+			Setup();
+			// Этапы и документы этапов — только из схем новой глобальной базы, как их приносит синхронизация первого запуска.
+			Db005.Recreate(new ConsStepsOfPurchase());
+			Db005.Recreate(new ConsStepDocs());
+			ql.ExecuteNonQuery("DELETE FROM consStepDocsTable", null);
+			new Consulting.Sync.db_sync_global2local().sync(Q, Consulting.Sync.db_sync_global2local.TypeSync.OneToOne);
+			List<string> boxes = new List<string>();
+			formTemplateWizard w = new formTemplateWizard(Q);
+			Timer t = Serve(boxes, On<formTemplateEdit>(e => Db005.Click(e, "btnSave_Click")));
+			Db005.Click(w, "btnNext_Click");
+			Db005.Click(w, "btnNext_Click");
+			Db005.Field<DevExpress.XtraEditors.TextEdit>(w, "txtNameTemplate").Text = "Извещение нового пользователя";
+			Db005.Field<GridView>(w, "gvStepType").SelectRows(0, 0);
+			for (int step = 3; step <= 5; step++)
+				Db005.Click(w, "btnNext_Click");
+			ucTemplates page = new ucTemplates();
+			page.update();
+			t.Stop();
+
+			Assert.True(boxes.Count == 0, string.Join("\n", boxes));
+			GridView gv = Db005.Field<GridView>(page, "gvTemplates");
+			Assert.Contains("Извещение нового пользователя", Enumerable.Range(0, gv.RowCount).Select(h => gv.GetDataRow(h)["TemplateName"].ToString()));
+		}
+
+		[Fact]
 		public void TemplateChooser_OfProjectDocuments_ListsCommonAndOwnTemplatesOfTheClassifier()
 		{
 			Setup();

@@ -12,11 +12,12 @@ namespace Enterprise.Tests.P005
 	public class StartTests
 	{
 		[Fact]
-		public void NewGlobalDb_GetsConsTables_AndAdministratorLogsInThroughLoginForm()
+		public void NewGlobalDb_GetsConsTables_AndAdministratorLogsInThroughLoginForm_InBothConsultingRoles()
 		{
-			// Пустая база пользователей: таблицы нет, как в новой Global.db3.
+			// Пустая база пользователей: таблиц пользователей и ролей нет, как в новой Global.db3.
 			User probe = User.CreateInstance();
-			if (probe.IsTableExist) probe.DeleteTable();
+			foreach (BaseObject table in new BaseObject[] { probe, new Role(), new UserRole() })
+				if (table.IsTableExist) table.DeleteTable();
 			ConsSettings settings = new ConsSettings();
 			if (settings.IsTableExist) settings.DeleteTable();
 
@@ -37,6 +38,8 @@ namespace Enterprise.Tests.P005
 			Assert.True(User.CurrentPrincipal.ID > 0);
 			Assert.True(Processor.Base.Logon("administrator", "password", "test").IsAuthenticated);
 			Assert.False(Processor.Base.Logon("administrator", "Password", "test").IsAuthenticated);
+			Assert.True(User.CurrentPrincipal.IsInRole("Consalting: Администратор"));
+			Assert.True(User.CurrentPrincipal.IsInRole("Consalting: Консультант"));
 		}
 
 		[Fact]
