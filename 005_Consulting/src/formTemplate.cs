@@ -159,6 +159,7 @@ namespace Consulting
         {
             this.query = query;
             this.stepID = stepID;
+            this.DocStepType = -1;
             InitializeComponent();
             btnTemplateSelect.Enabled = false;
             acInitDataByStep();

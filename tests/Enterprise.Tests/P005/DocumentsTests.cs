@@ -241,6 +241,22 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void TemplateChooser_OfStepDocuments_ListsTemplates()
+		{
+			Setup();
+			LocalTemplate("Своё извещение", "Своё", 3, "0");
+			Db005.Recreate(new ConsTemplate());
+			Db005.Recreate(new ConsTemplatePurchaseSteps());
+			Db005.Recreate(new ConsStepDocs());
+
+			// Как «Документы → Добавить» этапа проекта (formPurchaseStep.acTemplateAdd, formDocuments) на этапе 1.
+			formTemplate chooser = new formTemplate(Q, 1);
+
+			DataTable dt = (DataTable)Db005.Field<DevExpress.XtraGrid.GridControl>(chooser, "gridTemplate").DataSource;
+			Assert.Equal(new[] { "Своё извещение" }, dt.Rows.Cast<DataRow>().Select(r => r["TemplateName"].ToString()));
+		}
+
+		[Fact]
 		public void DocumentFromEmployeeTemplate_FillsFields_SavesAndReopensFromTheCard()
 		{
 			Setup();
