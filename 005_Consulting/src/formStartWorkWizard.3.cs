@@ -182,11 +182,11 @@ namespace Consulting {
                 dr["SecondName"] = string.IsNullOrEmpty(teSecondName.Text) ? null : teSecondName.Text;
                 dr["LastName"] = string.IsNullOrEmpty(teLastName.Text) ? null : teLastName.Text;
                 dr["Position"] = string.IsNullOrEmpty(tePosition.Text) ? null : tePosition.Text;
-                dr["Email"] = string.IsNullOrEmpty(teEmail.Text) ? null : teEmail.Text;
+                dr["Email"] = string.IsNullOrEmpty(teContactEmail.Text) ? null : teContactEmail.Text;
                 dr["Basis"] = string.IsNullOrEmpty(teBasis.Text) ? null : teBasis.Text;
                 dr["Login"] = string.IsNullOrEmpty(teLogin.Text) ? null : teLogin.Text;
                 dr["Password"] = string.IsNullOrEmpty(tePasswd.Text) ? null : tePasswd.Text;
-                dr["PhoneNumber"] = string.IsNullOrEmpty(tePhone.Text) ? null : tePhone.Text;
+                dr["PhoneNumber"] = string.IsNullOrEmpty(teContactPhone.Text) ? null : teContactPhone.Text;
                 if (dt.Rows.Count == 0)
                     dt.Rows.Add(dr);
             
@@ -334,6 +334,8 @@ namespace Consulting {
                 try {
                     query.ql.setSettingsValue("UserType", (db_begin_data.role == wizard_data.org_role.customer ? "customer" : "supplier") );
                     db_begin_data.dtEmployee.Rows[0]["ID"] = Guid.NewGuid().ToString();
+                    db_begin_data.dtEmployee.Rows[0]["OrganizationID"] = OrgID;
+                    db_begin_data.dtEmployee.Rows[0]["OrganizationType"] = query.ql.getSettingsValue("UserType");
                     saveTable(db_begin_data.dtEmployee, "consEmployeeTable");
                     query.ql.ExecuteNonQuery("UPDATE consOrganizationTable SET IsMain = 'False'", null);
                     db_begin_data.dtOrganization.Rows[0]["ID"] = OrgID;

@@ -146,6 +146,8 @@ namespace Consulting
 				dtEmployee.Columns.Add("Login");
 				dtEmployee.Columns.Add("Password");
 				dtEmployee.Columns.Add("PhoneNumber");
+				dtEmployee.Columns.Add("OrganizationID");
+				dtEmployee.Columns.Add("OrganizationType");
 
 				dtAttachment = new DataTable();
 				// UID is a byte and the primary key, so each attachment needs a distinct UID from

@@ -116,6 +116,10 @@ namespace Enterprise.Tests.P005
 			Ctl<TextEdit>(w, "teLastName").Text = "Иванов";
 			Ctl<TextEdit>(w, "teFirstName").Text = "Иван";
 			Ctl<TextEdit>(w, "tePosition").Text = "Директор";
+			Ctl<TextEdit>(w, "teEmail").Text = "info@romashka.example";
+			Ctl<TextEdit>(w, "tePhone").Text = "+7 495 000 00 00";
+			Ctl<TextEdit>(w, "teContactEmail").Text = "ivanov@romashka.example";
+			Ctl<TextEdit>(w, "teContactPhone").Text = "+7 495 000 00 01";
 			for (int step = 2; step <= 7; step++)
 				Db005.Click(w, "btnNext_Click");
 
@@ -124,9 +128,16 @@ namespace Enterprise.Tests.P005
 			Assert.Equal("7707083893", org.Rows[0]["INN"].ToString());
 			Assert.Equal("ПАО Банк", org.Rows[0]["BankName"].ToString());
 			Assert.Equal(true, org.Rows[0]["isCustomer"]);
-			DataTable emp = ql.ExecuteQuery("SELECT ID, LastName, Position FROM consEmployeeTable");
+			DataTable emp = ql.ExecuteQuery("SELECT ID, LastName, Position, Email, PhoneNumber, OrganizationType FROM consEmployeeTable");
 			Assert.Equal("Иванов", emp.Rows[0]["LastName"].ToString());
 			Assert.Equal(emp.Rows[0]["ID"].ToString(), org.Rows[0]["EmployeeEcpID"].ToString());
+			Assert.Equal("ivanov@romashka.example", emp.Rows[0]["Email"].ToString());
+			Assert.Equal("+7 495 000 00 01", emp.Rows[0]["PhoneNumber"].ToString());
+			Assert.Equal("customer", emp.Rows[0]["OrganizationType"].ToString());
+			// директор — сотрудник своей организации: его предлагает выбор членов комиссии проекта
+			formEmployee commission = new formEmployee(new Consulting.Query(), 4, "p1");
+			Assert.Equal("Иванов", Ctl<DataTable>(commission, "dtEmployee").Rows.Cast<DataRow>().Single()["LastName"]);
+			commission.Dispose();
 			Assert.Equal("1", ql.getSettingsValue("db_filled").ToString());
 			Assert.Equal("customer", ql.getSettingsValue("UserType").ToString());
 		}
