@@ -267,6 +267,9 @@ namespace Consulting
             // that the local database file can be released.
             QueryLocal q = new QueryLocal();
             q.Dispose();
+            // Закрытое соединение остаётся в пуле, пока его не соберёт сборщик мусора; под Mono файл
+            // переносится и при открытом соединении, и программа читала бы прежний файл: пул очищается.
+            SQLiteConnection.ClearAllPools();
             try
             {
                 // Any old backup is removed first because File.Move throws when the target already

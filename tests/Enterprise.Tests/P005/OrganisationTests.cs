@@ -143,6 +143,44 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void FirstRunWizard_ImportDb_TheProgramWorksOnTheImportedDb()
+		{
+			// своя база с проектом — копия, которую потом импортируют
+			Setup(userTypes.customer, true);
+			ql.setSettingsValue("db_filled", "1");
+			ql.setSettingsValue("UpdateOnStart", "0");
+			ql.ExecuteNonQuery("INSERT INTO consPurchaseTable (ID, OrganizationID, Subject, IsDraft, SumStart) VALUES ('p-imp', @ID, 'Поставка бумаги', 0, '100000')", new SortedList { { "@ID", orgId } });
+			string copy = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + ".db");
+			ql.ExecuteNonQuery("VACUUM INTO '" + copy + "'", null);
+			// первый запуск: базу создаёт сама программа (QueryLocal.Init), затем мастер с «Импорт БД»
+			typeof(QueryLocal).GetProperty("_connection", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+			System.Data.SQLite.SQLiteConnection.ClearAllPools();
+			File.Delete(Path.Combine(Application.StartupPath, "LocalDB.db"));
+			Assert.True(ql.Init());
+			Ks.Consult.formMain main = new Ks.Consult.formMain();
+			UserControlBase.isLoad = false;
+			formStartWorkWizard w = new formStartWorkWizard(new Consulting.Query());
+			Call(w, "formStartWorkWizard_Load", w, EventArgs.Empty);
+			using (Dialogs d = new Dialogs(f =>
+			{
+				ComboBox name = Db005.AllControls(f).OfType<System.Windows.Forms.ComboBox>().FirstOrDefault(c => c.Text == "LocalDB.db");
+				if (name == null) return false;
+				name.Text = copy;
+				f.BeginInvoke((MethodInvoker)((Button)f.AcceptButton).PerformClick);
+				return true;
+			}, "Yes"))
+				Db005.Click(w, "btnImportDB_Click");
+			main.Dispose();
+			Torbetra.Windows.Forms.MainForm.Form = null;
+			File.Delete(copy);
+
+			Assert.Equal(-1, w.error_code);
+			fillDocuments projects = new fillDocuments(new Consulting.Query(), DraftOrDoc.DocsOnly);
+			projects.exec();
+			Assert.Equal("Поставка бумаги", projects.dtComplaint.Rows.Cast<DataRow>().Single()["Subject"]);
+		}
+
+		[Fact]
 		public void Employees_AddRequiresAllFieldsThenSaves()
 		{
 			Setup(userTypes.customer, true);
