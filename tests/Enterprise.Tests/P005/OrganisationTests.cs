@@ -347,9 +347,18 @@ namespace Enterprise.Tests.P005
 			Ctl<CheckEdit>(f, "chkSupplier").Checked = true;
 			Db005.Click(f, "btnFirmSave_Click");
 
-			DataTable firm = ql.ExecuteQuery("SELECT INN, isSupplier, IsMain FROM consOrganizationTable WHERE Name='ООО «Поставщик-1»'");
+			DataTable firm = ql.ExecuteQuery("SELECT ID, INN, isSupplier, IsMain FROM consOrganizationTable WHERE Name='ООО «Поставщик-1»'");
 			Assert.Equal("7728168971", firm.Rows[0]["INN"].ToString());
 			Assert.Equal(true, firm.Rows[0]["isSupplier"]);
+
+			// «Изменить» в списке контрагентов открывает его карточку
+			using (Dialogs d = new Dialogs())
+			{
+				formFirmEdit edit = new formFirmEdit(new Consulting.Query(), 1, firm.Rows[0]["ID"].ToString());
+				Assert.Empty(d.Messages);
+				Assert.Equal("7728168971", Ctl<TextEdit>(edit, "edFirmINN").Text);
+				Assert.False(Ctl<CheckBox>(edit, "chkMain").Checked);
+			}
 		}
 
 		/// <summary>
