@@ -52,10 +52,9 @@ namespace CyraTia.DataBase
             set { this[aPurchaseID] = value; } 
         }
 
-        public int CustomerID
+        public string CustomerID
         { 
-            // Unboxing cast: a null or non-int stored value throws.
-            get { return (int)Fields[aCustomerID]; } 
+            get { return (string)Fields[aCustomerID]; } 
             set { this[aCustomerID] = value; } 
         }
 

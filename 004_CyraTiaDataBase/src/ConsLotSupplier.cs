@@ -153,11 +153,9 @@ namespace CyraTia.DataBase
 		/// <summary>
         /// Заказчик
         /// </summary>
-        public int CustomerID
+        public string CustomerID
         {
-            // CustomerID is an int, while OrganizerID and PurchaseID are strings. Each getter
-            // expects its own stored type.
-            get { return (int)this.Fields[aCustomerID]; }
+            get { return (string)this.Fields[aCustomerID]; }
             set { this[aCustomerID] = value; }
         }
 

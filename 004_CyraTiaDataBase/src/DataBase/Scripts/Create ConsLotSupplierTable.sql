@@ -2,7 +2,7 @@ CREATE TABLE [ConsLotSupplierTable] (
 	[ID] nvarchar(255) NOT NULL PRIMARY KEY,
 	[ChangeDate] timestamp NULL,
 	[CreateDate] timestamp NULL,
-	[CustomerID] INTEGER NULL,
+	[CustomerID] nvarchar(255) NULL,
 	[EndPrice] nvarchar(255) NULL,
 	[LotNumber] nvarchar(255) NULL,
 	[OKPD] nvarchar(255) NULL,
