@@ -94,6 +94,16 @@ namespace Consulting
             db.SOT = type == "prj_supplier" ? Sync.ObjectType.Supplier : Sync.ObjectType.Customer;
             if (db.CheckBeforeSave() == Sync.db_sync_local2global.ErrorSync.NotShared)
             {
+                // владелец проекта получает все права на него, как добавивший организацию
+                if (userID != User.CurrentPrincipal.ID)
+                {
+                    ConsProjectPermissions owner = new ConsProjectPermissions();
+                    owner.ProjectID = guid;
+                    owner.UserID = User.CurrentPrincipal.ID;
+                    owner.CanRead = true;
+                    owner.CanEdit = true;
+                    owner.Save();
+                }
                 db.flagfirstadd = true;
                 db.SaveToDB();
             }

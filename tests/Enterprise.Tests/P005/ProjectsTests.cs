@@ -77,6 +77,37 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void ShareProject_UploadsItsLotsAndGoods_AndTheOwnerStillSavesIt()
+		{
+			Setup(userTypes.customer);
+			string id = WizardProject("Поставка бумаги", "250000")["ID"].ToString();
+			ql.ExecuteNonQuery("INSERT INTO consGoodTable (ID, LotID, Subject) SELECT 'good-1', ID, 'Бумага А4' FROM consLotTable", null);
+			foreach (BaseObject o in new BaseObject[] { new ConsProjectPermissions(), new ConsPurchase(), new ConsLot(), new ConsGood() })
+				Db005.Recreate(o);
+			User.CreateInstance().CreateTable();
+			User colleague = User.CreateInstance();
+			colleague.Name = "colleague"; colleague.Password = "Пароль-1"; colleague.Enable = true;
+			colleague.Save();
+
+			// «Поделиться» проектом с коллегой (formPurchaseProject → formGrantPermissions)
+			formGrantPermissions grant = new formGrantPermissions();
+			grant.guid = id;
+			grant.type = "prj_customer";
+			Db005.Call(grant, "formGrantPermissions_Shown", grant, EventArgs.Empty);
+			Ctl<LookUpEdit>(grant, "luUser").EditValue = colleague.ID;
+			Db005.Click(grant, "btnAdd_Click");
+
+			ConsLot lot = (ConsLot)BaseObject.FetchByField(ConsLot.EntryName, "PurchaseID", id, false);
+			Assert.Equal(orgId, lot["CustomerID"]);
+			Assert.Equal(1, new CyraTia.DataBase.Query(ConsGood.ObjectType).QueryRowsCount());
+			// сохранение проекта владельцем выгружает его снова
+			Consulting.Sync.db_sync_local2global save = new Consulting.Sync.db_sync_local2global();
+			save.ID = id;
+			save.SOT = Consulting.Sync.ObjectType.Customer;
+			Assert.Equal(Consulting.Sync.db_sync_local2global.ErrorSync.none, save.SaveToDB());
+		}
+
+		[Fact]
 		public void CustomerWizard_SavesProjectWithDatesAndDefaultLot()
 		{
 			Setup(userTypes.customer);
