@@ -116,6 +116,10 @@ namespace Enterprise.Tests.P005
 			Ctl<TextEdit>(w, "teLastName").Text = "Иванов";
 			Ctl<TextEdit>(w, "teFirstName").Text = "Иван";
 			Ctl<TextEdit>(w, "tePosition").Text = "Директор";
+			Ctl<TextEdit>(w, "teEmail").Text = "info@romashka.example";
+			Ctl<TextEdit>(w, "tePhone").Text = "+7 495 000 00 00";
+			Ctl<TextEdit>(w, "teContactEmail").Text = "ivanov@romashka.example";
+			Ctl<TextEdit>(w, "teContactPhone").Text = "+7 495 000 00 01";
 			for (int step = 2; step <= 7; step++)
 				Db005.Click(w, "btnNext_Click");
 
@@ -124,11 +128,56 @@ namespace Enterprise.Tests.P005
 			Assert.Equal("7707083893", org.Rows[0]["INN"].ToString());
 			Assert.Equal("ПАО Банк", org.Rows[0]["BankName"].ToString());
 			Assert.Equal(true, org.Rows[0]["isCustomer"]);
-			DataTable emp = ql.ExecuteQuery("SELECT ID, LastName, Position FROM consEmployeeTable");
+			DataTable emp = ql.ExecuteQuery("SELECT ID, LastName, Position, Email, PhoneNumber, OrganizationType FROM consEmployeeTable");
 			Assert.Equal("Иванов", emp.Rows[0]["LastName"].ToString());
 			Assert.Equal(emp.Rows[0]["ID"].ToString(), org.Rows[0]["EmployeeEcpID"].ToString());
+			Assert.Equal("ivanov@romashka.example", emp.Rows[0]["Email"].ToString());
+			Assert.Equal("+7 495 000 00 01", emp.Rows[0]["PhoneNumber"].ToString());
+			Assert.Equal("customer", emp.Rows[0]["OrganizationType"].ToString());
+			// директор — сотрудник своей организации: его предлагает выбор членов комиссии проекта
+			formEmployee commission = new formEmployee(new Consulting.Query(), 4, "p1");
+			Assert.Equal("Иванов", Ctl<DataTable>(commission, "dtEmployee").Rows.Cast<DataRow>().Single()["LastName"]);
+			commission.Dispose();
 			Assert.Equal("1", ql.getSettingsValue("db_filled").ToString());
 			Assert.Equal("customer", ql.getSettingsValue("UserType").ToString());
+		}
+
+		[Fact]
+		public void FirstRunWizard_ImportDb_TheProgramWorksOnTheImportedDb()
+		{
+			// своя база с проектом — копия, которую потом импортируют
+			Setup(userTypes.customer, true);
+			ql.setSettingsValue("db_filled", "1");
+			ql.setSettingsValue("UpdateOnStart", "0");
+			ql.ExecuteNonQuery("INSERT INTO consPurchaseTable (ID, OrganizationID, Subject, IsDraft, SumStart) VALUES ('p-imp', @ID, 'Поставка бумаги', 0, '100000')", new SortedList { { "@ID", orgId } });
+			string copy = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + ".db");
+			ql.ExecuteNonQuery("VACUUM INTO '" + copy + "'", null);
+			// первый запуск: базу создаёт сама программа (QueryLocal.Init), затем мастер с «Импорт БД»
+			typeof(QueryLocal).GetProperty("_connection", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+			System.Data.SQLite.SQLiteConnection.ClearAllPools();
+			File.Delete(Path.Combine(Application.StartupPath, "LocalDB.db"));
+			Assert.True(ql.Init());
+			Ks.Consult.formMain main = new Ks.Consult.formMain();
+			UserControlBase.isLoad = false;
+			formStartWorkWizard w = new formStartWorkWizard(new Consulting.Query());
+			Call(w, "formStartWorkWizard_Load", w, EventArgs.Empty);
+			using (Dialogs d = new Dialogs(f =>
+			{
+				ComboBox name = Db005.AllControls(f).OfType<System.Windows.Forms.ComboBox>().FirstOrDefault(c => c.Text == "LocalDB.db");
+				if (name == null) return false;
+				name.Text = copy;
+				f.BeginInvoke((MethodInvoker)((Button)f.AcceptButton).PerformClick);
+				return true;
+			}, "Yes"))
+				Db005.Click(w, "btnImportDB_Click");
+			main.Dispose();
+			Torbetra.Windows.Forms.MainForm.Form = null;
+			File.Delete(copy);
+
+			Assert.Equal(-1, w.error_code);
+			fillDocuments projects = new fillDocuments(new Consulting.Query(), DraftOrDoc.DocsOnly);
+			projects.exec();
+			Assert.Equal("Поставка бумаги", projects.dtComplaint.Rows.Cast<DataRow>().Single()["Subject"]);
 		}
 
 		[Fact]
@@ -298,9 +347,18 @@ namespace Enterprise.Tests.P005
 			Ctl<CheckEdit>(f, "chkSupplier").Checked = true;
 			Db005.Click(f, "btnFirmSave_Click");
 
-			DataTable firm = ql.ExecuteQuery("SELECT INN, isSupplier, IsMain FROM consOrganizationTable WHERE Name='ООО «Поставщик-1»'");
+			DataTable firm = ql.ExecuteQuery("SELECT ID, INN, isSupplier, IsMain FROM consOrganizationTable WHERE Name='ООО «Поставщик-1»'");
 			Assert.Equal("7728168971", firm.Rows[0]["INN"].ToString());
 			Assert.Equal(true, firm.Rows[0]["isSupplier"]);
+
+			// «Изменить» в списке контрагентов открывает его карточку
+			using (Dialogs d = new Dialogs())
+			{
+				formFirmEdit edit = new formFirmEdit(new Consulting.Query(), 1, firm.Rows[0]["ID"].ToString());
+				Assert.Empty(d.Messages);
+				Assert.Equal("7728168971", Ctl<TextEdit>(edit, "edFirmINN").Text);
+				Assert.False(Ctl<CheckBox>(edit, "chkMain").Checked);
+			}
 		}
 
 		/// <summary>
