@@ -31,5 +31,23 @@ namespace Enterprise.Tests.P001
 			fetched.Delete();
 			Assert.Null(Region.Fetch(r.ID));
 		}
+
+		[Fact]
+		public void Region_ImportFromXmlNode_ConvertsFieldsAndSaves()
+		{
+			Db001.Recreate(Region.CreateInstance());
+			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+			doc.LoadXml("<Region ID=\"77\" Name=\"Карелия\" Code=\"10\" Status=\"2\" />");
+
+			Region r = Region.CreateInstance();
+			Assert.True(r.ImportFromXmlNode(doc.DocumentElement));
+			Assert.Equal(-1, r.ID); // ключ не импортируется
+			r.Save();
+
+			Region fetched = Region.Fetch(r.ID);
+			Assert.Equal("Карелия", fetched.Name);
+			Assert.Equal("10", fetched.Code);
+			Assert.Equal(2, fetched.Status);
+		}
 	}
 }

@@ -55,10 +55,10 @@ namespace CyraTia.DataBase
 		}
 
 		/// <summary>
-		/// Описывает типы сборки, наследующие BaseObject, которые не задают свои поля сами
-		/// (не переопределяют AllAttributes), по их статическому списку полей _AllAttributes:
+		/// Описывает типы сборки, наследующие BaseObject, по их полям: свои AllAttributes типа, если он
+		/// их переопределяет, иначе статический список полей _AllAttributes и константы aXxx:
 		/// тип поля берётся из одноимённого свойства, ключ — ID (или первое поле),
-		/// автоинкрементный только целый ID.
+		/// автоинкрементный только целый ID (у типа со своими AllAttributes — всегда).
 		/// </summary>
 		public void FillFrom(Assembly assembly)
 		{
@@ -82,22 +82,24 @@ namespace CyraTia.DataBase
 
 		static ObjectDescription Describe(Type t)
 		{
-			if (Declaring(t, "AllAttributes") != typeof(BaseObject)) return null;
 			if (t.GetConstructor(Type.EmptyTypes) == null) return null;
+			BaseObject instance = (BaseObject)Activator.CreateInstance(t);
+			bool ownFields = Declaring(t, "AllAttributes") != typeof(BaseObject);
 
-			// Поля: статический список _AllAttributes (если это поле) и константы имён полей aXxx.
+			// Поля: ключ и свои AllAttributes типа, если он их задаёт; иначе статический список
+			// _AllAttributes (если это поле) и константы имён полей aXxx.
 			List<string> names = new List<string>();
+			if (ownFields) names.Add(instance.PrimaryKeyName);
 			FieldInfo fi = t.GetField("_AllAttributes", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy);
-			AttributesCollection fields = fi == null ? null : fi.GetValue(null) as AttributesCollection;
+			AttributesCollection fields = ownFields ? instance.AllAttributes : fi == null ? null : fi.GetValue(null) as AttributesCollection;
 			if (fields != null)
 				foreach (Attribute a in fields) names.Add(a.AttributeAlias);
-			foreach (FieldInfo c in t.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy))
+			foreach (FieldInfo c in ownFields ? new FieldInfo[0] : t.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy))
 			{
 				if (!c.IsLiteral || c.FieldType != typeof(string) || c.Name.Length < 2 || c.Name[0] != 'a') continue;
 				names.Add((string)c.GetRawConstantValue());
 			}
 
-			BaseObject instance = (BaseObject)Activator.CreateInstance(t);
 			bool ownTypes = DeclaringMethod(t, "GetFiledType") != typeof(BaseObject);
 			ObjectDescription od = new ObjectDescription();
 			od.Name = instance.ObjectType;
@@ -144,7 +146,8 @@ namespace CyraTia.DataBase
 					if (!a.IsChild) { od.PrimaryKeyName = a.Name; break; }
 			}
 			ObjectAttributeDescription pk = od[od.PrimaryKeyName];
-			od.Identity = od.PrimaryKeyName == "ID" && pk != null && pk.SqlType == "int";
+			// Тип со своими полями сохраняет ключ автоинкрементным, как и без описания.
+			od.Identity = ownFields || od.PrimaryKeyName == "ID" && pk != null && pk.SqlType == "int";
 			return od;
 		}
 
