@@ -687,6 +687,10 @@ namespace CyraTia.DataBase
                     cstr = cstr.Substring(cstr.IndexOf("Data Source=") + "Data Source=".Length);
                 if (cstr.IndexOf(";") >= 0)
                     cstr = cstr.Substring(0, cstr.IndexOf(";"));
+                // |DataDirectory| is expanded as the SQLite provider does: the AppDomain's
+                // "DataDirectory" folder, otherwise the application folder.
+                if (cstr.StartsWith("|DataDirectory|", StringComparison.OrdinalIgnoreCase))
+                    cstr = System.IO.Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory, cstr.Substring("|DataDirectory|".Length).TrimStart('\\', '/'));
                 backup_file_name = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(cstr), bk_name + ".db3");
                 System.IO.File.Copy(cstr, backup_file_name, true);
                 return true;
@@ -712,7 +716,9 @@ namespace CyraTia.DataBase
                     cstr = cstr.Substring(cstr.IndexOf("Data Source=") + "Data Source=".Length);
                 if (cstr.IndexOf(";") >= 0)
                     cstr = cstr.Substring(0, cstr.IndexOf(";"));
-                string filename = System.IO.Path.GetFileNameWithoutExtension(Configuration.ConnectionString.Replace("Data Source=", ""));
+                if (cstr.StartsWith("|DataDirectory|", StringComparison.OrdinalIgnoreCase))
+                    cstr = System.IO.Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory, cstr.Substring("|DataDirectory|".Length).TrimStart('\\', '/'));
+                string filename = System.IO.Path.GetFileNameWithoutExtension(cstr);
                 string datadir = System.IO.Path.GetDirectoryName(cstr);
                 string[] files = Directory.GetFiles(datadir, "*.db3");
                 string ret = "";
@@ -745,6 +751,8 @@ namespace CyraTia.DataBase
                     cstr = cstr.Substring(cstr.IndexOf("Data Source=") + "Data Source=".Length);
                 if (cstr.IndexOf(";") >= 0)
                     cstr = cstr.Substring(0, cstr.IndexOf(";"));
+                if (cstr.StartsWith("|DataDirectory|", StringComparison.OrdinalIgnoreCase))
+                    cstr = System.IO.Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory, cstr.Substring("|DataDirectory|".Length).TrimStart('\\', '/'));
                 backup_file_name = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(cstr), bk_name + ".db3");
                 // Copies the backup over the live file, in the opposite direction to
                 // BackUpDataBaseLocal.
