@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using CyraTia.DataBase;
@@ -44,6 +45,16 @@ namespace Enterprise.Tests.P001
 				data = ms.ToArray();
 			}
 			Assert.Equal(0, CountPurchases(FilterSelectedProcessor.GetContractCondition(data)));
+
+			// Диапазоны дат идут по виртуальным полям ex_ContractDate и ex_PurchaseStart
+			filter = new FilterSelected2();
+			filter.Дата_заключения_контракта_start = new DateTime(2024, 2, 20);
+			filter.Дата_заключения_контракта_end = new DateTime(2024, 2, 20);
+			filter.Дата_начала_start = new DateTime(2024, 2, 1);
+			filter.Дата_начала_end = new DateTime(2024, 2, 1);
+			Assert.Equal(1, CountPurchases(filter.ContractConditionBase));
+			filter.Дата_заключения_контракта_start = new DateTime(2024, 2, 21);
+			Assert.Equal(0, CountPurchases(filter.ContractConditionBase));
 
 			// Прежний формат: FilterSelected, сохранённый BinaryFormatter
 			FilterSelected old = new FilterSelected();

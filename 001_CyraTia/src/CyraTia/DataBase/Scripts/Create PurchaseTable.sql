@@ -31,7 +31,7 @@ CREATE TABLE [PurchaseTable] (
 	[District] varchar(255) NULL,
 	[IsBad] bit NULL,
 	[IsHand] bit NULL,
-	[ex_PurchaseStart] varchar(255) NULL,
-	[ex_PurchaseFinishDate] varchar(255) NULL,
-	[ex_ContractDate] varchar(255) NULL
+	[ex_PurchaseStart] varchar(255) AS ([PurchaseStart]),
+	[ex_PurchaseFinishDate] varchar(255) AS ([PurchaseFinishDate]),
+	[ex_ContractDate] varchar(255) AS ([ContractDate])
 )
