@@ -176,8 +176,10 @@ namespace Torbetra.Web
 			}
 			if (response != null)
 			{
-				//删除cookie
-				response.Cookies.Remove(_COOKIE_CULTURE);
+				//删除cookie: 过期的cookie由浏览器删除
+				HttpCookie cookie = new HttpCookie(_COOKIE_CULTURE);
+				cookie.Expires = System.DateTime.Now.AddDays(-1);
+				response.Cookies.Set(cookie);
 			}
 		}
 	}

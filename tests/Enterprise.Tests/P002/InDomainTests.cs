@@ -243,6 +243,11 @@ namespace Enterprise.Tests.P002
 			ctx = Context("CurrentLanguageCode=x", true);
 			WebTools.InitCultureToSession("de-DE");
 			Assert.Equal(7, ctx.Session["CurrentLanguageCode"]);
+
+			// Clearing drops the session value and sends the cookie expired, so the browser deletes it.
+			WebTools.ClearCurrentCultureFromSession();
+			Assert.Null(ctx.Session["CurrentLanguageCode"]);
+			Assert.InRange(ctx.Response.Cookies["CurrentLanguageCode"].Expires, DateTime.Now.AddYears(-1), DateTime.Now);
 		}
 
 		/// <summary>Runs a check here and hands back its failure as text (xunit's exceptions do not cross domains).</summary>
