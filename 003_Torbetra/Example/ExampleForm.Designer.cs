@@ -70,7 +70,6 @@ namespace Torbetra.Example
             // 
             this.ed_INN.AttributeName = "INN";
             this.ed_INN.EnableCheck = true;
-            this.ed_INN.IsNumber = true;
             this.ed_INN.MinLen = 10;
             this.ed_INN.MaxLen = 12;
             this.ed_INN.Location = new System.Drawing.Point(130, 38);

@@ -1,3 +1,7 @@
+using System;
+using Path = System.IO.Path;
+using System.Reflection;
+using System.Windows.Forms;
 using CyraTia.DataBase;
 using Torbetra.Windows.Forms;
 using Xunit;
@@ -47,6 +51,36 @@ namespace Enterprise.Tests.P003
 			Assert.Equal("690", saved.Code);
 			Assert.Equal("г", saved.Socr);
 			Assert.Equal(2, saved.Status);
+		}
+
+		[Fact]
+		public void ExampleForm_SavesTenDigitInnOfClient()
+		{
+			// Пример 003 (TorbetraExample.exe) собирается вместе с решением.
+			Assembly example = Assembly.LoadFrom(Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+				"../../../../../003_Torbetra/Example/bin/Debug/net48/TorbetraExample.exe")));
+			Db003.Recreate(ClientGroup.CreateInstance());
+			Db003.Recreate(Client.CreateInstance());
+			Client c = Client.CreateInstance();
+			c.CompanyShortName = "ООО «Ромашка»";
+			c.INN = "6901000001";
+			c.LegalAddress = "г. Тверь, ул. Советская, 1";
+			c.Save();
+
+			using (Form form = (Form)Activator.CreateInstance(example.GetType("Torbetra.Example.ExampleForm")))
+			{
+				form.Show();
+				DbBaseControl panel = (DbBaseControl)form.Controls.Find("clientPanel", true)[0];
+				Control inn = form.Controls.Find("ed_INN", true)[0];
+				Assert.Equal("6901000001", inn.Text);
+				inn.Text = "7707083893";
+				// Запись и проверка полей до кнопки: при ошибке «Сохранить» открыл бы окно сообщения.
+				panel.SaveState();
+				Assert.Equal("7707083893", inn.Text);
+				Assert.True(panel.ValidateState());
+				((Button)form.Controls.Find("bt_Save", true)[0]).PerformClick();
+			}
+			Assert.Equal("7707083893", Client.Fetch(c.ID).INN);
 		}
 	}
 }
