@@ -67,7 +67,7 @@ namespace Torbetra.Web.Host
 					string name = h[0].ToLowerInvariant();
 					if (name == "content-type") ctx.Response.ContentType = h[1];
 					else if (name != "content-length" && name != "transfer-encoding" && name != "connection" && name != "keep-alive")
-						ctx.Response.AddHeader(h[0], h[1]);
+						ctx.Response.AppendHeader(h[0], h[1]);
 				}
 				ctx.Response.ContentLength64 = resp.Body.Length;
 				ctx.Response.OutputStream.Write(resp.Body, 0, resp.Body.Length);
