@@ -444,6 +444,17 @@ namespace CyraTia.DataBase
         }
 
         /// <summary>
+        /// |DataDirectory| is expanded as the SQLite provider does: the AppDomain's
+        /// "DataDirectory" folder, otherwise the application folder.
+        /// </summary>
+        private static string ExpandDataDirectory(string file)
+        {
+            if (!file.StartsWith("|DataDirectory|", StringComparison.OrdinalIgnoreCase))
+                return file;
+            return System.IO.Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory, file.Substring("|DataDirectory|".Length).TrimStart('\\', '/'));
+        }
+
+        /// <summary>
         /// Φ¥––sql”οΨδΓΘ
         /// </summary>
         /// <param name="str_commands">string</param>
@@ -687,10 +698,7 @@ namespace CyraTia.DataBase
                     cstr = cstr.Substring(cstr.IndexOf("Data Source=") + "Data Source=".Length);
                 if (cstr.IndexOf(";") >= 0)
                     cstr = cstr.Substring(0, cstr.IndexOf(";"));
-                // |DataDirectory| is expanded as the SQLite provider does: the AppDomain's
-                // "DataDirectory" folder, otherwise the application folder.
-                if (cstr.StartsWith("|DataDirectory|", StringComparison.OrdinalIgnoreCase))
-                    cstr = System.IO.Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory, cstr.Substring("|DataDirectory|".Length).TrimStart('\\', '/'));
+                cstr = ExpandDataDirectory(cstr);
                 backup_file_name = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(cstr), bk_name + ".db3");
                 System.IO.File.Copy(cstr, backup_file_name, true);
                 return true;
@@ -716,8 +724,7 @@ namespace CyraTia.DataBase
                     cstr = cstr.Substring(cstr.IndexOf("Data Source=") + "Data Source=".Length);
                 if (cstr.IndexOf(";") >= 0)
                     cstr = cstr.Substring(0, cstr.IndexOf(";"));
-                if (cstr.StartsWith("|DataDirectory|", StringComparison.OrdinalIgnoreCase))
-                    cstr = System.IO.Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory, cstr.Substring("|DataDirectory|".Length).TrimStart('\\', '/'));
+                cstr = ExpandDataDirectory(cstr);
                 string filename = System.IO.Path.GetFileNameWithoutExtension(cstr);
                 string datadir = System.IO.Path.GetDirectoryName(cstr);
                 string[] files = Directory.GetFiles(datadir, "*.db3");
@@ -751,8 +758,7 @@ namespace CyraTia.DataBase
                     cstr = cstr.Substring(cstr.IndexOf("Data Source=") + "Data Source=".Length);
                 if (cstr.IndexOf(";") >= 0)
                     cstr = cstr.Substring(0, cstr.IndexOf(";"));
-                if (cstr.StartsWith("|DataDirectory|", StringComparison.OrdinalIgnoreCase))
-                    cstr = System.IO.Path.Combine(AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory, cstr.Substring("|DataDirectory|".Length).TrimStart('\\', '/'));
+                cstr = ExpandDataDirectory(cstr);
                 backup_file_name = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(cstr), bk_name + ".db3");
                 // Copies the backup over the live file, in the opposite direction to
                 // BackUpDataBaseLocal.
