@@ -26,6 +26,7 @@ namespace Torbetra
 			DataTable dt = new DataTable();
 			using (MemoryStream ms = new MemoryStream(data))
 				dt.ReadXml(ms);
+			dt.AcceptChanges();
 			return dt;
 		}
 	}

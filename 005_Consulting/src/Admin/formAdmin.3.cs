@@ -184,7 +184,7 @@ namespace Consulting.Admin
                                 // default set by the new instance.
                                 if (fi[i].Name.Substring(0, 1) == "a" && dt.Rows[w][fi[i].Name.Substring(1)] != DBNull.Value)
                                 {
-                                    type.GetProperty(fi[i].Name.Substring(1)).SetValue(obj, dt.Rows[w][fi[i].Name.Substring(1)], null);
+                                    type.GetProperty(fi[i].Name.Substring(1)).SetValue(obj, Convert.ChangeType(dt.Rows[w][fi[i].Name.Substring(1)], type.GetProperty(fi[i].Name.Substring(1)).PropertyType), null);
                                 }
                             }
                             ((CyraTia.DataBase.BaseObject)obj).Save();

@@ -497,10 +497,11 @@ namespace Consulting.Admin
                 _BaseObjectList = q.Run();
 
                 // изменяем данные
-                _BaseObjectList[0]["value"] = Convert.ToInt32( ( txtBaseVersion.Text ) ).ToString();
+                _BaseObjectList[0]["value"] = ( Convert.ToInt32( _BaseObjectList[0]["value"] ) + 1 ).ToString();
 
                 // сохраняем
                 _BaseObjectList[0].Save();                
+                ShowBaseVersion();
                                
             }
         }

@@ -202,6 +202,8 @@ namespace Consulting.Admin
             this.gridColumn39 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.chkUO = new DevExpress.XtraEditors.CheckEdit();
             this.gridColumn40 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn41 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn42 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemLookUpEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             ((System.ComponentModel.ISupportInitialize)(this.tcAdmin)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gcPrivateData)).BeginInit();
@@ -1449,7 +1451,7 @@ namespace Consulting.Admin
             // 
             // gvStatRQCons
             // 
-            this.gvStatRQCons.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn28, this.gridColumn29, this.gridColumn33, this.gridColumn34, this.gridColumn35 });
+            this.gvStatRQCons.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn28, this.gridColumn29, this.gridColumn33, this.gridColumn34, this.gridColumn35, this.gridColumn41, this.gridColumn42 });
             this.gvStatRQCons.GridControl = this.gcStatRQCons;
             this.gvStatRQCons.Name = "gvStatRQCons";
             this.gvStatRQCons.OptionsView.ShowGroupPanel = false;
@@ -1465,35 +1467,51 @@ namespace Consulting.Admin
             // 
             // gridColumn29
             // 
-            this.gridColumn29.Caption = "Принято всего";
-            this.gridColumn29.FieldName = "Count_all";
+            this.gridColumn29.Caption = "Вопросов всего (1)";
+            this.gridColumn29.FieldName = "QCount_all_1";
             this.gridColumn29.Name = "gridColumn29";
             this.gridColumn29.Visible = true;
             this.gridColumn29.VisibleIndex = 1;
             // 
             // gridColumn33
             // 
-            this.gridColumn33.Caption = "Закрыто всего";
-            this.gridColumn33.FieldName = "Close_all";
+            this.gridColumn33.Caption = "Вопросов всего (2)";
+            this.gridColumn33.FieldName = "QCount_all_2";
             this.gridColumn33.Name = "gridColumn33";
             this.gridColumn33.Visible = true;
             this.gridColumn33.VisibleIndex = 2;
             // 
             // gridColumn34
             // 
-            this.gridColumn34.Caption = "Принято за месяц";
-            this.gridColumn34.FieldName = "Count_month";
+            this.gridColumn34.Caption = "Запросов всего";
+            this.gridColumn34.FieldName = "RCount_all";
             this.gridColumn34.Name = "gridColumn34";
             this.gridColumn34.Visible = true;
             this.gridColumn34.VisibleIndex = 3;
             // 
             // gridColumn35
             // 
-            this.gridColumn35.Caption = "Закрыто за месяц";
-            this.gridColumn35.FieldName = "Close_month";
+            this.gridColumn35.Caption = "Вопросов за месяц (1)";
+            this.gridColumn35.FieldName = "QCount_month_1";
             this.gridColumn35.Name = "gridColumn35";
             this.gridColumn35.Visible = true;
             this.gridColumn35.VisibleIndex = 4;
+            // 
+            // gridColumn41
+            // 
+            this.gridColumn41.Caption = "Вопросов за месяц (2)";
+            this.gridColumn41.FieldName = "QCount_month_2";
+            this.gridColumn41.Name = "gridColumn41";
+            this.gridColumn41.Visible = true;
+            this.gridColumn41.VisibleIndex = 5;
+            // 
+            // gridColumn42
+            // 
+            this.gridColumn42.Caption = "Запросов за месяц";
+            this.gridColumn42.FieldName = "RCount_month";
+            this.gridColumn42.Name = "gridColumn42";
+            this.gridColumn42.Visible = true;
+            this.gridColumn42.VisibleIndex = 6;
             this.gvStatRQCons.DoubleClick += new System.EventHandler(this.gvStatRQCons_DoubleClick);
             // 
             // gvRQCons

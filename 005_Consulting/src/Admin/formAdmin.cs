@@ -486,6 +486,8 @@ namespace Consulting.Admin
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn39;
         private DevExpress.XtraEditors.CheckEdit chkUO;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn40;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn41;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn42;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit1;
     }
 }

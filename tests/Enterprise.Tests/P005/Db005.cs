@@ -75,6 +75,31 @@ namespace Enterprise.Tests.P005
 			global::Consulting.UserControls.UserControlBase._dt4Qualifier = q4;
 		}
 
+		/// <summary>
+		/// Отвечает модальным окнам, пока таймер не остановлен: в поле имени файла вводится path
+		/// (если задан), нажимается первая найденная кнопка из buttons (Yes, OK, Open…).
+		/// </summary>
+		public static Timer AnswerDialogs(string path, params string[] buttons)
+		{
+			Timer t = new Timer { Interval = 20 };
+			t.Tick += delegate
+			{
+				foreach (Form f in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<Form>(Application.OpenForms), x => x.Visible && x.Modal && x.Tag as string != x.Text)))
+				{
+					f.Tag = f.Text;
+					foreach (Control c in AllControls(f))
+						if (path != null && c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList) c.Text = path;
+					foreach (string b in buttons)
+					{
+						Button button = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<Button>(AllControls(f)), c => c.Text.Replace("&", "") == b);
+						if (button != null) { f.BeginInvoke((MethodInvoker)button.PerformClick); break; }
+					}
+				}
+			};
+			t.Start();
+			return t;
+		}
+
 		public static void Click(object form, string handler)
 		{
 			Call(form, handler, form, EventArgs.Empty);

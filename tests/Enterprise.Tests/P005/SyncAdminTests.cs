@@ -254,7 +254,7 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
-		public void AdminConsole_GlobalTemplatesLeaveOutBothBodyColumns_AndVersionIsSavedAsText()
+		public void AdminConsole_GlobalTemplatesLeaveOutBothBodyColumns_AndIncreaseRaisesTheVersion()
 		{
 			Db005.LogonAdministrator();
 			Db005.Recreate(new ConsTemplate());
@@ -278,6 +278,13 @@ namespace Enterprise.Tests.P005
 
 			Db005.Call(admin, "ShowBaseVersion");
 			Assert.Equal("1", Db005.Field<Control>(admin, "txtBaseVersion").Text);
+
+			// «Увеличить версию» → «Yes».
+			Timer yes = Db005.AnswerDialogs(null, "Yes");
+			Db005.Call(admin, "btnVersionIncrease_ItemClick", null, null);
+			yes.Stop();
+			Assert.Equal("2", Db005.Field<Control>(admin, "txtBaseVersion").Text);
+			Assert.Equal("2", ((ConsSettings)BaseObject.FetchByField(ConsSettings.EntryName, "key", "Version", false)).value);
 		}
 
 		[Fact]
@@ -300,6 +307,100 @@ namespace Enterprise.Tests.P005
 			DataRow client = ((DataSet)Db005.Field<DevExpress.XtraGrid.GridControl>(admin, "gcStatRQUser").DataSource).Tables["QRUser"].Rows[0];
 			Assert.Equal("2", client["RCount_all"].ToString());
 			Assert.Equal("1", client["RCount_month"].ToString());
+		}
+
+		[Fact]
+		public void AdminStatistics_ConsultantGridShowsEveryCountColumn()
+		{
+			Db005.LogonAdministrator();
+			User.CreateInstance().CreateTable();
+			Db005.Recreate(new ConsRequestsAndQuestions());
+			ConsRequestsAndQuestions rq = new ConsRequestsAndQuestions();
+			rq.ID = Guid.NewGuid().ToString(); rq.UserID = 1; rq.UserName = "administrator"; rq.TypeRQ = 2; rq.DateOpen = DateTime.Now;
+			rq.ConsUserID = 1; rq.ConsUserName = "administrator";
+			rq.Save();
+
+			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
+			Db005.Call(admin, "ShowStatRQCons");
+
+			DevExpress.XtraGrid.Views.Grid.GridView gv = Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(admin, "gvStatRQCons");
+			foreach (DevExpress.XtraGrid.Columns.GridColumn c in gv.Columns)
+				Assert.True(gv.GetRowCellDisplayText(0, c) != "", c.Caption);
+			Assert.Equal("1", gv.GetRowCellDisplayText(0, "RCount_all"));
+		}
+
+		[Fact]
+		public void AdminSync_PushesLocalRowsWithIntegerColumnsToTheGlobalTable()
+		{
+			Db005.LogonAdministrator();
+			Consulting.QueryLocal ql = Local("consPurchaseTypeTable");
+			ql.ExecuteNonQuery("INSERT INTO consPurchaseTypeTable (ID, Name) VALUES (7, 'Запрос предложений')", null);
+			Db005.Recreate(new ConsPurchaseType());
+
+			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
+			Db005.Call(admin, "ShowSyncDB");
+			foreach (CheckBox box in Db005.Field<CheckBox[]>(admin, "chkBoxsConsTables"))
+				box.Checked = (Type)box.Tag == typeof(ConsPurchaseType);
+			Db005.Call(admin, "btnSyncDBSync_ItemClick", null, null);
+
+			ConsPurchaseType pushed = (ConsPurchaseType)BaseObject.FetchByField(ConsPurchaseType.EntryName, "ID", 7, false);
+			Assert.Equal("Запрос предложений", pushed.Name);
+		}
+
+		[Fact]
+		public void AdminUserGroups_MovingAUserIntoTheGroupAndSavingLinksIt()
+		{
+			Db005.LogonAdministrator();
+			User.CreateInstance().CreateTable();
+			User u = User.CreateInstance();
+			u.Name = "user1"; u.FullName = "Пользователь 1"; u.Password = "pw"; u.Enable = true;
+			u.Save();
+			Db005.Recreate(new ConsUserGroupLink());
+			Db005.Recreate(new ConsUserGroup());
+			ConsUserGroup g = new ConsUserGroup();
+			g.Name = "Отдел закупок"; g.IsUO = false;
+			g.Save();
+
+			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
+			Db005.Call(admin, "ShowUserGroups");
+			Db005.Field<DevExpress.XtraEditors.LookUpEdit>(admin, "luSelectGroup").EditValue = 1;
+			Db005.Call(admin, "luSelectGroup_EditValueChanged", null, EventArgs.Empty);
+			Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(admin, "gvAllUsers").FocusedRowHandle = 0;
+			Db005.Call(admin, "btnAdd_Click", null, EventArgs.Empty);
+			DevExpress.XtraGrid.Views.Grid.GridView inGroup = Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(admin, "gvUsersInGroup");
+			Assert.Equal(1, inGroup.RowCount);
+			Assert.Equal(0, Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(admin, "gvAllUsers").RowCount);
+			inGroup.SetRowCellValue(0, "IsAdmin", true);
+			Db005.Call(admin, "btnUGSave_ItemClick", null, null);
+
+			ConsUserGroupLink link = (ConsUserGroupLink)BaseObject.FetchByField(ConsUserGroupLink.EntryName, "UserID", u.ID, false);
+			Assert.Equal(1, link.GroupID);
+			Assert.True(link.IsAdmin);
+		}
+
+		[Fact]
+		public void QuestionToExperts_IsSavedAsAQuestionItsAuthorCanEdit_AndOpens()
+		{
+			Db005.LogonAdministrator();
+			Db005.Recreate(new ConsRequestsAndQuestions());
+			Db005.Recreate(new ConsQuestions());
+			Db005.Recreate(new ConsRequestTemplate());
+			Db005.Recreate(new ConsAccount());
+			formQuestionAndRequesEdit ask = new formQuestionAndRequesEdit(null);
+			ask.vt = formQuestionAndRequesEdit.ViewType.New;
+			ask.Init();
+			Set(ask, "memoQuestion", "Можно ли продлить срок подачи заявок?");
+			Db005.Call(ask, "editData");
+
+			ConsRequestsAndQuestions rq = (ConsRequestsAndQuestions)new CyraTia.DataBase.Query(ConsRequestsAndQuestions.ObjectType) { Attributes = ConsRequestsAndQuestions._AllAttributes.Clone() }.Run()[0];
+			Assert.Equal(1, rq.TypeRQ);
+			formQuestionAndRequesEdit open = new formQuestionAndRequesEdit(null);
+			open.RQID = rq.ID;
+			open.vt = formQuestionAndRequesEdit.ViewType.Log;
+			open.Init();
+			Db005.Field<DevExpress.XtraEditors.ComboBoxEdit>(open, "cbQuestionChoice").SelectedIndex = 0;
+			Db005.Call(open, "cbQuestionChoice_SelectedIndexChanged", null, EventArgs.Empty);
+			Assert.True(open.flagCanEdit);
 		}
 
 		static void GroupOfCurrentUser(int id)

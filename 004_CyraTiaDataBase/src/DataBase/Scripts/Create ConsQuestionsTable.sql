@@ -7,5 +7,5 @@ CREATE TABLE [ConsQuestionsTable] (
 	[SendToFAS] bit NULL,
 	[QuestionType] INTEGER NULL,
 	[intID] INTEGER PRIMARY KEY AUTOINCREMENT,
-	[CanEdit] bit NULL
+	[CanEdit] bit NULL DEFAULT 1
 )

@@ -8,6 +8,6 @@ CREATE TABLE [ConsRequestsAndQuestionsTable] (
 	[DateOpen] timestamp NULL,
 	[UserID] INTEGER NULL,
 	[UserName] nvarchar(255) NULL,
-	[TypeRQ] INTEGER NULL,
+	[TypeRQ] INTEGER NULL DEFAULT 1,
 	[State] nvarchar(255) NULL
 )
