@@ -136,6 +136,7 @@ namespace Consulting
             if (openAttachFileDialog.ShowDialog(MainForm.Form) == DialogResult.OK)
             {
                 DataRow dr = dtAttachment.NewRow();
+                dr["ID"] = Guid.NewGuid().ToString();
                 dr["FileName"] = openAttachFileDialog.FileName;
                 dr["CreateDate"] = DateTime.Now;
                 dtAttachment.Rows.Add(dr);
@@ -161,7 +162,7 @@ namespace Consulting
                     try
                     {
                         SortedList slIns = new SortedList();
-                        slIns.Add("@ID", Guid.NewGuid().ToString());
+                        slIns.Add("@ID", dr["ID"]);
                         slIns.Add("@FileName", dr["FileName"]);
                         slIns.Add("@PurchaseID", PurchaseID);
                         Dictionary<string, byte[]> data = new Dictionary<string, byte[]>();

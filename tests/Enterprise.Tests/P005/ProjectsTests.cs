@@ -175,6 +175,34 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void SupplyProject_AttachmentJustSaved_Exports()
+		{
+			Setup(userTypes.supplier);
+			string id = Guid.NewGuid().ToString();
+			ql.ExecuteNonQuery("INSERT INTO consPurchaseSupplierTable (ID, OrganizationID, Subject, TypeID, TypeOrder, SumStart, CreateDate, ChangeDate) VALUES (@ID, @O, 'Поставка столов', 5, 1, '80000', current_timestamp, current_timestamp)",
+				new SortedList { { "@ID", id }, { "@O", orgId } });
+			string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"))).FullName;
+			string file = Path.Combine(Path.GetTempPath(), "Смета-" + Guid.NewGuid().ToString("N") + ".txt");
+			File.WriteAllText(file, "Смета на столы");
+			formPurchaseProjectSupplier f = new formPurchaseProjectSupplier(new Consulting.Query(), 1, id, null, null);
+			Db005.Call(f, "fillAttachPage");
+			string cwd = Directory.GetCurrentDirectory();
+			// «Добавить» (выбор файла — «Open»), «Сохранить», выбор строки, «Экспорт» (папка — «OK»).
+			Timer t = Db005.AnswerDialogs(file, "Open", "OK");
+			f.acAttachmentAdd();
+			Db005.Call(f, "acSaveAttachment");
+			Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvAttachment").FocusedRowHandle = 0;
+			Ctl<FolderBrowserDialog>(f, "fbgExport").SelectedPath = dir;
+			Db005.Call(f, "exportAttach");
+			t.Stop();
+			Directory.SetCurrentDirectory(cwd);
+
+			Assert.Equal("Смета на столы", File.ReadAllText(Path.Combine(dir, Path.GetFileName(file))));
+			Directory.Delete(dir, true);
+			File.Delete(file);
+		}
+
+		[Fact]
 		public void PurchaseStep_SavesStepDatesIntoItsPurchaseColumns()
 		{
 			Setup(userTypes.customer);
