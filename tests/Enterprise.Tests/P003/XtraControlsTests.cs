@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using File = System.IO.File;
@@ -140,6 +141,26 @@ namespace Enterprise.Tests.P003
 
 			Assert.Equal(120, name_col.Width);
 			Assert.True(view.Columns["Code"].Visible);
+		}
+
+		[Fact]
+		public void DatePicker_DrawsTheMonthNameBetweenDayAndYear()
+		{
+			DatePicker picker = new DatePicker();
+			using (Host(picker))
+			{
+				Label month = Field<Label>(picker, "lb_Month");
+				Assert.Equal(DateTime.Now.ToString("MMMM"), month.Text);
+				int dark = 0;
+				using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(month.Width, month.Height))
+				{
+					month.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, month.Width, month.Height));
+					for (int x = 0; x < shot.Width; x++)
+						for (int y = 0; y < shot.Height; y++)
+							if (shot.GetPixel(x, y).GetBrightness() < 0.4) dark++;
+				}
+				Assert.True(dark > 0, "название месяца не нарисовано");
+			}
 		}
 	}
 }

@@ -197,9 +197,9 @@ namespace Torbetra.Windows.Forms
             // lb_Month
             // 
             this.lb_Month.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.lb_Month.Location = new System.Drawing.Point(20, 2);
+            this.lb_Month.Location = new System.Drawing.Point(20, -1);
             this.lb_Month.Name = "lb_Month";
-            this.lb_Month.Size = new System.Drawing.Size(64, 13);
+            this.lb_Month.Size = new System.Drawing.Size(64, 17);
             this.lb_Month.TabIndex = 3;
             this.lb_Month.Text = "Февраль";
             this.lb_Month.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
