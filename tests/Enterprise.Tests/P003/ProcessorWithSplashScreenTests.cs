@@ -37,6 +37,48 @@ namespace Enterprise.Tests.P003
 			}
 		}
 
+		class SlowServer : IProcessor
+		{
+			public Control SenderControl { get; set; }
+			public bool IsAccessible() { return true; }
+			public DateTime GetServerDateTime() { return DateTime.Now; }
+			public User LogonBySSL(string comment) { return null; }
+			public User Logon(string user, string password, string comment) { return null; }
+			public object Run(BaseQuery query, object obj) { System.Threading.Thread.Sleep(300); return "rows"; }
+		}
+
+		// Запрос из потока интерфейса (страница пересчитывает данные на каждую клавишу) идёт за
+		// заставкой; когда она закрывается, фокус возвращается в поле, где набирает пользователь.
+		[Fact]
+		public void Run_OnTheUiThread_GivesTheFocusBackToTheFieldAfterTheSplash()
+		{
+			Form main = new Form();
+			UserControl page = new UserControl { Dock = DockStyle.Fill };
+			SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
+			TextBox field = new TextBox();
+			split.Panel2.Controls.Add(field);
+			page.Controls.Add(split);
+			main.Controls.Add(page);
+			Torbetra.Windows.Forms.MainForm.Form = main;
+			try
+			{
+				main.Show();
+				field.Focus();
+				Application.DoEvents();
+				Assert.True(field.Focused);
+
+				Assert.Equal("rows", new ProcessorWithSplashScreen(new SlowServer(), "").Run(new Query(Region.TypeObject), null));
+				for (int i = 0; i < 50 && !field.Focused; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+
+				Assert.True(field.Focused);
+			}
+			finally
+			{
+				Torbetra.Windows.Forms.MainForm.Form = null;
+				main.Dispose();
+			}
+		}
+
 		// Calls from a worker thread go straight to the server (no splash form).
 		[Fact]
 		public void Run_AfterSessionExpired_LogsOnAgainWithLastCredentialsAndRetries()

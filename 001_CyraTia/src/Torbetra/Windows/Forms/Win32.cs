@@ -56,6 +56,8 @@ namespace Torbetra.Windows.Forms
 			if (IsWindows) return NativeSetFocus(hWnd);
 			IntPtr previous = GetFocusedHandle();
 			Control control = Control.FromHandle(hWnd);
+			// Окно, получив фокус, передаёт его своему активному элементу, как в Windows.
+			while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null) control = ((ContainerControl)control).ActiveControl;
 			if (control != null) control.Focus();
 			return previous;
 		}

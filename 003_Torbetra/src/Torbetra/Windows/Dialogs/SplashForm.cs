@@ -74,6 +74,8 @@ namespace Torbetra.Windows.Dialogs
                 }
                 else if (!this.Visible || shown)
                 {
+                    // Mono, в отличие от Windows, не возвращает фокус окну-владельцу закрытой формы.
+                    if (!is_dialog_mode && MainForm.Form != null) Win32.SetFocus(MainForm.Form.Handle);
                     this.Hide();
                     Close();
                     if (timer != null) { timer.Dispose(); timer = null; }
