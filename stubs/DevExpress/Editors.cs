@@ -446,9 +446,42 @@ namespace DevExpress.XtraEditors
         {
             Picker.ValueChanged += (s, e) => { if (!DisplayLocked) SetEditValue(Picker.Value, false); RefreshDisplay(); };
             Picker.KeyDown += (s, e) => { if (e.KeyCode == Keys.Delete && Properties.AllowNullInput != DefaultBoolean.False && !Properties.ReadOnly) EditValue = null; };
-            Picker.DropDown += (s, e) => { if (!IsPopupOpen) { IsPopupOpen = true; } };
+            // Mono's drop-down keeps the picked date only when it differs from the picker's; like Mono's own
+            // unchecked picker, an empty field takes the shown date as it drops down, a click then changes it.
+            Picker.DropDown += (s, e) => { if (!IsPopupOpen) { IsPopupOpen = true; } TakeTyped(); if (editValue == null) EditValue = Picker.Value.Date; };
             Picker.CloseUp += (s, e) => ClosePopup(true);
+            // Mono's picker types digits only into the selected part of a shown date, one part at a time, and
+            // nothing into an empty field: a date is typed whole, shown as typed, and taken on leaving the field.
+            Picker.KeyDown += (s, e) => { if (typed == null && (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9 || e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)) ShowTyped(""); };
+            Picker.KeyPress += (s, e) =>
+            {
+                if (typed == null) return;
+                if (e.KeyChar == '\b') ShowTyped(typed.Substring(0, Math.Max(0, typed.Length - 1)));
+                else if (!char.IsControl(e.KeyChar) && e.KeyChar != '\'') ShowTyped(typed + e.KeyChar);
+            };
+            Picker.Leave += (s, e) => TakeTyped();
+            // Mono's picker takes the focus on a click only in the active window (none is, without a window manager).
+            Picker.MouseDown += (s, e) => Picker.Focus();
+            // Mono's drop-down sizes the day cells by Font.Height, and at 8.25 pt the line drawn is a pixel
+            // taller, so no day is drawn; at 8 pt it fits.
+            Picker.CalendarFont = new Font(Picker.Font.FontFamily, 8f);
             RefreshDisplay();
+        }
+        string typed;
+        void ShowTyped(string text)
+        {
+            typed = text;
+            Picker.CustomFormat = text.Length == 0 ? " " : "'" + text + "'";
+            Picker.Invalidate();
+        }
+        /// <summary>Takes the typed text as the date; a text that is no date leaves the value as it was.</summary>
+        void TakeTyped()
+        {
+            if (typed == null) return;
+            DateTime d;
+            bool isDate = DateTime.TryParse(typed, out d);
+            typed = null;
+            if (isDate) EditValue = d; else RefreshDisplay();
         }
         protected DateTimePicker Picker { get { return (DateTimePicker)Inner; } }
         protected override Control CreateInner() { return new DateTimePicker { Format = DateTimePickerFormat.Custom }; }
@@ -472,7 +505,8 @@ namespace DevExpress.XtraEditors
                 Picker.CustomFormat = Pattern();
                 Picker.Value = d;
             }
-            else Picker.CustomFormat = " ";
+            else { Picker.CustomFormat = " "; Picker.Value = DateTime.Today; }
+            Picker.Invalidate(); // Mono's picker doesn't redraw for a new CustomFormat
         }
         public override object EditValue
         {

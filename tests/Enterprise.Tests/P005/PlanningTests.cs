@@ -1,0 +1,105 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using CyraTia.DataBase;
+using Consulting;
+using Consulting.UserControls;
+using CyviRix.DevExpress;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using Ks.Consult;
+using Torbetra.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.P005
+{
+	/// <summary>
+	/// 005: страница «Планирование» (ucDraft) — период плана, вводимый с клавиатуры, и ширина колонок
+	/// списка проектов.
+	/// </summary>
+	[Collection("GlobalDB")]
+	public class PlanningTests
+	{
+		/// <summary>
+		/// Страница «Планирование» в области содержимого главного окна после своего Load, как её
+		/// показывает formMain.ShowPage; локальная база с организацией-заказчиком.
+		/// </summary>
+		static ucDraft OpenPlanning(out formMain main, out QueryLocal ql)
+		{
+			Db005.CreateGlobalTables();
+			User u = User.CreateInstance();
+			Db005.Recreate(u);
+			Db005.Recreate(new Role());
+			Db005.Recreate(new UserRole());
+			u.Name = "planner"; u.FullName = "Петров Пётр"; u.Password = "Пароль-2"; u.Enable = true; u.Save();
+			User.CurrentPrincipal = Processor.Base.Logon("planner", "Пароль-2", "test");
+			ql = Db005.FreshLocalDb();
+			UserControlBase.userType = userTypes.customer;
+			ql.ExecuteNonQuery("INSERT INTO consOrganizationTable (ID, Name, IsMain, isCustomer, UserID) VALUES (@ID, 'ГБУ Ромашка', 1, 1, @U)", new SortedList { { "@ID", Guid.NewGuid().ToString() }, { "@U", User.CurrentPrincipal.ID } });
+			UserControlBase.isLoad = true;
+			main = new formMain();
+			ucDraft draft = (ucDraft)NavBarUtil.Main.GetLinkControl(NavBarUtil.GetMenuKey("Консалтинг", "Планирование"));
+			Db005.Field<Control>(main, "panelContent").Controls.Add(draft);
+			Db005.Call(draft, "ucDraft_Load", draft, EventArgs.Empty);
+			return draft;
+		}
+
+		/// <summary>
+		/// Нажатия клавиш в поле даты (как их передаёт окно), затем уход из поля.
+		/// </summary>
+		static void Type(DateEdit field, string text)
+		{
+			Control picker = field.Controls[0];
+			MethodInfo down = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+			MethodInfo press = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+			foreach (char c in text)
+			{
+				down.Invoke(picker, new object[] { new KeyEventArgs(char.IsDigit(c) ? Keys.D0 + (c - '0') : Keys.OemPeriod) });
+				press.Invoke(picker, new object[] { new KeyPressEventArgs(c) });
+			}
+			typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { EventArgs.Empty });
+		}
+
+		[Fact]
+		public void PlanPeriod_TypedOverTheShownDate_IsStoredAsTheNewPeriod()
+		{
+			formMain main;
+			QueryLocal ql;
+			ucDraft draft = OpenPlanning(out main, out ql);
+
+			Type(Db005.Field<DateEdit>(draft, "dtPeriodStart"), new DateTime(2026, 12, 15).ToShortDateString());
+
+			Assert.Equal("15.12.2026", ql.getSettingsValue("plan_dt_start").ToString());
+			UserControlBase.isLoad = false;
+			main.Dispose();
+		}
+
+		[Fact]
+		public void ProjectList_ColumnsAreFittedToTheirCaptionsAndTexts()
+		{
+			formMain main;
+			QueryLocal ql;
+			ucDraft draft = OpenPlanning(out main, out ql);
+			GridView gv = Db005.Field<GridView>(draft, "gvDocuments");
+			XtraDbGridControl gc = Db005.Field<XtraDbGridControl>(draft, "gcDocuments");
+			gc.SaveStatePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+			DataTable projects = ((DataTable)gc.DataSource).Clone();
+			DataRow r = projects.NewRow();
+			r["Subject"] = "Поставка канцелярских товаров для нужд учреждения";
+			projects.Rows.Add(r);
+			gc.DataSource = projects;
+
+			draft.LoadViewState(gv, gc);
+
+			GridColumn subject = Db005.Field<GridColumn>(draft, "gcSubject");
+			GridColumn sum = Db005.Field<GridColumn>(draft, "sumStart");
+			Assert.True(subject.Width > TextRenderer.MeasureText(r["Subject"].ToString(), gc.Font).Width, subject.Width.ToString());
+			Assert.True(sum.Width > TextRenderer.MeasureText(sum.Caption, gc.Font).Width, sum.Width.ToString());
+			UserControlBase.isLoad = false;
+			main.Dispose();
+		}
+	}
+}
