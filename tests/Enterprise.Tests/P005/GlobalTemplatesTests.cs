@@ -39,6 +39,8 @@ namespace Enterprise.Tests.P005
 			q.Rows.Add(2, "Работы", "2", null, "");
 			UserControlBase._dtQualifier = q;
 
+			// Окно классификатора открывается над главным окном; закрытое другим тестом не годится.
+			Torbetra.Windows.Forms.MainForm.Form = null;
 			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
 			Db005.Call(admin, "btnGT_Заказчики_ItemClick", null, null);
 			GridControl gc = Db005.Field<GridControl>(admin, "gcGlobalTemplates");

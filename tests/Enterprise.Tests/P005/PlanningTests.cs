@@ -75,6 +75,7 @@ namespace Enterprise.Tests.P005
 			Assert.Equal("15.12.2026", ql.getSettingsValue("plan_dt_start").ToString());
 			UserControlBase.isLoad = false;
 			main.Dispose();
+			MainForm.Form = null;
 		}
 
 		[Fact]
@@ -100,6 +101,7 @@ namespace Enterprise.Tests.P005
 			Assert.True(sum.Width > TextRenderer.MeasureText(sum.Caption, gc.Font).Width, sum.Width.ToString());
 			UserControlBase.isLoad = false;
 			main.Dispose();
+			MainForm.Form = null;
 		}
 	}
 }
