@@ -12,7 +12,7 @@ namespace Consulting
         /// Левое соединение: каждая строка first дополняется колонками второй таблицы из строки,
         /// где secondColumn равен firstColumn (без совпадения — пустые значения).
         /// Колонка второй таблицы с именем, уже занятым в первой, получает имя с префиксом
-        /// имени второй таблицы ("Qualifier_Name").
+        /// имени второй таблицы (классификатор: "ConsQualifierTable_Name").
         /// </summary>
         public static DataTable Join(DataTable first, DataTable second, DataColumn firstColumn, DataColumn secondColumn)
         {

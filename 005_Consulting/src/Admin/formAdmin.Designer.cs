@@ -938,7 +938,7 @@ namespace Consulting.Admin
             // aQualifierID_Name
             // 
             this.aQualifierID_Name.Caption = "Наименование по классификатору";
-            this.aQualifierID_Name.FieldName = "Qualifier_Name";
+            this.aQualifierID_Name.FieldName = "ConsQualifierTable_Name";
             this.aQualifierID_Name.Name = "aQualifierID_Name";
             this.aQualifierID_Name.Visible = true;
             this.aQualifierID_Name.VisibleIndex = 5;

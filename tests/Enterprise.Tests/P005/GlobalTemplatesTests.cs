@@ -29,7 +29,8 @@ namespace Enterprise.Tests.P005
 			t.Name = "Договор поставки";
 			t.QualifierID = -1;
 			t.Save();
-			DataTable q = new DataTable("Qualifier");
+			// имя таблицы — как у QueryValue классификатора
+			DataTable q = new DataTable(new ConsQualifier().TableName);
 			q.Columns.Add("ID", typeof(int));
 			q.Columns.Add("Name");
 			q.Columns.Add("Code");
@@ -66,6 +67,7 @@ namespace Enterprise.Tests.P005
 			DataRow row = ((DataTable)gc.DataSource).Rows[0];
 			Assert.Equal("2", row["QualifierID"].ToString());
 			Assert.Equal("1", row["Changed"].ToString());
+			Assert.Equal("Работы", Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(admin, "gvGlobalTemplates").GetRowCellValue(0, Db005.Field<DevExpress.XtraGrid.Columns.GridColumn>(admin, "aQualifierID_Name")));
 			admin.Dispose();
 		}
 	}
