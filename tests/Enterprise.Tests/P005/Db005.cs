@@ -106,6 +106,26 @@ namespace Enterprise.Tests.P005
 		}
 
 		/// <summary>
+		/// Вход нового пользователя (таблицы пользователей и ролей заново) и новая локальная база
+		/// с его организацией-заказчиком (как после мастера первого запуска).
+		/// </summary>
+		public static global::Consulting.QueryLocal LocalCustomer(out string orgId)
+		{
+			CreateGlobalTables();
+			CyraTia.DataBase.User u = CyraTia.DataBase.User.CreateInstance();
+			Recreate(u);
+			Recreate(new CyraTia.DataBase.Role());
+			Recreate(new CyraTia.DataBase.UserRole());
+			u.Name = "tester"; u.FullName = "Иванов Иван"; u.Password = "Пароль-1"; u.Enable = true; u.Save();
+			CyraTia.DataBase.User.CurrentPrincipal = CyraTia.DataBase.Processor.Base.Logon("tester", "Пароль-1", "test");
+			global::Consulting.QueryLocal ql = FreshLocalDb();
+			global::Consulting.UserControls.UserControlBase.userType = global::Consulting.UserControls.userTypes.customer;
+			orgId = Guid.NewGuid().ToString();
+			ql.ExecuteNonQuery("INSERT INTO consOrganizationTable (ID, Name, IsMain, isCustomer, UserID) VALUES (@ID, 'ГБУ Ромашка', 1, 1, @U)", new System.Collections.SortedList { { "@ID", orgId }, { "@U", CyraTia.DataBase.User.CurrentPrincipal.ID } });
+			return ql;
+		}
+
+		/// <summary>
 		/// Новая пустая локальная база LocalDB.db рядом с исполняемым файлом (как при первом запуске).
 		/// </summary>
 		public static global::Consulting.QueryLocal FreshLocalDb()

@@ -35,17 +35,7 @@ namespace Enterprise.Tests.P005
 		/// </summary>
 		static void Setup()
 		{
-			Db005.CreateGlobalTables();
-			User u = User.CreateInstance();
-			Db005.Recreate(u);
-			Db005.Recreate(new Role());
-			Db005.Recreate(new UserRole());
-			u.Name = "tester"; u.FullName = "Иванов Иван"; u.Password = "Пароль-1"; u.Enable = true; u.Save();
-			User.CurrentPrincipal = Processor.Base.Logon("tester", "Пароль-1", "test");
-			ql = Db005.FreshLocalDb();
-			UserControlBase.userType = userTypes.customer;
-			orgId = Guid.NewGuid().ToString();
-			ql.ExecuteNonQuery("INSERT INTO consOrganizationTable (ID, Name, IsMain, isCustomer, UserID) VALUES (@ID, 'ГБУ Ромашка', 1, 1, @U)", new SortedList { { "@ID", orgId }, { "@U", User.CurrentPrincipal.ID } });
+			ql = Db005.LocalCustomer(out orgId);
 			ql.ExecuteNonQuery(@"INSERT OR REPLACE INTO consStepsOfPurchaseTable (TypeID, Active, RusName, PurchaseType, UserType) VALUES (1, 1, 'Извещение', 1, 1), (2, 1, 'Контракт', 1, 1);
 				INSERT OR REPLACE INTO consStepDocsTable (ID, StepID, DocumentTypeName, ForTemplate, UserType) VALUES (3, 1, 'Извещение о проведении аукциона', 1, 1), (5, 2, 'Проект контракта', 1, 1);
 				INSERT OR REPLACE INTO consTemplateGroupTable (ID, Name) VALUES (1, 'Документация аукциона'), (2, 'Договоры');", null);

@@ -29,16 +29,8 @@ namespace Enterprise.Tests.P005
 		/// </summary>
 		static ucDraft OpenPlanning(out formMain main, out QueryLocal ql)
 		{
-			Db005.CreateGlobalTables();
-			User u = User.CreateInstance();
-			Db005.Recreate(u);
-			Db005.Recreate(new Role());
-			Db005.Recreate(new UserRole());
-			u.Name = "planner"; u.FullName = "Петров Пётр"; u.Password = "Пароль-2"; u.Enable = true; u.Save();
-			User.CurrentPrincipal = Processor.Base.Logon("planner", "Пароль-2", "test");
-			ql = Db005.FreshLocalDb();
-			UserControlBase.userType = userTypes.customer;
-			ql.ExecuteNonQuery("INSERT INTO consOrganizationTable (ID, Name, IsMain, isCustomer, UserID) VALUES (@ID, 'ГБУ Ромашка', 1, 1, @U)", new SortedList { { "@ID", Guid.NewGuid().ToString() }, { "@U", User.CurrentPrincipal.ID } });
+			string orgId;
+			ql = Db005.LocalCustomer(out orgId);
 			UserControlBase.isLoad = true;
 			main = new formMain();
 			ucDraft draft = (ucDraft)NavBarUtil.Main.GetLinkControl(NavBarUtil.GetMenuKey("Консалтинг", "Планирование"));
