@@ -86,7 +86,7 @@ namespace Consulting {
                                                             "Субъект РФ(физ.)", "Улица(физ.)","Дом(физ.)", "Расчетный счет",
                                                             "БИК", "Наименование банка", "Субъект малого предпринимательства",
                                                             "Организационная форма"});
-                ReqFields.Add("Employee", new string[]{"FirstName", "SecondName", "LastName", "Position", "Email", "Basis"});
+                ReqFields.Add("Employee", new string[]{"FirstName", "LastName", "SecondName", "Position", "Email", "Basis"});
                 fieldsNames.Add("Employee", new string[]{"Имя", "Фамилия", "Отчество", "Должность", "E-mail", "Действует на основании"});
                
             }

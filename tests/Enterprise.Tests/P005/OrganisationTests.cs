@@ -122,6 +122,8 @@ namespace Enterprise.Tests.P005
 			Ctl<TextEdit>(w, "teContactPhone").Text = "+7 495 000 00 01";
 			for (int step = 2; step <= 7; step++)
 				Db005.Click(w, "btnNext_Click");
+			// сводка называет LastName фамилией
+			Assert.Equal("Иванов", ((DataTable)Ctl<DevExpress.XtraGrid.GridControl>(w, "gcReq").DataSource).Select("Name = 'Фамилия'")[0]["Value"]);
 
 			DataTable org = ql.ExecuteQuery("SELECT Name, INN, BankName, IsMain, isCustomer, EmployeeEcpID FROM consOrganizationTable");
 			Assert.Single(org.Rows);
