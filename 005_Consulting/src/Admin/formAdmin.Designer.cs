@@ -744,6 +744,7 @@ namespace Consulting.Admin
             // 
             // tpSyncDB
             // 
+            this.tpSyncDB.AutoScroll = true;
             this.tpSyncDB.Controls.Add(this.labelControl3);
             this.tpSyncDB.Controls.Add(this.lSyncDBTanleName);
             this.tpSyncDB.Controls.Add(this.lSyncDBRows);

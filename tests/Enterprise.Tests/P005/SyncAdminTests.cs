@@ -338,10 +338,18 @@ namespace Enterprise.Tests.P005
 			Db005.Recreate(new ConsPurchaseType());
 
 			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
+			admin.Show();
 			Db005.Call(admin, "ShowSyncDB");
+			Panel page = Db005.Field<Panel>(admin, "tpSyncDB");
 			foreach (CheckBox box in Db005.Field<CheckBox[]>(admin, "chkBoxsConsTables"))
-				box.Checked = (Type)box.Tag == typeof(ConsPurchaseType);
+				if (box.Checked = (Type)box.Tag == typeof(ConsPurchaseType))
+				{
+					// строка таблицы ниже края страницы достижима прокруткой
+					page.ScrollControlIntoView(box);
+					Assert.InRange(box.Bottom, 0, page.ClientSize.Height);
+				}
 			Db005.Call(admin, "btnSyncDBSync_ItemClick", null, null);
+			admin.Dispose();
 
 			ConsPurchaseType pushed = (ConsPurchaseType)BaseObject.FetchByField(ConsPurchaseType.EntryName, "ID", 7, false);
 			Assert.Equal("Запрос предложений", pushed.Name);
