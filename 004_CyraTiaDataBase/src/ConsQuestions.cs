@@ -64,6 +64,10 @@ namespace CyraTia.DataBase
         }
         #endregion
 
+        public override string PrimaryKeyName
+        {
+            get { return aintID; }
+        }
 
         public string ID
         {

@@ -409,6 +409,11 @@ namespace Enterprise.Tests.P005
 			Db005.Field<DevExpress.XtraEditors.ComboBoxEdit>(open, "cbQuestionChoice").SelectedIndex = 0;
 			Db005.Call(open, "cbQuestionChoice_SelectedIndexChanged", null, EventArgs.Empty);
 			Assert.True(open.flagCanEdit);
+
+			// «Добавить вопрос»: новая строка с тем же ID запроса, первая остаётся.
+			Db005.Click(open, "btnAddQuestion_Click");
+			Assert.Equal(2, open.QintID);
+			Assert.Equal("Можно ли продлить срок подачи заявок?", ((ConsQuestions)BaseObject.FetchByField(ConsQuestions.EntryName, "intID", 1, false)).Question);
 		}
 
 		static void GroupOfCurrentUser(int id)

@@ -57,8 +57,8 @@ namespace CyraTia.DataBase
 		/// <summary>
 		/// Описывает типы сборки, наследующие BaseObject, по их полям: свои AllAttributes типа, если он
 		/// их переопределяет, иначе статический список полей _AllAttributes и константы aXxx:
-		/// тип поля берётся из одноимённого свойства, ключ — ID (или первое поле),
-		/// автоинкрементный только целый ID (у типа со своими AllAttributes — всегда).
+		/// тип поля берётся из одноимённого свойства, ключ — PrimaryKeyName типа, иначе ID (или первое поле),
+		/// автоинкрементный только целый ID или целый ключ типа (у типа со своими AllAttributes — всегда).
 		/// </summary>
 		public void FillFrom(Assembly assembly)
 		{
@@ -138,7 +138,8 @@ namespace CyraTia.DataBase
 			}
 			if (od.Attributes.Count == 0) return null;
 
-			if (Declaring(t, "PrimaryKeyName") != typeof(BaseObject)) od.PrimaryKeyName = instance.PrimaryKeyName;
+			bool ownKey = Declaring(t, "PrimaryKeyName") != typeof(BaseObject);
+			if (ownKey) od.PrimaryKeyName = instance.PrimaryKeyName;
 			else if (od.Attributes.ContainsKey("ID")) od.PrimaryKeyName = "ID";
 			else
 			{
@@ -146,8 +147,9 @@ namespace CyraTia.DataBase
 					if (!a.IsChild) { od.PrimaryKeyName = a.Name; break; }
 			}
 			ObjectAttributeDescription pk = od[od.PrimaryKeyName];
-			// Тип со своими полями сохраняет ключ автоинкрементным, как и без описания.
-			od.Identity = ownFields || od.PrimaryKeyName == "ID" && pk != null && pk.SqlType == "int";
+			// Тип со своими полями сохраняет ключ автоинкрементным, как и без описания; целый ключ,
+			// заданный типом (ConsQuestions.intID), тоже автоинкрементный.
+			od.Identity = ownFields || (ownKey || od.PrimaryKeyName == "ID") && pk != null && pk.SqlType == "int";
 			return od;
 		}
 
