@@ -399,7 +399,7 @@ namespace Consulting
             // This join is added as soon as any of these filters is set, and PurchaseTypeID is
             // selected with it. The column is read back in line 435 only when NeedPurchaseType is
             // true.
-            if ((DocType != -1) || (UserType != -1) || (QualifierID != -1) || this.NeedPurchaseType)
+            if ((DocType != -1) || (UserType != -1) || (QualifierID != -1) || (stepID != -1) || this.NeedPurchaseType)
             {
                 from = @"INNER JOIN consTemplatePurchaseStepsTable tpst ON tpst.TemplateID=tt.ID
                 INNER JOIN consStepDocsTable sdt ON sdt.ID=tpst.DocStepID";
@@ -416,8 +416,6 @@ namespace Consulting
                 {
                     where = AddWhere("COALESCE(tt.QualifierID," + QualifierID + ") = " + QualifierID, where);
                 }
-                // stepID is checked only inside this block, so setting stepID alone adds neither
-                // the join nor the filter.
                 if (stepID != -1)
                 {
                     where = AddWhere("sdt.StepID = " + stepID, where);
@@ -539,7 +537,7 @@ namespace Consulting
                 ljQuery += ",QualifierID, '' as Qualifier";
             }
 
-            if ((DocType != -1) || (UserType != -1) || (QualifierID != -1) || this.NeedPurchaseType)
+            if ((DocType != -1) || (UserType != -1) || (QualifierID != -1) || (stepID != -1) || this.NeedPurchaseType)
             {
                 from = @"INNER JOIN consTemplatePurchaseStepsTable tpst ON tpst.TemplateID=tt.ID
                 INNER JOIN consStepDocsTable sdt ON sdt.ID=tpst.DocStepID";

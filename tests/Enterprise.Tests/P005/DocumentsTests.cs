@@ -262,11 +262,13 @@ namespace Enterprise.Tests.P005
 		{
 			Setup();
 			LocalTemplate("Своё извещение", "Своё", 3, "0");
+			LocalTemplate("Свой контракт", "Своё", 5, "1");
 			Db005.Recreate(new ConsTemplate());
 			Db005.Recreate(new ConsTemplatePurchaseSteps());
 			Db005.Recreate(new ConsStepDocs());
 
-			// Как «Документы → Добавить» этапа проекта (formPurchaseStep.acTemplateAdd, formDocuments) на этапе 1.
+			// Как «Документы → Добавить» этапа проекта (formPurchaseStep.acTemplateAdd, formDocuments) на этапе 1:
+			// шаблон документа этапа 2 не предлагается.
 			formTemplate chooser = new formTemplate(Q, 1);
 
 			DataTable dt = (DataTable)Db005.Field<DevExpress.XtraGrid.GridControl>(chooser, "gridTemplate").DataSource;
