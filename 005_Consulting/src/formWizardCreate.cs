@@ -738,6 +738,7 @@ namespace Consulting
 
             edStartAmmountContract.Text = drPurchase["SumStart"].ToString();
             teDeliveryPlace.Text = drPurchase["DeliveryPlace"].ToString();
+            tePurcahseLink.Text = drPurchase["Link"].ToString();
         }
 
         /// <summary>
@@ -772,6 +773,8 @@ namespace Consulting
             param.Add("@SumStart", edStartAmmountContract.Text);
 
             param.Add("@DeliveryPlace", teDeliveryPlace.Text);
+
+            param.Add("@Link", tePurcahseLink.Text);
 
             //Параметры дат
 
@@ -890,6 +893,7 @@ namespace Consulting
                                                 Project_3_Date = @Project_3_Date,
                                                 ProjectType = @ProjectType,
                                                 DeliveryPlace = @DeliveryPlace, 
+                                                Link = @Link,
                                                 SumStart = @SumStart,
                                                 IsDraft = @IsDraft,
 

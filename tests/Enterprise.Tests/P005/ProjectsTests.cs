@@ -53,7 +53,7 @@ namespace Enterprise.Tests.P005
 		static T Ctl<T>(object form, string name) { return Db005.Field<T>(form, name); }
 
 		/// <summary>
-		/// Проект по мастеру заказчика: ОАЭФ, предмет, цена, все даты этапов, без своих лотов.
+		/// Проект по мастеру заказчика: ОАЭФ, предмет, цена, площадка, все даты этапов, без своих лотов.
 		/// </summary>
 		static DataRow WizardProject(string subject, string sum)
 		{
@@ -65,6 +65,7 @@ namespace Enterprise.Tests.P005
 			Db005.Click(w, "btnNext_Click");
 			Ctl<MemoEdit>(w, "mmNamePurchase").Text = subject;
 			Ctl<TextEdit>(w, "edStartAmmountContract").Text = sum;
+			Ctl<ComboBoxEdit>(w, "tePurcahseLink").Text = "http://jaltario-ast.ru/";
 			Db005.Click(w, "btnNext_Click");
 			int k = 0;
 			foreach (DateEdit de in Db005.Field<Dictionary<string, DateEdit>>(Db005.Field<object>(w, "cPurchaseFields"), "DateEditDict").Values)
@@ -116,6 +117,7 @@ namespace Enterprise.Tests.P005
 			DataTable p = ql.ExecuteQuery("SELECT * FROM consPurchaseTable", null);
 			Assert.Single(p.Rows);
 			Assert.Equal("Поставка канцтоваров", p.Rows[0]["Subject"]);
+			Assert.Equal("http://jaltario-ast.ru/", p.Rows[0]["Link"]);
 			Assert.Equal("0", p.Rows[0]["IsDraft"].ToString());
 			Assert.Equal(DateTime.Today, Convert.ToDateTime(p.Rows[0]["CreateNoticeDate"]));
 			Assert.Equal(p.Rows[0]["ID"].ToString(), row["ID"].ToString());
