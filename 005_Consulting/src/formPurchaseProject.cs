@@ -596,13 +596,13 @@ namespace Consulting
                         des.Value.EditValueChanged+=new EventHandler(OnChange);
 					}
 
-					// The project start date is loaded only for type 5, which also switches the
-					// page to lite date editing.
-					if (!String.IsNullOrEmpty(purchaseDT.Rows[0]["ProjectStartDate"].ToString()) && purchaseDT.Rows[0]["TypeID"].ToString() == "5")
+					// Only the lite mode stores a project start date (the wizard and the save keep
+					// just the dates of the mode in use), so a stored start date switches the page
+					// to lite date editing, whatever the type.
+					if (!String.IsNullOrEmpty(purchaseDT.Rows[0]["ProjectStartDate"].ToString()))
 					{
 						this.deProjectStartDate.EditValue = DateTime.Parse(purchaseDT.Rows[0]["ProjectStartDate"].ToString());
 						this.rbLiteEditDate.Checked = true;
-						this.rbFullEditDate.Enabled = false;												
 					}
 					else
 					{

@@ -53,9 +53,10 @@ namespace Enterprise.Tests.P005
 		static T Ctl<T>(object form, string name) { return Db005.Field<T>(form, name); }
 
 		/// <summary>
-		/// Проект по мастеру заказчика: ОАЭФ, предмет, цена, площадка, все даты этапов, без своих лотов.
+		/// Проект по мастеру заказчика: ОАЭФ, предмет, цена, площадка, все даты этапов (или, с lite,
+		/// «2. Указание даты начала и завершения»: сегодня и через 6 недель), без своих лотов.
 		/// </summary>
-		static DataRow WizardProject(string subject, string sum)
+		static DataRow WizardProject(string subject, string sum, bool lite = false)
 		{
 			DataTable dt = ql.ExecuteQuery("SELECT * FROM consPurchaseTable WHERE 1=0", null);
 			DataRow row = dt.NewRow();
@@ -70,6 +71,9 @@ namespace Enterprise.Tests.P005
 			int k = 0;
 			foreach (DateEdit de in Db005.Field<Dictionary<string, DateEdit>>(Db005.Field<object>(w, "cPurchaseFields"), "DateEditDict").Values)
 				de.Text = DateTime.Today.AddDays(7 * k++).ToString("d MMMM yyy");
+			Ctl<RadioButton>(w, "rbLiteEditDate").Checked = lite;
+			Ctl<DateEdit>(w, "deProjectStartDate").EditValue = DateTime.Today;
+			Ctl<DateEdit>(w, "deProjectEndDate").EditValue = DateTime.Today.AddDays(42);
 			Db005.Click(w, "btnNext_Click");
 			Db005.Click(w, "btnNext_Click");
 			Db005.Click(w, "btnNext_Click");
@@ -185,6 +189,19 @@ namespace Enterprise.Tests.P005
 
 			Assert.StartsWith("И. Петрова", Ctl<ButtonEdit>(f, "beChairman").Text);
 			Assert.Equal(1, Ctl<DevExpress.XtraGrid.GridControl>(f, "gcComMembers").DataSource is DataTable t ? t.Rows.Count : -1);
+		}
+
+		[Fact]
+		public void PurchaseProject_OfWizardWithStartAndEndDates_ReopensAndSavesThem()
+		{
+			Setup(userTypes.customer);
+			string id = WizardProject("Поставка бумаги", "50000", true)["ID"].ToString();
+			formPurchaseProject f = new formPurchaseProject(new Consulting.Query(), 1, id);
+
+			Assert.True(Ctl<RadioButton>(f, "rbLiteEditDate").Checked);
+			SortedList p = (SortedList)Db005.Call(f, "getParam");
+			Assert.Equal(DateTime.Today, p["@ProjectStartDate"]);
+			Assert.Equal(DateTime.Today.AddDays(42), p["@ProjectEndDate"]);
 		}
 
 		[Fact]
