@@ -448,7 +448,8 @@ namespace DevExpress.XtraEditors
             Picker.KeyDown += (s, e) => { if (e.KeyCode == Keys.Delete && Properties.AllowNullInput != DefaultBoolean.False && !Properties.ReadOnly) EditValue = null; };
             // Mono's drop-down keeps the picked date only when it differs from the picker's; like Mono's own
             // unchecked picker, an empty field takes the shown date as it drops down, a click then changes it.
-            Picker.DropDown += (s, e) => { if (!IsPopupOpen) { IsPopupOpen = true; } TakeTyped(); if (editValue == null) EditValue = Picker.Value.Date; };
+            // Mono's picker sets its calendar to its date before it raises DropDown: the date taken here is passed on.
+            Picker.DropDown += (s, e) => { if (!IsPopupOpen) { IsPopupOpen = true; } TakeTyped(); if (editValue == null) EditValue = Picker.Value.Date; (Calendar?.GetValue(Picker) as MonthCalendar)?.SetDate(Picker.Value); };
             Picker.CloseUp += (s, e) => ClosePopup(true);
             // Mono's picker types digits only into the selected part of a shown date, one part at a time, and
             // nothing into an empty field: a date is typed whole, shown as typed, and taken on leaving the field.
@@ -467,6 +468,7 @@ namespace DevExpress.XtraEditors
             Picker.CalendarFont = new Font(Picker.Font.FontFamily, 8f);
             RefreshDisplay();
         }
+        static readonly System.Reflection.FieldInfo Calendar = typeof(DateTimePicker).GetField("month_calendar", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         string typed;
         void ShowTyped(string text)
         {
@@ -502,7 +504,10 @@ namespace DevExpress.XtraEditors
             {
                 if (d < Picker.MinDate) d = Picker.MinDate;
                 if (d > Picker.MaxDate) d = Picker.MaxDate;
-                Picker.CustomFormat = Pattern();
+                // Mono's picker draws a month name in the nominative and so wide that the year is cut off:
+                // such a date is shown as the text the pattern gives («15 января 2027»).
+                string f = Pattern();
+                Picker.CustomFormat = f.Contains("MMM") ? "'" + d.ToString(f) + "'" : f;
                 Picker.Value = d;
             }
             else { Picker.CustomFormat = " "; Picker.Value = DateTime.Today; }

@@ -40,9 +40,9 @@ namespace Enterprise.Tests.P005
 		}
 
 		/// <summary>
-		/// Нажатия клавиш в поле даты (как их передаёт окно), затем уход из поля.
+		/// Нажатия клавиш в поле даты (как их передаёт окно), затем уход из поля (если leave).
 		/// </summary>
-		static void Type(DateEdit field, string text)
+		internal static void Type(DateEdit field, string text, bool leave = true)
 		{
 			Control picker = field.Controls[0];
 			MethodInfo down = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -52,7 +52,7 @@ namespace Enterprise.Tests.P005
 				down.Invoke(picker, new object[] { new KeyEventArgs(char.IsDigit(c) ? Keys.D0 + (c - '0') : Keys.OemPeriod) });
 				press.Invoke(picker, new object[] { new KeyPressEventArgs(c) });
 			}
-			typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { EventArgs.Empty });
+			if (leave) typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { EventArgs.Empty });
 		}
 
 		[Fact]

@@ -168,6 +168,28 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void PurchaseWizardDate_ShownInItsFormat_CalendarOpensOnTheTypedDate()
+		{
+			Setup(userTypes.customer);
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
+			DataRow row = ql.ExecuteQuery("SELECT * FROM consPurchaseTable WHERE 1=0", null).NewRow();
+			formWizardCreate w = new formWizardCreate(new Consulting.Query(), ref row);
+			DateEdit start = Ctl<DateEdit>(w, "deProjectStartDate");
+			Control picker = start.Controls[0];
+			Assert.NotEqual(IntPtr.Zero, picker.Handle);
+			PlanningTests.Type(start, "15.01.2027", false);
+			// Щелчок по стрелке поля раскрывает календарь, второй — закрывает.
+			MouseEventArgs arrow = new MouseEventArgs(MouseButtons.Left, 1, picker.Width - 5, picker.Height / 2, 0);
+			Db005.Call(picker, "OnMouseDown", arrow);
+			Assert.Equal(new DateTime(2027, 1, 15), Db005.Field<MonthCalendar>(picker, "month_calendar").SelectionStart);
+			Db005.Call(picker, "OnMouseDown", arrow);
+			Assert.Equal("15 января 2027", picker.Text);
+			System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			w.Dispose();
+		}
+
+		[Fact]
 		public void PurchaseProject_CommissionChairmanAndMembers()
 		{
 			Setup(userTypes.customer);
