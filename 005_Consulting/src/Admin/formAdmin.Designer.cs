@@ -1125,7 +1125,7 @@ namespace Consulting.Admin
             // 
             // chkUO
             // 
-            this.chkUO.Location = new System.Drawing.Point(9, 8);
+            this.chkUO.Location = new System.Drawing.Point(118, 30);
             this.chkUO.Name = "chkUO";
             this.chkUO.Properties.Caption = "Уполномоченные органы";
             this.chkUO.Properties.ValueChecked = 1;
@@ -1135,7 +1135,7 @@ namespace Consulting.Admin
             // 
             // labelControl6
             // 
-            this.labelControl6.Location = new System.Drawing.Point(220, 11);
+            this.labelControl6.Location = new System.Drawing.Point(9, 11);
             this.labelControl6.Name = "labelControl6";
             this.labelControl6.Text = "Группа:";
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using CyraTia.DataBase;
 using Consulting;
@@ -363,8 +364,13 @@ namespace Enterprise.Tests.P005
 
 			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
 			Db005.Call(admin, "ShowUserGroups");
-			Db005.Field<DevExpress.XtraEditors.LookUpEdit>(admin, "luSelectGroup").EditValue = 1;
+			DevExpress.XtraEditors.LookUpEdit group = Db005.Field<DevExpress.XtraEditors.LookUpEdit>(admin, "luSelectGroup");
+			group.EditValue = 1;
 			Db005.Call(admin, "luSelectGroup_EditValueChanged", null, EventArgs.Empty);
+			// Выбранное имя видно: вкладка, разложенная formAdmin_Resize, ничем не закрывает поле.
+			Db005.Call(admin, "formAdmin_Resize", null, null);
+			Assert.Equal("Отдел закупок", group.Text);
+			Assert.DoesNotContain(group.Parent.Controls.Cast<Control>(), c => c != group && c.Bounds.IntersectsWith(group.Bounds));
 			Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(admin, "gvAllUsers").FocusedRowHandle = 0;
 			Db005.Call(admin, "btnAdd_Click", null, EventArgs.Empty);
 			DevExpress.XtraGrid.Views.Grid.GridView inGroup = Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(admin, "gvUsersInGroup");
