@@ -181,7 +181,7 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
-		public void Employees_AddRequiresAllFieldsThenSaves()
+		public void Employees_AddRequiresAllFieldsThenSaves_AndTheSelectedRowIsReadable()
 		{
 			Setup(userTypes.customer, true);
 			formResourcesEdit f = new formResourcesEdit();
@@ -205,6 +205,27 @@ namespace Enterprise.Tests.P005
 			Assert.Equal("Юрист", emp.Rows[0]["Position"].ToString());
 			Assert.Equal(orgId, emp.Rows[0]["OrganizationID"].ToString());
 			Assert.Equal("customer", emp.Rows[0]["OrganizationType"].ToString());
+
+			// Страница «Ресурсы», строка сотрудника выделена: «Права и роли» на цвете выделения, как «Должность».
+			UserControlBase.isLoad = true;
+			Ks.Consult.formMain main = new Ks.Consult.formMain();
+			string key = CyviRix.DevExpress.NavBarUtil.GetMenuKey("Консалтинг", "Ресурсы");
+			main.ShowPage(key);
+			ucResources page = (ucResources)CyviRix.DevExpress.NavBarUtil.Main.GetLinkControl(key);
+			DevExpress.XtraGrid.Views.Grid.GridView gv = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gvEmployee");
+			gv.SelectRows(0, 0);
+			DataGridView grid = (DataGridView)Ctl<Control>(page, "gcEmployee").Controls[0].Controls[0];
+			using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(grid.Width, grid.Height))
+			{
+				grid.DrawToBitmap(shot, grid.ClientRectangle);
+				System.Drawing.Rectangle rights = grid.GetCellDisplayRectangle(1, 0, false), position = grid.GetCellDisplayRectangle(2, 0, false);
+				Assert.Equal(shot.GetPixel(position.Right - 3, position.Top + 2), shot.GetPixel(rights.Right - 3, rights.Top + 2));
+			}
+			// сетка Mono, удаляясь с окном, снимает выделение с SelectionChanged, а ленты страницы тогда уже нет
+			gv.ClearSelection();
+			UserControlBase.isLoad = false;
+			main.Dispose();
+			Torbetra.Windows.Forms.MainForm.Form = null;
 		}
 
 		[Fact]
