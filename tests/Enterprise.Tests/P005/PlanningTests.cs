@@ -17,8 +17,8 @@ using Xunit;
 namespace Enterprise.Tests.P005
 {
 	/// <summary>
-	/// 005: страница «Планирование» (ucDraft) — период плана, вводимый с клавиатуры, и ширина колонок
-	/// списка проектов.
+	/// 005: страница «Планирование» (ucDraft) — период плана, вводимый с клавиатуры, ширина колонок
+	/// списка проектов и его прокрутка.
 	/// </summary>
 	[Collection("GlobalDB")]
 	public class PlanningTests
@@ -71,11 +71,17 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
-		public void ProjectList_ColumnsAreFittedToTheirCaptionsAndTexts()
+		public void ProjectList_ColumnsAreFittedToTheirCaptionsAndTexts_AndScrolledToTheLast()
 		{
 			formMain main;
 			QueryLocal ql;
 			ucDraft draft = OpenPlanning(out main, out ql);
+			main.ClientSize = new System.Drawing.Size(800, 500);
+			main.Show();
+			main.ShowPage(NavBarUtil.GetMenuKey("Консалтинг", "Планирование"));
+			// план закупок у СМП: список проектов (период задом наперёд — без диаграммы, чьи файлы лежат рядом с exe)
+			Db005.Field<DateEdit>(draft, "dtPeriodEnd").DateTime = new DateTime(2000, 1, 1);
+			Db005.Call(draft, "sbPlanning1_Click", Db005.Field<SimpleButton>(draft, "sbPlanning1"), EventArgs.Empty);
 			GridView gv = Db005.Field<GridView>(draft, "gvDocuments");
 			XtraDbGridControl gc = Db005.Field<XtraDbGridControl>(draft, "gcDocuments");
 			gc.SaveStatePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
@@ -91,6 +97,17 @@ namespace Enterprise.Tests.P005
 			GridColumn sum = Db005.Field<GridColumn>(draft, "sumStart");
 			Assert.True(subject.Width > TextRenderer.MeasureText(r["Subject"].ToString(), gc.Font).Width, subject.Width.ToString());
 			Assert.True(sum.Width > TextRenderer.MeasureText(sum.Caption, gc.Font).Width, sum.Width.ToString());
+
+			// Окно уже списка: полоса прокрутки, доведённая до конца, показывает последнюю колонку целиком.
+			DataGridView grid = (DataGridView)gc.Controls[0].Controls[0];
+			ScrollBar bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+			for (int i = 0; i < 3; i++) // бегунок, отпущенный в конце полосы, как мышью
+			{
+				grid.Refresh();
+				typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.Last, bar.Maximum - bar.LargeChange + 1) });
+			}
+			System.Drawing.Rectangle last = grid.GetColumnDisplayRectangle(grid.Columns.Count - 1, false);
+			Assert.True(last.Right <= grid.ClientSize.Width, last + " " + grid.ClientSize);
 			UserControlBase.isLoad = false;
 			main.Dispose();
 			MainForm.Form = null;
