@@ -155,11 +155,46 @@ namespace Enterprise.Tests.P003
 				using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(month.Width, month.Height))
 				{
 					month.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, month.Width, month.Height));
-					for (int x = 0; x < shot.Width; x++)
-						for (int y = 0; y < shot.Height; y++)
-							if (shot.GetPixel(x, y).GetBrightness() < 0.4) dark++;
+					dark = Dark(shot, month.Width, month.Height);
 				}
 				Assert.True(dark > 0, "название месяца не нарисовано");
+			}
+		}
+
+		static int Dark(System.Drawing.Bitmap shot, int width, int height)
+		{
+			int dark = 0;
+			for (int x = 0; x < width; x++)
+				for (int y = 0; y < height; y++)
+					if (shot.GetPixel(x, y).GetBrightness() < 0.4) dark++;
+			return dark;
+		}
+
+		[Fact]
+		public void DatePicker_MonthMenuDrawsEachMonthOnOneLine()
+		{
+			System.Windows.Forms.ContextMenu menu = Field<System.Windows.Forms.ContextMenu>(new DatePicker(), "menu");
+			BindingFlags any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+			using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(400, 40))
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shot))
+			{
+				// Раскладка меню, какую делает Mono перед показом (ContextMenu.Show -> MenuTracker).
+				object theme = typeof(Control).Assembly.GetType("System.Windows.Forms.ThemeEngine").GetProperty("Current", any).GetValue(null);
+				theme.GetType().GetMethod("CalcPopupMenuSize").Invoke(theme, new object[] { g, menu });
+				foreach (System.Windows.Forms.MenuItem item in menu.MenuItems)
+				{
+					System.Drawing.Rectangle r = (System.Drawing.Rectangle)typeof(System.Windows.Forms.MenuItem).GetField("bounds", any).GetValue(item);
+					int[] ink = new int[2];
+					for (int i = 0; i < 2; i++)
+					{
+						// Пункт рисуется в отведённой ему ширине и в ширине без предела: перенос строки изменил бы рисунок.
+						g.Clear(System.Drawing.Color.White);
+						typeof(System.Windows.Forms.MenuItem).GetMethod("OnDrawItem", any).Invoke(item, new object[] { new DrawItemEventArgs(g,
+							System.Drawing.SystemFonts.DefaultFont, new System.Drawing.Rectangle(0, 0, i == 0 ? r.Width : 400, r.Height), item.Index, DrawItemState.None) });
+						ink[i] = Dark(shot, r.Width, r.Height);
+					}
+					Assert.True(ink[0] == ink[1], item.Text + " переносится на вторую строку");
+				}
 			}
 		}
 	}

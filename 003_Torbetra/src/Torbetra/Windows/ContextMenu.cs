@@ -41,6 +41,9 @@ namespace Torbetra.Windows
             : base(text, onClick)
         {
             _Image = image;
+            // Mono спрашивает размер у пункта с собственной отрисовкой (OnMeasureItem) лишь при подписчике
+            // MeasureItem, иначе меряет его своим шрифтом, мельче того, которым пункт рисуется: текст переносился.
+            MeasureItem += delegate { };
         }
 
         public Image Image
