@@ -197,5 +197,24 @@ namespace Enterprise.Tests.P003
 				}
 			}
 		}
+
+		[Fact]
+		public void ExceptionsForm_DrawsTheButtonCaptions()
+		{
+			using (ExceptionsForm form = new ExceptionsForm(new Exception("Ошибка записи отчёта")))
+			{
+				form.Show();
+				foreach (string name in new[] { "button_More", "bt_SendMail", "button_Close" })
+				{
+					Button b = Field<Button>(form, name);
+					using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(b.Width, b.Height))
+					{
+						b.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, b.Width, b.Height));
+						Assert.True(Dark(shot, b.Width, b.Height) > 0, b.Text.Trim() + ": надпись не нарисована");
+					}
+					Assert.True(b.Bottom <= b.Parent.Height && b.Parent.Bottom <= form.ClientSize.Height, b.Text.Trim() + " не виден целиком");
+				}
+			}
+		}
 	}
 }

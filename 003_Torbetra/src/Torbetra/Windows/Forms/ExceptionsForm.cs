@@ -186,7 +186,7 @@ namespace Torbetra.Windows.Forms
 			this.bt_SendMail.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.bt_SendMail.Location = new System.Drawing.Point(101, 3);
 			this.bt_SendMail.Name = "bt_SendMail";
-			this.bt_SendMail.Size = new System.Drawing.Size(94, 20);
+			this.bt_SendMail.Size = new System.Drawing.Size(94, 22);
 			this.bt_SendMail.TabIndex = 2;
 			this.bt_SendMail.Text = "    Отправить";
 			this.bt_SendMail.UseVisualStyleBackColor = true;
@@ -203,7 +203,7 @@ namespace Torbetra.Windows.Forms
 			this.button_Close.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.button_Close.Location = new System.Drawing.Point(315, 3);
 			this.button_Close.Name = "button_Close";
-			this.button_Close.Size = new System.Drawing.Size(92, 20);
+			this.button_Close.Size = new System.Drawing.Size(92, 22);
 			this.button_Close.TabIndex = 2;
 			this.button_Close.Text = "Закрыть";
 			this.button_Close.UseVisualStyleBackColor = true;
@@ -219,7 +219,7 @@ namespace Torbetra.Windows.Forms
 			this.button_More.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.button_More.Location = new System.Drawing.Point(3, 3);
 			this.button_More.Name = "button_More";
-			this.button_More.Size = new System.Drawing.Size(92, 20);
+			this.button_More.Size = new System.Drawing.Size(92, 22);
 			this.button_More.TabIndex = 2;
 			this.button_More.Text = "     Подробнее";
 			this.button_More.UseVisualStyleBackColor = true;
