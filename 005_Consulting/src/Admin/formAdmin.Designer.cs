@@ -1114,13 +1114,13 @@ namespace Consulting.Admin
             // 
             // lSyncDBTanleName
             // 
-            this.lSyncDBTanleName.Location = new System.Drawing.Point(20, 50);
+            this.lSyncDBTanleName.Location = new System.Drawing.Point(500, 52);
             this.lSyncDBTanleName.Name = "lSyncDBTanleName";
             this.lSyncDBTanleName.Text = "Таблица:";
             // 
             // lSyncDBRows
             // 
-            this.lSyncDBRows.Location = new System.Drawing.Point(20, 75);
+            this.lSyncDBRows.Location = new System.Drawing.Point(500, 72);
             this.lSyncDBRows.Name = "lSyncDBRows";
             this.lSyncDBRows.Text = "Строк:";
             // 

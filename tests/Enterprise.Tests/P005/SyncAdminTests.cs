@@ -331,19 +331,27 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
-		public void AdminSync_PushesLocalRowsWithIntegerColumnsToTheGlobalTable()
+		public void AdminSync_PushesLocalRowsWithIntegerColumnsToTheGlobalTable_StepsRowForRow_LabelsBesideTheBoxes()
 		{
 			Db005.LogonAdministrator();
 			Consulting.QueryLocal ql = Local("consPurchaseTypeTable");
-			ql.ExecuteNonQuery("INSERT INTO consPurchaseTypeTable (ID, Name) VALUES (7, 'Запрос предложений')", null);
 			Db005.Recreate(new ConsPurchaseType());
+			Db005.Recreate(new ConsStepsOfPurchase());
+			new Consulting.Sync.db_sync_global2local().sync_OneToOne(new Consulting.Query());
+			ql.ExecuteNonQuery("INSERT INTO consPurchaseTypeTable (ID, Name) VALUES (7, 'Запрос предложений')", null);
+			// этапы закупки без ID: ключ TypeID, как у таблицы, а не первое поле Active
+			ql.ExecuteNonQuery("UPDATE consStepsOfPurchaseTable SET RusName = 'Подача заявок' WHERE TypeID = 1", null);
+			int steps = ql.ExecuteQuery("SELECT TypeID FROM consStepsOfPurchaseTable").Rows.Count;
 
 			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
 			admin.Show();
 			Db005.Call(admin, "ShowSyncDB");
 			Panel page = Db005.Field<Panel>(admin, "tpSyncDB");
-			foreach (CheckBox box in Db005.Field<CheckBox[]>(admin, "chkBoxsConsTables"))
-				if (box.Checked = (Type)box.Tag == typeof(ConsPurchaseType))
+			CheckBox[] boxes = Db005.Field<CheckBox[]>(admin, "chkBoxsConsTables");
+			foreach (string label in new[] { "lSyncDBTanleName", "lSyncDBRows" })
+				Assert.DoesNotContain(boxes.Concat(Db005.Field<CheckBox[]>(admin, "chkBoxsConsTables_EmptyBeforeSync")), b => b.Bounds.IntersectsWith(Db005.Field<Control>(admin, label).Bounds));
+			foreach (CheckBox box in boxes)
+				if (box.Checked = (Type)box.Tag == typeof(ConsPurchaseType) || (Type)box.Tag == typeof(ConsStepsOfPurchase))
 				{
 					// строка таблицы ниже края страницы достижима прокруткой
 					page.ScrollControlIntoView(box);
@@ -354,6 +362,11 @@ namespace Enterprise.Tests.P005
 
 			ConsPurchaseType pushed = (ConsPurchaseType)BaseObject.FetchByField(ConsPurchaseType.EntryName, "ID", 7, false);
 			Assert.Equal("Запрос предложений", pushed.Name);
+			CyraTia.DataBase.Query q = new CyraTia.DataBase.Query(typeof(ConsStepsOfPurchase));
+			q.Attributes.Add(ConsStepsOfPurchase._AllAttributes);
+			BaseObjectList global = q.Run();
+			Assert.Equal(steps, global.Count);
+			Assert.Equal("Подача заявок", global.Cast<ConsStepsOfPurchase>().Single(s => s.TypeID == 1).RusName);
 		}
 
 		[Fact]

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Xml;
 
 namespace CyraTia.DataBase
@@ -57,7 +59,8 @@ namespace CyraTia.DataBase
 		/// <summary>
 		/// Описывает типы сборки, наследующие BaseObject, по их полям: свои AllAttributes типа, если он
 		/// их переопределяет, иначе статический список полей _AllAttributes и константы aXxx:
-		/// тип поля берётся из одноимённого свойства, ключ — PrimaryKeyName типа, иначе ID (или первое поле),
+		/// тип поля берётся из одноимённого свойства, ключ — PrimaryKeyName типа, иначе ID, иначе поле,
+		/// объявленное PRIMARY KEY в скрипте создания таблицы (ConsStepsOfPurchase: TypeID), или первое поле;
 		/// автоинкрементный только целый ID или целый ключ типа (у типа со своими AllAttributes — всегда).
 		/// </summary>
 		public void FillFrom(Assembly assembly)
@@ -139,8 +142,10 @@ namespace CyraTia.DataBase
 			if (od.Attributes.Count == 0) return null;
 
 			bool ownKey = Declaring(t, "PrimaryKeyName") != typeof(BaseObject);
+			string scriptKey;
 			if (ownKey) od.PrimaryKeyName = instance.PrimaryKeyName;
 			else if (od.Attributes.ContainsKey("ID")) od.PrimaryKeyName = "ID";
+			else if (od.Attributes.ContainsKey(scriptKey = ScriptKey(t.Assembly, od.TableName) ?? "")) od.PrimaryKeyName = scriptKey;
 			else
 			{
 				foreach (ObjectAttributeDescription a in od.Attributes.Values)
@@ -151,6 +156,24 @@ namespace CyraTia.DataBase
 			// заданный типом (ConsQuestions.intID), тоже автоинкрементный.
 			od.Identity = ownFields || (ownKey || od.PrimaryKeyName == "ID") && pk != null && pk.SqlType == "int";
 			return od;
+		}
+
+		/// <summary>
+		/// Поле, объявленное PRIMARY KEY в скрипте создания таблицы из сборки типа (ресурс
+		/// "*.DataBase.Scripts.* &lt;Таблица&gt;.sql", как его находит BaseObject.CreateTable); null, если его нет.
+		/// </summary>
+		static string ScriptKey(Assembly assembly, string table)
+		{
+			foreach (string resource in assembly.GetManifestResourceNames())
+			{
+				if (!resource.Contains(".DataBase.Scripts.") || !resource.EndsWith(" " + table + ".sql")) continue;
+				using (StreamReader sr = new StreamReader(assembly.GetManifestResourceStream(resource)))
+				{
+					Match m = Regex.Match(sr.ReadToEnd(), @"\[(\w+)\][^,\r\n]*PRIMARY KEY", RegexOptions.IgnoreCase);
+					if (m.Success) return m.Groups[1].Value;
+				}
+			}
+			return null;
 		}
 
 		static bool IsList(Type type)
