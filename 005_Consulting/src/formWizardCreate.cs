@@ -542,7 +542,8 @@ namespace Consulting
                         c.Enabled = purchaseTypeID != 5;
 
                     // Type 5 supports only the start/end date pair, so the staged date option is
-                    // locked off.
+                    // locked off. A draft saved with the start/end pair (the only mode that stores
+                    // a start date) comes back in that mode.
                     if (rbTypePurchase5.Checked)
                     {
                         rbFullEditDate.Enabled = false;
@@ -551,7 +552,10 @@ namespace Consulting
                     else
                     {
                         rbFullEditDate.Enabled = true;
-                        rbFullEditDate.Checked = true;
+                        if (rbTemplateProject.Checked && !String.IsNullOrEmpty(deProjectStartDate.Text))
+                            rbLiteEditDate.Checked = true;
+                        else
+                            rbFullEditDate.Checked = true;
                     }
 
                     // Called directly so the tree/lookup enabling matches the radio state even
@@ -576,7 +580,7 @@ namespace Consulting
                     }
 
                     // A new project loads lots under the row created in acInitData. A draft loads
-                    // lots under the draft's own ID.
+                    // lots under the draft's own ID, and savePurchase moves them to the project.
                     if (rbNewProject.Checked)
                         fillLots(PurchaseID);
                     else
@@ -719,10 +723,16 @@ namespace Consulting
                 }
 
 
+            // The price rebuilds the date panel, as does the first pass through step 2, and a
+            // rebuilt panel is empty: it is built here for the row's type before its dates go in.
+            edStartAmmountContract.Text = drPurchase["SumStart"].ToString();
+            UpdatePanel();
+            isPanelInit = true;
+
             try
             {
 
-                // Only date columns that have an editor in DateEditDict are copied. A NULL clears
+                // Date columns that have an editor in DateEditDict are copied. A NULL clears
                 // the editor, and one unparsable date stops the rest of the loop because of the
                 // single catch.
                 foreach (KeyValuePair<string, DateEdit> hp in cPurchaseFields.DateEditDict)
@@ -735,8 +745,10 @@ namespace Consulting
             }
             catch { }
 
+            // The start/end mode's own dates; step 1 picks that mode for a draft that has them.
+            deProjectStartDate.EditValue = drPurchase["ProjectStartDate"];
+            deProjectEndDate.EditValue = drPurchase["ProjectEndDate"];
 
-            edStartAmmountContract.Text = drPurchase["SumStart"].ToString();
             teDeliveryPlace.Text = drPurchase["DeliveryPlace"].ToString();
             tePurcahseLink.Text = drPurchase["Link"].ToString();
         }
@@ -913,6 +925,15 @@ namespace Consulting
 			                            WHERE ID = @PurchaseID";
                     query.ql.ExecuteNonQuery(query2, param);
                     savePurchaseRow(param);
+
+                    // The lots page showed the draft's lots (with their goods): they go to the project.
+                    if (rbTemplateProject.Checked)
+                    {
+                        SortedList paramLots = new SortedList();
+                        paramLots.Add("@PurchaseID", PurchaseID);
+                        paramLots.Add("@DraftID", draftID);
+                        query.ql.ExecuteNonQuery("UPDATE consLotTable SET PurchaseID = @PurchaseID WHERE PurchaseID = @DraftID", paramLots);
+                    }
 
                     // Runs after the purchase update. A failure inside it shows its own message
                     // and does not mark the save as failed.

@@ -54,9 +54,10 @@ namespace Enterprise.Tests.P005
 
 		/// <summary>
 		/// Проект по мастеру заказчика: ОАЭФ, предмет, цена, площадка, все даты этапов (или, с lite,
-		/// «2. Указание даты начала и завершения»: сегодня и через 6 недель), без своих лотов.
+		/// «2. Указание даты начала и завершения»: сегодня и через 6 недель), без своих лотов; с draft —
+		/// «Сохранить как черновик».
 		/// </summary>
-		static DataRow WizardProject(string subject, string sum, bool lite = false)
+		static DataRow WizardProject(string subject, string sum, bool lite = false, bool draft = false)
 		{
 			DataTable dt = ql.ExecuteQuery("SELECT * FROM consPurchaseTable WHERE 1=0", null);
 			DataRow row = dt.NewRow();
@@ -76,6 +77,7 @@ namespace Enterprise.Tests.P005
 			Ctl<DateEdit>(w, "deProjectEndDate").EditValue = DateTime.Today.AddDays(42);
 			Db005.Click(w, "btnNext_Click");
 			Db005.Click(w, "btnNext_Click");
+			Ctl<CheckEdit>(w, "ceSaveAsDraft").Checked = draft;
 			Db005.Click(w, "btnNext_Click");
 			Assert.True(Db005.Field<bool>(w, "isSave"));
 			return row;
@@ -224,6 +226,30 @@ namespace Enterprise.Tests.P005
 			SortedList p = (SortedList)Db005.Call(f, "getParam");
 			Assert.Equal(DateTime.Today, p["@ProjectStartDate"]);
 			Assert.Equal(DateTime.Today.AddDays(42), p["@ProjectEndDate"]);
+		}
+
+		[Fact]
+		public void CustomerWizard_ProjectFinishedFromDraft_HoldsItsLotGoodAndStartEndDates()
+		{
+			Setup(userTypes.customer);
+			WizardProject("Поставка бумаги", "50000", true, true);
+			ql.ExecuteNonQuery("INSERT INTO consGoodTable (ID, LotID, Subject) SELECT 'good-1', ID, 'Бумага А4' FROM consLotTable", null);
+			DataRow row = ql.ExecuteQuery("SELECT * FROM consPurchaseTable WHERE 1=0", null).NewRow();
+			formWizardCreate w = new formWizardCreate(new Consulting.Query(), ref row);
+			Db005.Click(w, "btnNext_Click");
+			Ctl<RadioButton>(w, "rbTemplateProject").Checked = true;
+			// без дат начала и завершения мастер предложил бы сохранить черновик
+			Timer ok = Db005.AnswerDialogs(null, "OK");
+			for (int i = 0; i < 5; i++)
+				Db005.Click(w, "btnNext_Click");
+			ok.Stop();
+
+			SortedList id = new SortedList { { "@ID", row["ID"] } };
+			DataTable p = ql.ExecuteQuery("SELECT IsDraft, ProjectStartDate, ProjectEndDate FROM consPurchaseTable WHERE ID = @ID", id);
+			Assert.Equal("0", p.Rows[0]["IsDraft"].ToString());
+			Assert.Equal(DateTime.Today, Convert.ToDateTime(p.Rows[0]["ProjectStartDate"]));
+			Assert.Equal(DateTime.Today.AddDays(42), Convert.ToDateTime(p.Rows[0]["ProjectEndDate"]));
+			Assert.Equal("Бумага А4", ql.ExecuteQueryScalar("SELECT g.Subject FROM consGoodTable g INNER JOIN consLotTable l ON g.LotID = l.ID WHERE l.PurchaseID = @ID", id));
 		}
 
 		[Fact]
