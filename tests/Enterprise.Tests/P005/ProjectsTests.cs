@@ -369,6 +369,40 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void Lot_SavedWithoutSupplyDate_IsListedAndEditedAgain()
+		{
+			Setup(userTypes.customer);
+			string id = WizardProject("Поставка бумаги", "50000")["ID"].ToString();
+			// Лот из «Лоты» заново открытой карточки.
+			Func<formEditLot> open = () =>
+			{
+				formPurchaseProject f = new formPurchaseProject(new Consulting.Query(), 1, id);
+				Db005.Call(f, "fillLotsPage");
+				DataRow row = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvLots").GetDataRow(0);
+				return new formEditLot(new Consulting.Query(), 1, id, ref row);
+			};
+			Timer t = Db005.AnswerDialogs(null, "OK");
+			foreach (object date in new object[] { null, new DateTime(2027, 3, 1), null })
+			{
+				formEditLot fl = open();
+				Ctl<DateEdit>(fl, "edSupplyPeriod").EditValue = date;
+				Db005.Click(fl, "btnOK_Click");
+				Assert.Equal(date, Ctl<DateEdit>(open(), "edSupplyPeriod").EditValue);
+			}
+			t.Stop();
+			// «Перенос в глобальную базу» лота без срока.
+			Db005.Recreate(new ConsLot());
+			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
+			admin.Show();
+			Db005.Call(admin, "ShowSyncDB");
+			foreach (CheckBox box in Db005.Field<CheckBox[]>(admin, "chkBoxsConsTables"))
+				box.Checked = (Type)box.Tag == typeof(ConsLot);
+			Db005.Call(admin, "btnSyncDBSync_ItemClick", null, null);
+			admin.Dispose();
+			Assert.Equal(1, new CyraTia.DataBase.Query(ConsLot.ObjectType).QueryRowsCount());
+		}
+
+		[Fact]
 		public void DateStepInfo_MixedIntervalWithoutGapInterval_CountsWorkingDays()
 		{
 			UserControlBase._dtHolidaysCalendar = new DataTable();
