@@ -183,7 +183,7 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
-		public void Employees_AddRequiresAllFieldsThenSaves_AndTheSelectedRowIsReadable()
+		public void Employees_AddRequiresAllFieldsThenSaves_AndTheSelectedRowIsReadable_AndClosesCleanly()
 		{
 			Setup(userTypes.customer, true);
 			formResourcesEdit f = new formResourcesEdit();
@@ -223,9 +223,8 @@ namespace Enterprise.Tests.P005
 				System.Drawing.Rectangle rights = grid.GetCellDisplayRectangle(1, 0, false), position = grid.GetCellDisplayRectangle(2, 0, false);
 				Assert.Equal(shot.GetPixel(position.Right - 3, position.Top + 2), shot.GetPixel(rights.Right - 3, rights.Top + 2));
 			}
-			// сетка Mono, удаляясь с окном, снимает выделение с SelectionChanged, а ленты страницы тогда уже нет
-			gv.ClearSelection();
 			UserControlBase.isLoad = false;
+			// главное окно закрывается со строкой сотрудника выделенной: сетка, удаляясь, не сообщает о снятом выделении
 			main.Dispose();
 			Torbetra.Windows.Forms.MainForm.Form = null;
 		}
