@@ -508,6 +508,9 @@ namespace DevExpress.XtraEditors
                 // such a date is shown as the text the pattern gives («15 января 2027»).
                 string f = Pattern();
                 Picker.CustomFormat = f.Contains("MMM") ? "'" + d.ToString(f) + "'" : f;
+                // Mono's sans font is wider than the one the 120 px fields were laid out for: such a text is drawn
+                // half a point smaller, so the longest («30 сентября 2027») ends before the drop-down button.
+                if (f.Contains("MMM") && Picker.Font.Size == Font.Size) Picker.Font = new Font(Font.FontFamily, Font.Size - 0.5f, Font.Style);
                 Picker.Value = d;
             }
             else { Picker.CustomFormat = " "; Picker.Value = DateTime.Today; }

@@ -174,7 +174,7 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
-		public void PurchaseWizardDate_ShownInItsFormat_CalendarOpensOnTheTypedDate()
+		public void PurchaseWizardDate_ShownInItsFormat_CalendarOpensOnTheTypedDate_LongestShownWhole()
 		{
 			Setup(userTypes.customer);
 			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
@@ -191,6 +191,12 @@ namespace Enterprise.Tests.P005
 			Assert.Equal(new DateTime(2027, 1, 15), Db005.Field<MonthCalendar>(picker, "month_calendar").SelectionStart);
 			Db005.Call(picker, "OnMouseDown", arrow);
 			Assert.Equal("15 января 2027", picker.Text);
+			// Самая длинная дата видна целиком: у кнопки раскрытия, в последнем столбце поля, нет текста.
+			PlanningTests.Type(start, "30.09.2027");
+			System.Drawing.Rectangle button = (System.Drawing.Rectangle)Db005.Call(picker, "get_drop_down_arrow_rect");
+			System.Drawing.Bitmap shot = new System.Drawing.Bitmap(picker.Width, picker.Height);
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shot)) Db005.Call(picker, "Draw", picker.ClientRectangle, g);
+			for (int y = 2; y < picker.Height - 2; y++) Assert.Equal(System.Drawing.SystemColors.Window.ToArgb(), shot.GetPixel(button.X - 1, y).ToArgb());
 			System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 			w.Dispose();
 		}
