@@ -114,13 +114,15 @@ namespace DevExpress.XtraGrid
             Controls.Add(detailHost);
             Size = new Size(400, 200);
         }
+        // Kept apart from detailHost.Visible, which reads false while the grid's form or page is hidden.
+        bool detailShown;
         bool DetailShown
         {
-            get { return detailHost.Visible; }
+            get { return detailShown; }
             set
             {
-                if (value && !detailHost.Visible) detailHost.Height = Math.Max(60, Height * 2 / 5);
-                detailHost.Visible = splitter.Visible = value;
+                if (value && !detailShown) detailHost.Height = Math.Max(60, Height * 2 / 5);
+                detailShown = detailHost.Visible = splitter.Visible = value;
             }
         }
         public BaseView MainView

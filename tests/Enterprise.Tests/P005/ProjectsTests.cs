@@ -247,7 +247,11 @@ namespace Enterprise.Tests.P005
 			// без дат начала и завершения мастер предложил бы сохранить черновик
 			Timer ok = Db005.AnswerDialogs(null, "OK");
 			for (int i = 0; i < 5; i++)
+			{
 				Db005.Click(w, "btnNext_Click");
+				// страница лотов показывает товар лота черновика
+				if (i == 2) Assert.Equal(1, Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(w, "gvGoods").RowCount);
+			}
 			ok.Stop();
 
 			SortedList id = new SortedList { { "@ID", row["ID"] } };
