@@ -1064,7 +1064,7 @@ namespace CyraTia.DataBase
     public class MonitoringUserCard : BaseObject
     {
         public static string EntryName { get { return "MonitoringUserCard"; } }
-        public static string ObjectType { get { return "MonitoringUserCard"; } }
+        public override string ObjectType { get { return "MonitoringUserCard"; } }
 
         public const string aID = "ID";
         public const string aUser = "User";
@@ -1102,7 +1102,7 @@ namespace CyraTia.DataBase
     public class SaleCommission : BaseObject
     {
         public static string EntryName { get { return "SaleCommission"; } }
-        public static string ObjectType { get { return "SaleCommission"; } }
+        public override string ObjectType { get { return "SaleCommission"; } }
 
         public const string aID = "ID";
         public const string aAdressCommission = "AdressCommission";
