@@ -265,12 +265,12 @@ namespace CyraTia.DataBase
                                     // culture's separator. For example, "1 234.5" becomes
                                     // "1234,5", which becomes "1234.5" when the separator is a
                                     // dot. The later attempts retry with a dot and with a comma.
-                                    // If every attempt fails, v keeps its initial 0.
+                                    // If every attempt fails, an exception names the value.
                                     if (!decimal.TryParse(value.ToString().Replace(" ", "").Replace(".", ",").Replace(",", CultureInfo.CurrentUICulture.NumberFormat.CurrencyDecimalSeparator), out v))
                                         if (!decimal.TryParse(value.ToString().Replace(" ", "").Replace(".", ",").Replace(",", "."), out v))
                                             if (!decimal.TryParse(value.ToString().Replace(" ", "").Replace(".", ",").Replace(",", ","), out v))
                                             {
-
+                                                throw new Exception("Формат числа не поддерживается: " + value);
                                             }
                                     value = v;
                                 }
@@ -511,7 +511,7 @@ namespace CyraTia.DataBase
                     return (o as BaseObject).GetWasModified(table);
                 else if (o is BaseObjectList)
                     foreach (BaseObject obj in o as BaseObjectList)
-                        if (obj.GetWasModified(table)) return true;
+                        if (!table.Contains(obj) && obj.GetWasModified(table)) return true;
             }
             return false;
         }
@@ -1192,7 +1192,14 @@ namespace CyraTia.DataBase
             // to the caller.
             ThreadPool.QueueUserWorkItem((in_value) =>
             {
-                Save(false, false);
+                try
+                {
+                    Save(false, false);
+                }
+                catch (Exception ex)
+                {
+                    Log.LogException(ex);
+                }
             });
         }
         public BaseObject Save(bool checkExisting)
@@ -1316,7 +1323,7 @@ namespace CyraTia.DataBase
                         DbParameter param = null;
                         // SQL Server and OLE DB parameters carry the described column type. Other
                         // providers get an untyped parameter and infer the type from the value.
-                        if (Configuration.IsSqlServer)
+                        if (Configuration.IsSqlServer && GetFiledType(collName) != type_unknown)
                             param = new System.Data.SqlClient.SqlParameter("@" + collName + addingParam, GetFiledType(collName));
                         if (Configuration.IsOleDb)
                             param = new System.Data.OleDb.OleDbParameter("@" + collName + addingParam, GetFiledOleDbType(collName));
@@ -2408,7 +2415,7 @@ namespace CyraTia.DataBase
         public string ToStringModifedNames()
         {
             string result = "";
-            foreach (string key in _FieldsModif.Keys)
+            foreach (string key in FieldsModif.Keys)
             {
                 result += key + ";";
             }
@@ -2548,6 +2555,16 @@ namespace CyraTia.DataBase
                     {
                         switch (fieldType)
                         {
+                            case SqlDbType.TinyInt:
+                                writer.Write(Convert.ToByte(fieldValue));
+                                break;
+                            case SqlDbType.SmallInt:
+                                writer.Write(Convert.ToInt16(fieldValue));
+                                break;
+                            case SqlDbType.Float:
+                                // SQL float is a double: the column reads back as Double.
+                                writer.Write(Convert.ToDouble(fieldValue));
+                                break;
                             case SqlDbType.Int:
                                 writer.Write((Int32)fieldValue);
                                 break;
@@ -2708,6 +2725,9 @@ namespace CyraTia.DataBase
                                 (int)reader.ReadByte());
                             break;
                         case SqlDbType.Money:
+                            fieldValue = (Double)reader.ReadDouble();
+                            break;
+                        case SqlDbType.Float:
                             fieldValue = (Double)reader.ReadDouble();
                             break;
                         case SqlDbType.Decimal:
