@@ -266,7 +266,7 @@ namespace CyraTia.DataBase
         }
         public void AddCriterionEqual(String type, String collumn, double d_param)
         {
-            String str = "[" + collumn + "] = " + d_param;
+            String str = "[" + collumn + "] = " + d_param.ToString(System.Globalization.CultureInfo.InvariantCulture);
             AddCriterion(type, str);
         }
         public void AddCriterionEqual(String type, String collumn, bool b_param)
@@ -290,7 +290,7 @@ namespace CyraTia.DataBase
         }
         public void AddCriterion(String type, String collumn, CriterionOperator criterion_type, double d_param)
         {
-            String str = "[" + collumn + "] " + CriterionTypeToString(criterion_type) + " " + d_param;
+            String str = "[" + collumn + "] " + CriterionTypeToString(criterion_type) + " " + d_param.ToString(System.Globalization.CultureInfo.InvariantCulture);
             AddCriterion(type, str);
         }
 
