@@ -234,7 +234,7 @@ namespace CyraTia.DataBase
 
         public string ResultInt
 		{
-			get { if (GetField(aResultInt)==null) return null; else return (string)this[aResultInt]; }
+			get { if (GetField(aResultInt)==null) return null; else return Convert.ToString(this[aResultInt], System.Globalization.CultureInfo.InvariantCulture); }
 			set { this[aResultInt] = value; }
 		}
 
