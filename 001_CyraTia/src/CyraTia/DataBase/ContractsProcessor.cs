@@ -450,8 +450,8 @@ namespace CyraTia.DataBase
 
                         nCustomer[ j ] = 0;
                         if ( item.Customer_Name == item.GetLot( j ).Customer_Name &&
-                             item.GetLot( j ).Customer_KPP == item.GetLot( j ).Customer_KPP &&
-                             item.GetLot( j ).Customer_INN == item.GetLot( j ).Customer_INN )
+                             item.Customer_KPP == item.GetLot( j ).Customer_KPP &&
+                             item.Customer_INN == item.GetLot( j ).Customer_INN )
                         {
                             nCustomer[ j ] = nCustomerCount;
                             continue;
@@ -470,7 +470,7 @@ namespace CyraTia.DataBase
                             {
                                 comp = (Customer)arrCustCash[ cache_key ];
                                 if ( comp != null )
-                                    nCustomerCount = comp.ID;
+                                    nCustomer[ j ] = comp.ID;
                             }
                            
                             if ( comp == null )
@@ -490,7 +490,7 @@ namespace CyraTia.DataBase
                                 }
                                 if ( comp != null )
                                 {
-                                    nCustomerCount = comp.ID;
+                                    nCustomer[ j ] = comp.ID;
                                     if ( !arrCustCash.ContainsKey( cache_key ) )
                                         arrCustCash.Add( cache_key, comp );
                                 }
