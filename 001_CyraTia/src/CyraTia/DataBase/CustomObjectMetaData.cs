@@ -296,6 +296,12 @@ namespace CyraTia.DataBase
                 // Создаем ObjectDescription из прежнего документа
                 ObjectDescription od = new ObjectDescription(xdoc);
 
+                // Получаем список добавленных полей, удаленных и модифицированных
+                List<ObjectAttributeDescription> addedAttributes = GetAddedAttributes(CustomObjectDescription.Attributes, od.Attributes);
+                List<ObjectAttributeDescription> deletedAttributes = GetDeletedAttributes(CustomObjectDescription.Attributes, od.Attributes);
+                // This call throws before any column is dropped or added if a column was renamed,
+                // changed type or shrank, and before the table is renamed.
+                List<ObjectAttributeDescription> modifiedAttributes = GetModifiedAttributes(CustomObjectDescription.Attributes, od.Attributes);
                 // Если произошло изменение имени
                 if ( Name != od.Name )
                 {
@@ -303,12 +309,6 @@ namespace CyraTia.DataBase
                     DataBaseQuery renameQuery = new DataBaseQuery();
                     renameQuery.ExecuteSql("sp_rename [" + EscapeName(od.TableName) + "], [" + EscapeName(CustomObjectTableName) + "]");
                 }
-                // Получаем список добавленных полей, удаленных и модифицированных
-                List<ObjectAttributeDescription> addedAttributes = GetAddedAttributes(CustomObjectDescription.Attributes, od.Attributes);
-                List<ObjectAttributeDescription> deletedAttributes = GetDeletedAttributes(CustomObjectDescription.Attributes, od.Attributes);
-                // This call throws before any column is dropped or added if a column was renamed,
-                // changed type or shrank, but the rename above has already run by then.
-                List<ObjectAttributeDescription> modifiedAttributes = GetModifiedAttributes(CustomObjectDescription.Attributes, od.Attributes);
 
                 StringBuilder sqlBuilder = new StringBuilder();
 
@@ -326,7 +326,8 @@ namespace CyraTia.DataBase
                 }
 
                 DataBaseQuery dbq = new DataBaseQuery();
-                dbq.ExecuteSql(sqlBuilder.ToString());
+                if (deletedAttributes.Count > 0)
+                    dbq.ExecuteSql(sqlBuilder.ToString());
 
                 // Запрос на добавление полей
                 sqlBuilder = new StringBuilder();
@@ -355,7 +356,8 @@ namespace CyraTia.DataBase
                 }
 
                 dbq = new DataBaseQuery();
-                dbq.ExecuteSql(sqlBuilder.ToString());
+                if (addedAttributes.Count > 0)
+                    dbq.ExecuteSql(sqlBuilder.ToString());
 
                 // Запрос на модификацию уже существующих полей
                 for ( int i = 0; i < modifiedAttributes.Count; i++ )
