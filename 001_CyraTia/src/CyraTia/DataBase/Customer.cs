@@ -549,16 +549,16 @@ namespace CyraTia.DataBase
 									strINNKPP="320000000";	// Брянск
 									break;
 								case "242":
-									strINNKPP="330000000";	// Владимир
+									strINNKPP="320000000";	// Брянская область
 									break;
 								case "243":	
-									strINNKPP="340000000";	// Волгоград
+									strINNKPP="320000000";	// Клинцы
 									break;
 								case "670":
 									strINNKPP="030000000";	// Улан-Уде
 									break;
 								case "671":
-									strINNKPP="040000000";	// Улан-Уде
+									strINNKPP="030000000";	// Улан-Уде
 									break;
 								case "600":
 									strINNKPP="330000000";	// Владимир
@@ -923,19 +923,19 @@ namespace CyraTia.DataBase
 									strINNKPP="560000000";	// Оренбург
 									break;
 								case "302":
-									strINNKPP="560000000";	// Мценск
+									strINNKPP="570000000";	// Мценск
 									break;
 								case "303":
 									strINNKPP="570000000";	// Мценск
 									break;
 								case "440":
-									strINNKPP="570000000";	// Орел
+									strINNKPP="580000000";	// Пенза
 									break;
 								case "442":
 									strINNKPP="580000000";	// Кузнецк
 									break;
 								case "614":
-									strINNKPP="580000000";	// Пермь
+									strINNKPP="590000000";	// Пермь
 									break;
 								case "617":
 									strINNKPP="590000000";	// Александровск
