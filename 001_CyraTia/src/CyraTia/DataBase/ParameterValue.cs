@@ -61,7 +61,7 @@ namespace CyraTia.DataBase
                 return (this.Value as Query).RunToSqlCommandText();
             }
             else
-                return this.Value.ToString();
+                return Convert.ToString(this.Value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
