@@ -219,6 +219,8 @@ namespace CyraTia.DataBase
                 return PurchaseStatus.TypeObject;
             else if (name == aCountry)
                 return Country.TypeObject;
+            else if (name == aCity)
+                return City.TypeObject;
             else if (name == aRegion)
                 return Region00.TypeObject;
             else return null;
