@@ -355,7 +355,10 @@ namespace CyraTia.DataBase
 			{
 				if (_RunCache.ContainsKey(this.ToString()))
 				{
-					bytes = (byte[])_RunCache[this.ToString()];
+					object cached = _RunCache[this.ToString()];
+					if (cached is BaseObjectList)
+						return (BaseObjectList)cached;
+					bytes = (byte[])cached;
 				}
 			}
 
@@ -820,7 +823,7 @@ namespace CyraTia.DataBase
 					}
 
 				csVershina += (_Condition != null && _Condition.Count > 0) ? _Condition.ToStringJoin(this, j) : "";
-				sql += " " + j.ToString();
+				csVershina += " " + j.ToString();
 
 				if (!string.IsNullOrEmpty(cons))
 					csVershina += " WHERE (" + cons + ") ";
@@ -855,7 +858,7 @@ namespace CyraTia.DataBase
 					}
 
 				hustle += (_Condition != null && _Condition.Count > 0) ? _Condition.ToStringJoin(this, j) : "";
-				sql += " " + j.ToString();
+				hustle += " " + j.ToString();
 
 				if (!string.IsNullOrEmpty(cons))
 					hustle += " WHERE (" + cons + ") ";
