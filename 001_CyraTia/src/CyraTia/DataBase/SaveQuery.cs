@@ -117,7 +117,7 @@ namespace CyraTia.DataBase
             BaseObjectList retList = new BaseObjectList();
             foreach (BaseObject obj in list)
             {
-                if (!obj.IsNew) contains_new = false;
+                if (obj.IsNew) contains_new = true;
                 obj.BeforeSave(retList);
             }
             // Objects collected by BeforeSave are saved before the list that produced them.
