@@ -86,8 +86,8 @@ namespace Enterprise.Tests.P001
 					Assert.True(d.Download(out info), info);
 					Assert.Contains("Consulting.exe", info);
 					string got = Path.Combine(target, "Application Files", "Consulting_1_0_0_2");
-					Assert.Equal("EXE", File.ReadAllText(Path.Combine(got, "Consulting.exe.deploy")));
-					Assert.Equal("DB!", File.ReadAllText(Path.Combine(got, "LocalDB.db.deploy")));
+					Assert.Equal("EXE", File.ReadAllText(Path.Combine(got, "Consulting.exe")));
+					Assert.Equal("DB!", File.ReadAllText(Path.Combine(got, "LocalDB.db")));
 
 					string v, min;
 					Assert.True(d.CheckForDetailedUpdate(out v, out min, out info), info);

@@ -376,7 +376,7 @@ namespace Torbetra.Web
                     itemSource = strApplicationUri + "/" + itemSource;
                     itemSource = itemSource.Replace(@"\", "/");
 
-                    string itemPath = itemTargetDirectory + "/" + System.IO.Path.GetFileName(itemSource);
+                    string itemPath = itemTargetDirectory + "/" + System.IO.Path.GetFileName(item);
 
                     wc.DownloadFile(
                         itemSource,
