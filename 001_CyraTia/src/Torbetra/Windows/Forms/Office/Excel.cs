@@ -230,6 +230,7 @@ namespace Torbetra.Windows.Forms.Office
                 // optional Open arguments at their defaults.
                 oBook = InvokeMethod(oBooks, "Open", new object[] { file_name ,
                     Missing,Missing,Missing,Missing,Missing,Missing,Missing,Missing,Missing,Missing,Missing,Missing,Missing,Missing, });
+                if (oBook == null) return false;
             }
             catch (Exception ex)
             {
