@@ -1201,10 +1201,6 @@ namespace Torbetra.Windows.Forms.Office
                 langId = WdLanguageID.wdEnglishUS;
             else
                 langId = WdLanguageID.wdRussian;
-            // This assignment overrides the language chosen just above, so CheckSpelling and
-            // GetSpellingSuggestions always run with English (US) whatever letters the word
-            // contains.
-            langId = WdLanguageID.wdEnglishUS;
             // CheckSpelling
             bool correct = (bool)oApp.GetType().InvokeMember(
                 "CheckSpelling",
