@@ -20,7 +20,7 @@ namespace ZipLib.Zip
         /// <summary>
         /// BZip2
         /// </summary>
-        BZip2 = 11,
+        BZip2 = 12,
         /// <summary>
         /// WinZip AES encryption method.
         /// </summary>
