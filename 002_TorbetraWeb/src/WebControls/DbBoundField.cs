@@ -79,6 +79,11 @@ namespace Torbetra.Web.WebControls
 			{
 				cell.Text = cell.Text.Substring(0,MaxLen)+"...";
 			}
+
+			if (HtmlEncode)
+			{
+				cell.Text = HttpUtility.HtmlEncode(cell.Text);
+			}
 		}
 	}
 
