@@ -142,11 +142,20 @@ namespace Torbetra.Web.WebControls
             BaseObject tmp_obj = obj["." + attr.Steps[0]] as BaseObject;
             if (tmp_obj != null)
             {
-                SelectedValue = tmp_obj.PrimaryKey.ToString();
+                SelectValue(tmp_obj.PrimaryKey.ToString());
                 return;
             }
 
-            this.SelectedValue = obj[attr.Steps[0]].ToString();
+            SelectValue(obj[attr.Steps[0]].ToString());
+        }
+
+        private void SelectValue(string value)
+        {
+            if (Items.FindByValue(value) == null)
+            {
+                Items.Add(new ListItem("", value));
+            }
+            this.SelectedValue = value;
         }
 
         /// <summary>
