@@ -81,6 +81,8 @@ namespace Torbetra.Windows.Forms
                     else
                         _Object = BaseObject.Fetch(value.GetType(), value.PrimaryKey, RequiredAttributes);
                     LoadState();
+                    if (_ReadOnly)
+                        SetReadOnly(this, true);
                 }
                 finally
                 {
@@ -200,8 +202,8 @@ namespace Torbetra.Windows.Forms
             foreach (Control c in root.Controls)
             {
                 // Controls are matched by Name, so a control with an empty or duplicate Name can
-                // be excluded or left out by mistake. Add in SaveReadOnlyFirst throws an exception
-                // if two read-only controls share a Name.
+                // be excluded or left out by mistake. Read-only controls that share a Name are
+                // recorded once in SaveReadOnlyFirst.
                 if (!read_only_table.ContainsKey(c.Name))
                     if (c is IDbBaseControl && (c as IDbBaseControl).AttributeName != null)
                     {
@@ -220,7 +222,7 @@ namespace Torbetra.Windows.Forms
             {
                 if (c is IDbBaseControl && (c as IDbBaseControl).ReadOnly)
                 {
-                    read_only_table.Add(c.Name, null);
+                    read_only_table[c.Name] = null;
                 }
                 SaveReadOnlyFirst(c);
             }
