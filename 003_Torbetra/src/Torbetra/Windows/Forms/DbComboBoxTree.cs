@@ -205,7 +205,7 @@ namespace Torbetra.Windows.Forms
 				q1.Condition.Add(new Criteria(n1.ParentKeyName, null));
 
 				QueryValue qv = new QueryValue(ObjectType);
-				qv.Condition.Add(new Criteria(n1.ParentKeyName, CriterionOperator.Equal, q1.GetColumn(n1.ParentKeyName)));
+				qv.Condition.Add(new Criteria(n1.ParentKeyName, CriterionOperator.Equal, q1.GetColumn(n1.PrimaryKeyName)));
 				qv.Attributes.Add(new AttributeCount());
 				q1.Attributes.Add(new Attribute(qv, "sub_count"));
 			}
@@ -214,7 +214,7 @@ namespace Torbetra.Windows.Forms
 			Path p = Path.Parse(AttributeName);
 			// The primary key of the currently linked record, compared as a string so the matching
 			// node is selected as it is loaded.
-			string obj_pkey = ((BaseObject)Object[String.Concat(".",p.Steps[0])]).PrimaryKey.ToString();
+			string obj_pkey = Object[String.Concat(".",p.Steps[0])] == null ? null : ((BaseObject)Object[String.Concat(".",p.Steps[0])]).PrimaryKey.ToString();
 			BaseObjectList list = q1.Run();
 			if (list != null)
 			{
@@ -256,14 +256,14 @@ namespace Torbetra.Windows.Forms
 			q1.Attributes.Add(new string[] { NameField, n1.ParentKeyName, n1.PrimaryKeyName });
 			
 			QueryValue qv = new QueryValue(ObjectType);
-			qv.Condition.Add(new Criteria(n1.ParentKeyName, CriterionOperator.Equal, q1.GetColumn(n1.ParentKeyName)));
+			qv.Condition.Add(new Criteria(n1.ParentKeyName, CriterionOperator.Equal, q1.GetColumn(n1.PrimaryKeyName)));
 			qv.Attributes.Add(new AttributeCount());
 			q1.Attributes.Add(new Attribute(qv, "sub_count"));
 
 			q1.OrderBy.Add(NameField);
 
 			Path p = Path.Parse(AttributeName);
-			string obj_pkey = ((BaseObject)Object[String.Concat(".",p.Steps[0])]).PrimaryKey.ToString();
+			string obj_pkey = Object[String.Concat(".",p.Steps[0])] == null ? null : ((BaseObject)Object[String.Concat(".",p.Steps[0])]).PrimaryKey.ToString();
 			BaseObjectList list = q1.Run();
 			if (list != null)
 			{
