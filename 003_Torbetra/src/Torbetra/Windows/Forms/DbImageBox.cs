@@ -82,7 +82,7 @@ namespace Torbetra.Windows.Forms
 						try
 						{
 							MemoryStream ms = new MemoryStream(ImageBuff);
-							photo_logo.Image = Image.FromStream(ms);
+							using (Image tmp = Image.FromStream(ms)) { photo_logo.Image = new Bitmap(tmp); }
 							ms.Close();
 						}
 						catch { }
