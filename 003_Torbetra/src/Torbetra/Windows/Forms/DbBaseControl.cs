@@ -233,8 +233,18 @@ namespace Torbetra.Windows.Forms
             if (Object == null)
                 return false;
             // Edits are written into the record before validation, so a failed validation leaves
-            // the in-memory record already changed but not persisted.
-            SaveState();
+            // the in-memory record already changed but not persisted. A field whose text cannot
+            // be written (a number box with letters) throws and keeps its text; the form is then
+            // not saved.
+            try
+            {
+                SaveState();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Форма содержит ошибки", "Сохранение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
             if (!ValidateState())
             {
                 MessageBox.Show("Форма содержит ошибки", "Сохранение", MessageBoxButtons.OK, MessageBoxIcon.Warning);

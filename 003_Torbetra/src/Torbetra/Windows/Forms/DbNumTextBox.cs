@@ -92,7 +92,10 @@ namespace Torbetra.Windows.Forms
             if (ReadOnly||Object == null || !WasModified) return;
             try
             {
-                if (IsNumber)
+                // An emptied number box clears the attribute.
+                if ((IsNumber || IsDecimal) && Text.Trim().Length == 0)
+                    Object[AttributeName] = null;
+                else if (IsNumber)
                     Object[AttributeName] = int.Parse(Text);
                 else if (IsDecimal)
                     Object[AttributeName] = decimal.Parse(Text);
@@ -101,9 +104,9 @@ namespace Torbetra.Windows.Forms
             }
             catch
             {
-                // Clearing the text raises TextChanged, which sets WasModified again. The reset
-                // below the catch clears it, so an unparsable value is not retried.
-                Text = null;
+                // The text and the modified flag are kept, so the caller learns of the unparsable
+                // value and it can be corrected and saved again.
+                throw;
             }
             WasModified = false;
         }
@@ -151,7 +154,7 @@ namespace Torbetra.Windows.Forms
 
 
         [Browsable(false),ReadOnly(true)]
-        public decimal DecimalValue { get { try{string val=Text.Replace('.', ',').Replace(",", CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator);return (decimal)Convert.ChangeType(val,typeof(decimal));  } catch { return new decimal(0); } }
+        public decimal DecimalValue { get { try{string val=Text.Replace('.', ',').Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);return (decimal)Convert.ChangeType(val,typeof(decimal));  } catch { return new decimal(0); } }
             set { Text = value.ToString(); }
         }
 
@@ -197,7 +200,7 @@ namespace Torbetra.Windows.Forms
                 // ','.
                 if(position > 0 && !value.Contains(".") && !value.Contains(","))
                 {
-                    c = CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator[0];
+                    c = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
                     return true;
                 }
             }     
