@@ -213,9 +213,9 @@ namespace Torbetra.Windows.Forms
             {
                 try
                 {
-                    // Both '.' and ',' become the UI culture's separator, e.g. "1.5" becomes "1,5"
-                    // when that separator is ','.
-                    string text = this.Text.Replace('.', ',').Replace(",", System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator);
+                    // Both '.' and ',' become the current culture's separator, e.g. "1.5" becomes
+                    // "1,5" when that separator is ','.
+                    string text = this.Text.Replace('.', ',').Replace(",", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                     return (decimal)Convert.ChangeType(text, typeof(decimal));
                 }
                 catch
@@ -285,7 +285,7 @@ namespace Torbetra.Windows.Forms
             {
                 if (position > 0 && value.Contains(".") == false && value.Contains(",") == false)
                 {
-                    c = System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator[0];
+                    c = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
                     return true;
                 }
             }
