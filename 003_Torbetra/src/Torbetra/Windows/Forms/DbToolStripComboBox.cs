@@ -59,11 +59,11 @@ namespace Torbetra.Windows.Forms
 				  this.Text = text;
 				  try
 				  {
-						// FindString can throw on odd control states; a failed match only leaves
+						// FindStringExact can throw on odd control states; a failed match only leaves
 						// the plain text shown.
 						if (DropDownStyle == ComboBoxStyle.DropDown && !string.IsNullOrEmpty(text)) 
 						{
-							 SelectedIndex = FindString(text);
+							 SelectedIndex = FindStringExact(text);
 						}
 				  }
 				catch { }
