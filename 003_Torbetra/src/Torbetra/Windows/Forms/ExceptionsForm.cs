@@ -319,9 +319,16 @@ namespace Torbetra.Windows.Forms
 			if (s4.Length > 1024)
 				s4 = s4.Substring(0, 1024);
 
-			s3 += Uri.EscapeDataString(s4);
-			string text = s1 + s2 + s3;
-			System.Diagnostics.Process.Start(text);
+			try
+			{
+				s3 += Uri.EscapeDataString(s4);
+				string text = s1 + s2 + s3;
+				System.Diagnostics.Process.Start(text);
+			}
+			catch (Exception exc)
+			{
+				MessageBox.Show(this, exc.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
 		}
 	}
 }
