@@ -218,6 +218,12 @@ namespace Torbetra.Windows.Forms
                 else
                 {
                     Free();
+                    if (value != null)
+                    {
+                        _BITMAP_WIDTH = value.Width;
+                        _BITMAP_HEIGHT = value.Height;
+                        _waveHeight = new int[value.Width, value.Height, 2];
+                    }
                     CreateBitmap(value);
                 }
                 base.Image = value;
@@ -286,7 +292,7 @@ namespace Torbetra.Windows.Forms
         {
             // Makes sure the buffers exist. Init returns at once if they already do.
             Init(Image);
-            if (_drops == null || _drops.Length == 0)
+            if (!is_init || _drops == null || _drops.Length == 0)
             {
                 return;
             }
@@ -583,19 +589,19 @@ namespace Torbetra.Windows.Forms
                         xx = x + n;
                         yy = y + m;
 
-                        if (xx <= BITMAP_WIDTH_1 && yy <= BITMAP_HEIGHT_1)
+                        if (xx >= 0 && xx <= BITMAP_WIDTH_1 && yy >= 0 && yy <= BITMAP_HEIGHT_1)
                             _waveHeight[xx, yy, _currentHeightBuffer] = d;
                         xx = x - n;
 
-                        if (xx >= 0 && yy <= BITMAP_HEIGHT_1)
+                        if (xx >= 0 && xx <= BITMAP_WIDTH_1 && yy >= 0 && yy <= BITMAP_HEIGHT_1)
                             _waveHeight[xx, yy, _currentHeightBuffer] = d;
                         yy = y - m;
 
-                        if (xx >= 0 && yy >= 0)
+                        if (xx >= 0 && xx <= BITMAP_WIDTH_1 && yy >= 0 && yy <= BITMAP_HEIGHT_1)
                             _waveHeight[xx, yy, _currentHeightBuffer] = d;
                         xx = x + n;
 
-                        if (xx <= BITMAP_WIDTH_1 && yy >= 0)
+                        if (xx >= 0 && xx <= BITMAP_WIDTH_1 && yy >= 0 && yy <= BITMAP_HEIGHT_1)
                             _waveHeight[xx, yy, _currentHeightBuffer] = d;
                     }
                 }
@@ -909,8 +915,8 @@ namespace Torbetra.Windows.Forms
                                 Int32 y = 0;
                                 if (this.SizeMode == PictureBoxSizeMode.CenterImage)
                                 {
-                                    x = this.Width / 2 - _image.Bitmap.Width / 2;
-                                    y = this.Height / 2 - _image.Bitmap.Height / 2;
+                                    x = this.Width / 2 - ((_image != null) ? _image.Bitmap.Width : Image.Width) / 2;
+                                    y = this.Height / 2 - ((_image != null) ? _image.Bitmap.Height : Image.Height) / 2;
                                 }
                                 // The margins around a centred image are filled with BackColor
                                 // here, because the background erase is skipped below.
