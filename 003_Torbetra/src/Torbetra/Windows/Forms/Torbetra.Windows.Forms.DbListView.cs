@@ -260,7 +260,7 @@ namespace Torbetra.Windows.Forms
         {
             ColumnHeader column = Columns[e.Column];
 
-            if (column == null || column.Tag == null)
+            if (column == null || GetColumnPath(e.Column) == null)
                 return;
 
             Path path = Path.Parse(GetColumnPath(e.Column));
