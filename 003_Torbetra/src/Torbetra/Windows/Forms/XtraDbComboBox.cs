@@ -200,7 +200,7 @@ namespace Torbetra.Windows.Forms
                     else
                         if(((ImageComboBoxItem)Properties.Items[SelectedIndex]).Value == null
                             || ((ImageComboBoxItem)Properties.Items[SelectedIndex]).Value is BaseObject)
-                            Object = (BaseObject)((ImageComboBoxItem)Properties.Items[SelectedIndex]).Value;
+                            Object[AttributeName] = ((ImageComboBoxItem)Properties.Items[SelectedIndex]).Value;
                         else
                             Object[AttributeName] = ((ImageComboBoxItem)Properties.Items[SelectedIndex]).Value;
                 }
