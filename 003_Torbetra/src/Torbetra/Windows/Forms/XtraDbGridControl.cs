@@ -110,10 +110,11 @@ namespace Torbetra.Windows.Forms
 
                 if (e.KeyCode == Keys.Delete && gview.SelectedRowsCount > 0)
                 {
-                    // The selected handles are read once up front and then deleted in selection
-                    // order.
+                    // The selected handles are read once up front and then deleted from the
+                    // highest handle to the lowest.
                     int[] rows = gview.GetSelectedRows();
-                    for (int i = 0; i < rows.Length; i++)
+                    Array.Sort(rows);
+                    for (int i = rows.Length - 1; i >= 0; i--)
                     {
                         gview.DeleteRow(rows[i]);
                     }
@@ -222,7 +223,7 @@ namespace Torbetra.Windows.Forms
                 _Object = value;
                 // Setting the parent record immediately reloads the child list from the attribute
                 // named by AttributeName and clears the modified flag.
-                IList objects = _Object[AttributeName] as IList;
+                IList objects = _Object == null ? null : _Object[AttributeName] as IList;
                 this.RefreshList(objects);
                 WasModified = false;
             }
@@ -472,7 +473,7 @@ namespace Torbetra.Windows.Forms
                 catch { }
                 _DefSaveStatePath = Path.Combine(
                     Path.GetDirectoryName(Application.ExecutablePath),
-                    FastString.GetStringHash(Name + MainView.Name + version) + "_default_state.xml");
+                    FastString.GetStringHash(GetControlPath(this) + MainView.Name + version) + "_default_state.xml");
 
                 return _DefSaveStatePath;
             }
