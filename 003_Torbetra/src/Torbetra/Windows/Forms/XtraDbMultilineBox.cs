@@ -253,9 +253,9 @@ namespace Torbetra.Windows.Forms
             {
                 try
                 {
-                    // Both '.' and ',' are mapped to the UI culture separator. With a ',' culture,
-                    // "3.5" becomes "3,5". Empty or unparsable text yields 0.
-                    string val = Text.Replace('.', ',').Replace(",", System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator);
+                    // Both '.' and ',' are mapped to the current culture separator. With a ','
+                    // culture, "3.5" becomes "3,5". Empty or unparsable text yields 0.
+                    string val = Text.Replace('.', ',').Replace(",", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                     var res = Convert.ChangeType(val, typeof(decimal));
 
                     return (decimal)(res);
@@ -276,7 +276,10 @@ namespace Torbetra.Windows.Forms
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             if (!IsDecimal)
+            {
+                base.OnKeyPress(e);
                 return;
+            }
 
             try
             {
@@ -322,15 +325,15 @@ namespace Torbetra.Windows.Forms
 
             // The reassignment re-enters OnTextChanged. The filtered text passes unchanged, so it
             // does not recurse again.
-            if (newValue.Length < this.Text.Length)
+            if (newValue != this.Text)
                 this.Text = newValue;
 
         }
 
         /// <summary>
         /// Digits 0-9 are always accepted. One '.' or ',' is accepted, and only when it is not
-        /// first and value holds neither. It is replaced by the first character of the UI culture
-        /// separator. Signs and all other characters are rejected.
+        /// first and value holds neither. It is replaced by the first character of the current
+        /// culture separator. Signs and all other characters are rejected.
         /// </summary>
         bool IsCharOk(ref char c, int position, string value)
         {
@@ -341,7 +344,7 @@ namespace Torbetra.Windows.Forms
             if (c == '.' || c == ',')
                 if (position > 0 && !value.Contains(".") && !value.Contains(","))
                 {
-                    c = System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator[0];
+                    c = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
                     return true;
                 }
 
