@@ -326,9 +326,9 @@ namespace Torbetra.Windows.Forms
             {
                 try
                 {
-                    // Maps both '.' and ',' to the current UI culture separator before converting.
+                    // Maps both '.' and ',' to the current culture separator before converting.
                     // A value that still cannot be read, such as empty text, returns 0.
-                    string s = Text.Replace('.', ',').Replace(",", CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator);
+                    string s = Text.Replace('.', ',').Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
                     return (decimal)Convert.ChangeType(s, typeof(decimal));
                 }
                 catch
@@ -376,18 +376,20 @@ namespace Torbetra.Windows.Forms
         /// <summary>
         /// Accepts digits, and accepts one separator only when it is not the first char and the
         /// value has no '.' or ',' yet. For example, "1,2," is reduced to "1,2". A negative sign is
-        /// never accepted.
+        /// accepted only as the first char.
         /// </summary>
         private bool IsCharOk(ref char c, int position, string value)
         {
             if (c >= '0' && c <= '9')
                 return true;
+            if (c == '-' && position == 0 && !value.Contains("-"))
+                return true;
             if (c == '.' || c == ',')
                 if (position > 0 && (!value.Contains(".")) && (!value.Contains(",")))
                 {
-                    // '.' and ',' are both rewritten to the first char of the current UI culture's
+                    // '.' and ',' are both rewritten to the first char of the current culture's
                     // decimal separator.
-                    c = CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator[0];
+                    c = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
                     return true;
                 }
             c = '\0';
