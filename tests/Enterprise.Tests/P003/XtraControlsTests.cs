@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using File = System.IO.File;
 using Path = System.IO.Path;
 using System.Reflection;
@@ -65,8 +66,8 @@ namespace Enterprise.Tests.P003
 				TreeNode root = tree.Nodes[0];
 				Assert.Equal("100000. Продукция сельского хозяйства", root.Text);
 				root.Expand();
-				Assert.Equal(2, root.Nodes.Count);
-				Assert.Equal("110000. Молоко и молочная продукция", root.Nodes[0].Text);
+				// «Зерно» не подходит под фильтр и в раскрытой ветви не показывается.
+				Assert.Equal("110000. Молоко и молочная продукция", Assert.Single(root.Nodes.Cast<TreeNode>()).Text);
 
 				root.Nodes[0].Checked = true;
 				Assert.Equal("110000", chooser.SelectedCode);

@@ -197,7 +197,8 @@ namespace Torbetra.Windows.Forms
                 if (!String.IsNullOrEmpty(this.ed_Классификатор_Name.Text))
                 {
                     String normal = GetQualifierSubQuery(this.ed_Классификатор_Name.Text);
-                    CyraTia.DataBase.QueryValue subQuery = new CyraTia.DataBase.QueryValue(CyraTia.DataBase.Qualifier.TypeObject, normal);
+                    // The SELECT text is the FROM source of the subquery, so it goes in parentheses.
+                    CyraTia.DataBase.QueryValue subQuery = new CyraTia.DataBase.QueryValue(CyraTia.DataBase.Qualifier.TypeObject, "(" + normal + ")");
                     subQuery.Attributes.Add("Code");
                     q.Condition.Add(new CyraTia.DataBase.Criteria("Code", CyraTia.DataBase.CriterionOperator.In, subQuery));
                 }
@@ -210,9 +211,13 @@ namespace Torbetra.Windows.Forms
 
                 q.OrderBy.Add("Code");
 
-                // Children come from the in-memory list, not from running q; the query built
-                // above, including the name filter, does not affect which nodes appear here.
-                CyraTia.DataBase.BaseObjectList recs = OKP_List;
+                // With an empty filter children come from the in-memory list; with a filter, q
+                // runs against the database so the name filter decides which nodes appear here.
+                CyraTia.DataBase.BaseObjectList recs;
+                if (string.IsNullOrEmpty(this.ed_Классификатор_Name.Text))
+                    recs = OKP_List;
+                else
+                    recs = q.Run();
 
                 if (recs != null)
                     foreach (CyraTia.DataBase.Qualifier r in recs)
