@@ -36,7 +36,7 @@ namespace Consulting.Admin
             // consQuestionsTable row is not counted. Rows with a null or empty ConsUserName are
             // excluded.
             string QueryString = @"(
-                                select a.ConsUserID, ConsUserName,
+                                select a.ConsUserID, max(ConsUserName) as ConsUserName,
 	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z left join consQuestionsTable as x on x.ID = z.ID where z.ConsUserID=a.ConsUserID and z.TypeRQ=1 and x.QuestionType=1) as QCount_all_1,
 	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z left join consQuestionsTable as x on x.ID = z.ID where z.ConsUserID=a.ConsUserID and z.TypeRQ=1 and x.QuestionType=2) as QCount_all_2,
 	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z where z.ConsUserID=a.ConsUserID and z.TypeRQ=2) as RCount_all,
@@ -48,7 +48,7 @@ namespace Consulting.Admin
                                 from [consRequestsAndQuestionsTable] as a
                                     left join UserTable as u on a.ConsUserID=u.ID
                                 where ConsUserName is not null and ConsUserName<>''
-                                group by ConsUserName,ConsUserID,u.FullName
+                                group by ConsUserID,u.FullName
                                 )";
             QueryValue q = new QueryValue(typeof(ConsAccount), QueryString);
             q.Attributes.Add("QCount_all_1");
@@ -225,7 +225,7 @@ namespace Consulting.Admin
         #region Учётные записи
         private void ShowAccountManagement()
         {
-            tpGlobalTemplates.PageVisible = true;
+            tpAccountManagement.PageVisible = true;
             tcAdmin.SelectedTabPage = tpAccountManagement;
 
             string QueryString = @"(
