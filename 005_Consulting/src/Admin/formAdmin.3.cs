@@ -13,8 +13,8 @@ namespace Consulting.Admin
     {
         private void riibEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // With no row selected the qualifier dialog still opens with -1, but the writes after
-            // it index the first selected row and would fail.
+            // With no row selected the qualifier dialog still opens with -1, and the writes after
+            // it are skipped.
             int[] selectedRows = gvGlobalTemplates.GetSelectedRows();
             int qualifierID = -1;
             DataRow dr;
@@ -34,6 +34,10 @@ namespace Consulting.Admin
             qualifierDlg.qualifierID = qualifierID;
 
             qualifierDlg.ShowDialog(Torbetra.Windows.Forms.MainForm.Form);
+            if (selectedRows.Length == 0)
+            {
+                return;
+            }
             gvGlobalTemplates.SetRowCellValue(gvGlobalTemplates.GetSelectedRows()[0], aQualifierID, qualifierDlg.qualifierID);
             gvGlobalTemplates.SetRowCellValue(gvGlobalTemplates.GetSelectedRows()[0], aQualifierID_Name, qualifierDlg.qualifierName);
             // Marks the row so the change is picked up later; the cell values are written whatever
