@@ -105,7 +105,7 @@ namespace Consulting.Admin
             {
                 Query q = new Query(ConsTemplateGroup.EntryName);
                 q.Attributes.Add("ID", "Name");
-                q.AddCriterionEqual("AND", "ID", dtGroups.Rows[this.ChangedRows[i]]["ID"].ToString());
+                q.AddCriterionEqual("AND", "ID", gvGroups.GetRowCellValue(this.ChangedRows[i], "ID").ToString());
                 BaseObjectList con = q.Run();
                 con[0]["Name"] = gvGroups.GetRowCellValue(this.ChangedRows[i], "Name");
                 con[0].Save();
