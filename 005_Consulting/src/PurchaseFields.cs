@@ -467,9 +467,9 @@ namespace Consulting
                 f.purchase_type = (int)PType.EA;
                 f.is_date = true;
                 f.lq3m = new MinMaxInterval(4, -1);
-                // The supplier chain uses 20 here, while the customer chain for the same procedure
-                // uses 7. The two branches are configured independently.
-                f.g3m = new MinMaxInterval(20, -1);
+                // The supplier chain uses 7 here, as does the customer chain for the same
+                // procedure. The two branches are configured independently.
+                f.g3m = new MinMaxInterval(7, -1);
                 f.ts = TypeStep.П_2_Подача_котировочных_заявок;
                 f.CheckDate = true;
                 f.MessageHelp = @"Срок от момента публикации извещения о проведении запроса котировок, до дня истечения срока представления котировочных заявок не может быть менее 7  рабочих дней если сумма контракта ≤ 500 тыс. рублей, или не менее 4 рабочих дней если  сумма контракта  ≤250 тыс. рублей. (ч. 1 ст. 45 94-ФЗ).";
