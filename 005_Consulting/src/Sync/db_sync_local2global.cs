@@ -122,6 +122,10 @@ namespace Consulting.Sync
                 {
                     source["@ID"] = dtt.Rows[i]["ID"].ToString();
 
+                    // Every row of the tree is converted once before anything central is removed.
+                    BuildRow(consCurrentTable, dtt, i);
+                    check_childs(consCurrentTable, dtt.Rows[i]["ID"].ToString());
+
                     // The central copy and its dependents are removed before the local row is
                     // written, so the upload replaces the central copy rather than merging into
                     // it. Deletion is keyed on the top-level ID, not on the row's own ID.
@@ -209,6 +213,11 @@ namespace Consulting.Sync
         /// from column Name.
         /// </summary>
         private void InsertRowInTable(TableInfo ti, DataTable dt, int Row)
+        {
+            ((BaseObject)BuildRow(ti, dt, Row)).Save();
+        }
+
+        private object BuildRow(TableInfo ti, DataTable dt, int Row)
         {
 
             int i;
@@ -302,7 +311,23 @@ namespace Consulting.Sync
                 #endregion
             }
 
-            ((BaseObject)o).Save();
+            return o;
+        }
+
+        private void check_childs(TableInfo ti, string ID)
+        {
+            SortedList chain = new SortedList();
+            foreach (TableInfo cti in ti.ChildList)
+            {
+                chain["@ID"] = ID;
+                DataTable dtt = UserControlBase.query.ql.ExecuteQuery(string.Format(sqlSelect, cti.TableName, cti.pkey), chain);
+
+                for (int i = 0; i < dtt.Rows.Count; i++)
+                {
+                    BuildRow(cti, dtt, i);
+                    check_childs(cti, dtt.Rows[i]["ID"].ToString());
+                }
+            }
         }
 
         /// <summary>
