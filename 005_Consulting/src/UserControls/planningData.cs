@@ -80,8 +80,11 @@ namespace Consulting.UserControls
                                     "ifnull(Project_3_Date,ProjectEndDate) as DateEnd \r\n" +
                                 "FROM \r\n" +
                                     "consPurchaseTable pt\r\n" +
-                                "WHERE OrganizationID = '" + (UserControlBase.OrgID() ?? "").Replace("'", "''") + "' AND \r\n" +
-                                "(datetime('now','-3 month') < DateEnd <= current_date)" + UserControlBase.GetNotInProjects() + " group by DateEnd, NomenclatureID";
+                                "WHERE OrganizationID = '" + (UserControlBase.OrgID() ?? "").Replace("'", "''") + "' AND TypeID = " + type + " AND IsDraft = 0 AND \r\n" +
+                                "(DateEnd >= date('now','localtime','start of month','-3 month') AND DateEnd < date('now','localtime','+1 day'))" + UserControlBase.GetNotInProjects() + " group by DateEnd, NomenclatureID";
+                // The date window only narrows the selection, from the start of the month three
+                // months back (SQLite's month step is not .NET's AddMonths) to the end of today
+                // (dates are stored with their time); Projects checks the exact window.
                 dtPurchase = query.ql.ExecuteQuery(cmd);
                 // Only rows of this control's purchase type that are not drafts are kept, newest
                 // end date first. Projects depends on this order for its running total and its
