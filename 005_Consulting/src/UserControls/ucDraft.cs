@@ -341,17 +341,16 @@ namespace Consulting.UserControls
                             this.labelControl4.Text = "Планирование размещения заказов у субъектов малого предпринимательства";
                             gcDocuments.Dock = DockStyle.Fill;
 
-                            // update_graph rebinds the grid to a filtered table, and the lines
-                            // below then rebind it to the full list, which replaces the filtered
-                            // view.
-                            update_graph();
-
+                            // update_graph runs after the full list is bound and rebinds the
+                            // grid to a filtered table.
                             fd.dodParam = DraftOrDoc.All;
                             fd.exec();
                             this.dtComplaint = fd.dtComplaint;
                             this.gcDocuments.DataSource = fd.dtComplaint;
 
                             this.LoadViewState(this.gvDocuments, this.gcDocuments);
+
+                            update_graph();
                         }
                         break;
 
@@ -631,15 +630,15 @@ namespace Consulting.UserControls
             // instance writes and navigates its own file, e.g. test.html becomes test1234.html.
             // deleteGraphic removes that copy on dispose.
             upage = new Uri(sPage.Insert(sPage.LastIndexOf(".html"), this.Handle.ToString()));
-            File.AppendAllText(uridata.LocalPath, "Завершённые проекты;" + sum_end.ToString() + "\n");
-            File.AppendAllText(uridata.LocalPath, "Все проекты;" + sum_all.ToString() + "\n");
+            File.AppendAllText(uridata.LocalPath, "Завершённые проекты;" + sum_end.ToString().Replace(",", ".") + "\n");
+            File.AppendAllText(uridata.LocalPath, "Все проекты;" + sum_all.ToString().Replace(",", ".") + "\n");
 
             double sum_plan = 0;
             if (double.TryParse(txtPlan.Text, out sum_plan))
             {
                 // Decimal commas are replaced with dots so the chart page reads the target lines
                 // as numbers. For a plan of 5000000 the lines are "10 %;500000" and "20
-                // %;1000000". The two sum lines above are written without this replacement.
+                // %;1000000". The two sum lines above get the same replacement.
                 File.AppendAllText(uridata.LocalPath, "10 %;" + (sum_plan * 0.1).ToString().Replace(",", ".") + "\n");
                 File.AppendAllText(uridata.LocalPath, "20 %;" + (sum_plan * 0.2).ToString().Replace(",", ".") + "\n");
             }
