@@ -753,7 +753,7 @@ namespace Consulting.UserControls
             else if (this.ganttCanvas.SelectedItems.Count == 1 && this.ganttCanvas.SelectedItems[0].ItemType == GanttItemType.Group)
             {
                 Cursor = Cursors.WaitCursor;
-                acComplaintExecuteGantt(1, (this.ganttCanvas.SelectedItems[0].ParentItem as GroupItem).GetProperty("PID").ToString());
+                acComplaintExecuteGantt(1, (this.ganttCanvas.SelectedItems[0] as GroupItem).GetProperty("PID").ToString());
                 Cursor = Cursors.Default;
             }
             else if (this.ganttCanvas.SelectedItems.Count == 1 && this.ganttCanvas.SelectedItems[0].ItemType == GanttItemType.Task)
