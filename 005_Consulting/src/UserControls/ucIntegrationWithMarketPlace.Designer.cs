@@ -1211,7 +1211,9 @@ namespace Consulting.UserControls
         /// <param name="start_date">Дата начала регистрации</param>
         public void fillDates(string start_date)
         {
-            DateTime reg_date = Convert.ToDateTime(start_date);
+            DateTime reg_date;
+            if (!DateTime.TryParse(start_date, out reg_date))
+                return;
             DateTime ac_date_30month = reg_date.AddYears(2);
             ac_date_30month = ac_date_30month.AddMonths(6);
             DateTime ac_date_90month = ac_date_30month.AddMonths(3);
@@ -1227,6 +1229,9 @@ namespace Consulting.UserControls
         private void ucIntegrationWithMarketPlace_GetDate(object sender, EventArgs e)
         {
             startAccredit = wbIntegration.Document.GetElementById("date").GetAttribute("value");
+            DateTime parsedDate;
+            if (!DateTime.TryParse(startAccredit, out parsedDate))
+                return;
             editDateModified(marketPlace, startAccredit);
         }
 
