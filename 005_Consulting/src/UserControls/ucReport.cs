@@ -328,8 +328,9 @@ namespace Consulting.UserControls
         {
             XtraTabControl tc = sender as XtraTabControl;
             ClosePageButtonEventArgs arg = e as ClosePageButtonEventArgs;
-            (arg.Page as XtraTabPage).Dispose();
-            activeTabPage.deleteGraphic();
+            tpReport closedPage = arg.Page as tpReport;
+            closedPage.Dispose();
+            closedPage.deleteGraphic();
             //Если все закладки закрыты, то прячем группу Действия
             if (tc.TabPages.Count == 1)
             {
