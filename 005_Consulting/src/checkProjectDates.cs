@@ -286,7 +286,7 @@ namespace Consulting
                     }
 
                 // If currentDateEdit is not in the array, iPosition stays -1, and indexing with it
-                // throws into the empty catch before the handler is reattached.
+                // throws into the empty catch; the handler is then reattached in finally.
                 dt = DateTime.Parse(dateEdits[iPosition].Text);
 
                 switch (iPosition)
@@ -355,6 +355,14 @@ namespace Consulting
 
             }
             catch { }
+            finally
+            {
+                for (int k = 0; k < dateEdits.Length; k++)
+                {
+                    dateEdits[k].EditValueChanged -= handler;
+                    dateEdits[k].EditValueChanged += handler;
+                }
+            }
 
         }
 
