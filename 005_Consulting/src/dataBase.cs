@@ -165,6 +165,9 @@ namespace Consulting
                             "", System.Windows.Forms.MessageBoxButtons.YesNo,
                                 System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1))
                         {
+                            QueryLocal ql = new QueryLocal();
+                            ql.Dispose();
+                            File.Copy(System.Windows.Forms.Application.StartupPath + "\\LocalDB.db.bak", dbFilename, true);
                             continue;
                         }
 
@@ -240,7 +243,8 @@ namespace Consulting
         private bool testFileDB(string p)
         {
             // With FailIfMissing=false, opening a path that does not exist creates an empty
-            // database and counts as valid, so this check only proves the file can be opened.
+            // database and counts as valid, so this check only proves the file can be opened and
+            // read as a database.
             string connString = string.Format("Data Source={0};Pooling=true;FailIfMissing=false", p);
             // This replaces the connection string of the shared static connection, so after the
             // check it points at the chosen file instead of LocalDB.db.
@@ -248,9 +252,14 @@ namespace Consulting
             try
             {
                 _connection.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand("SELECT count(*) FROM sqlite_master", _connection))
+                {
+                    cmd.ExecuteScalar();
+                }
             }
             catch
             {
+                _connection.Close();
                 return false;
             }
             _connection.Close();
