@@ -491,11 +491,11 @@ namespace Consulting
             query.ql.ExecuteNonQuery("DELETE FROM consSettingsTable WHERE key='db_filled'", null);
             try
             {
-                if (templatesID[1] != "")
+                if (templatesID.ContainsKey(1) && templatesID[1] != "")
                 {
                     query.ql.ExecuteNonQuery("DELETE FROM consDocumentOrganizationTable WHERE ID=@ID", new System.Collections.SortedList { { "@ID", templatesID[1] } });
                 }
-                if (templatesID[4] != "")
+                if (templatesID.ContainsKey(4) && templatesID[4] != "")
                 {
                     query.ql.ExecuteNonQuery("DELETE FROM consDocumentOrganizationTable WHERE ID=@ID", new System.Collections.SortedList { { "@ID", templatesID[4] } });
                 }
