@@ -366,20 +366,20 @@ namespace Consulting
                {
                   // Takes the CN value up to the next comma, e.g. "CN=Test, O=Org" → "Test".
                   // Without a comma after it (CN last, e.g. "O=Org, CN=Test") it takes everything after "CN=".
-                  str = cert.SubjectName.Name.Substring(cert.SubjectName.Name.IndexOf("CN=") + 3, cert.SubjectName.Name.IndexOf(",", cert.SubjectName.Name.IndexOf("CN=")) - cert.SubjectName.Name.IndexOf("CN=") - 3);
+                  str = GetCommonName(cert.SubjectName.Name);
                }
                else
                {
-                  str = cert.SubjectName.Name.Substring(cert.SubjectName.Name.IndexOf("CN=") + 3);
+                  str = GetCommonName(cert.SubjectName.Name);
                }
                dr["Subject"] = str;
                if (cert.IssuerName.Name.IndexOf(",", cert.IssuerName.Name.IndexOf("CN=") + 1) != -1)
                {
-                  str = cert.IssuerName.Name.Substring(cert.IssuerName.Name.IndexOf("CN=") + 3, cert.IssuerName.Name.IndexOf(",", cert.IssuerName.Name.IndexOf("CN=")) - cert.IssuerName.Name.IndexOf("CN=") - 3);
+                  str = GetCommonName(cert.IssuerName.Name);
                }
                else
                {
-                  str = cert.IssuerName.Name.Substring(cert.IssuerName.Name.IndexOf("CN=") + 3);
+                  str = GetCommonName(cert.IssuerName.Name);
                }
                dr["Issuer"] = str;
                dr["End"] = cert.NotAfter.ToString();
@@ -393,6 +393,16 @@ namespace Consulting
             luSert.Properties.DisplayMember = "Subject";
          }
          flagCertFilled = true;
+      }
+
+      private static string GetCommonName(string name)
+      {
+         int start = name.IndexOf("CN=");
+         if (start == -1)
+            return name;
+         start += 3;
+         int end = name.IndexOf(",", start);
+         return end == -1 ? name.Substring(start) : name.Substring(start, end - start);
       }
 
       protected override void Dispose(bool disposing)
