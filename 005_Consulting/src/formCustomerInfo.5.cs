@@ -98,7 +98,7 @@ namespace Consulting
             this.pteKLADR.Properties.MaxLength = 30;
             this.pteKLADR.Size = new System.Drawing.Size(129, 20);
             this.pteKLADR.TabIndex = 89;
-            this.pteKLADR.Tag = "integratrion#juaraddress_value.kladr";
+            this.pteKLADR.Tag = "integratrion#factaddress_value.kladr";
             this.labelControl79.Appearance.BackColor = System.Drawing.Color.WhiteSmoke;
             this.labelControl79.Appearance.Options.UseBackColor = true;
             this.labelControl79.Location = new System.Drawing.Point(13, 97);
@@ -112,7 +112,7 @@ namespace Consulting
             this.teKLADR.Properties.MaxLength = 30;
             this.teKLADR.Size = new System.Drawing.Size(129, 20);
             this.teKLADR.TabIndex = 87;
-            this.teKLADR.Tag = "integratrion#factaddress_value.kladr";
+            this.teKLADR.Tag = "integratrion#juaraddress_value.kladr";
             this.labelControl77.Appearance.BackColor = System.Drawing.Color.White;
             this.labelControl77.Appearance.ForeColor = System.Drawing.Color.Red;
             this.labelControl77.Appearance.Options.UseBackColor = true;
