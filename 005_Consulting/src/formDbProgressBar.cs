@@ -205,9 +205,9 @@ namespace Consulting
                         // синхронизация с закачкой новых файлов
                         flag_error = sync_local.sync(UserControlBase.query, db_sync_global2local.TypeSync.UpdateLocal);
                         // A true result from sync is treated as a failure here and in the
-                        // new-database branch. The UpdateLocal result goes only to flag_error and
-                        // does not stop the process.
-                        if (sync_local.sync(UserControlBase.query, db_sync_global2local.TypeSync.Init))
+                        // new-database branch. The UpdateLocal result is kept in flag_error and
+                        // stops the process on failure.
+                        if (flag_error)
                         {
                             System.Windows.Forms.MessageBox.Show("Ошибка синхронизации с сервером. Повторите попытку позже");
                             this.Close();
