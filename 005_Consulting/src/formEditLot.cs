@@ -280,7 +280,7 @@ namespace Consulting
                 }
                 else
                 {
-                    prms.Add("@SupplyPeriod", "");
+                    prms.Add("@SupplyPeriod", System.DBNull.Value);
                 }
 
 		        // Выполним запрос
@@ -291,8 +291,8 @@ namespace Consulting
 			                                    EndPrice = @EndPrice,
 			                                    SupplyPlace = @SupplyPlace,
 			                                    SupplyPeriod = @SupplyPeriod,
-                                                OrganizerID = @OrganizerID,
-                                                CustomerID = @CustomerID,
+                                                OrganizerID = COALESCE(@OrganizerID, OrganizerID),
+                                                CustomerID = COALESCE(@CustomerID, CustomerID),
                                                 OKPD = @OKPD
 	                                    WHERE ID = @ID";
 		        query.ql.ExecuteNonQuery(sql, prms);
@@ -308,10 +308,14 @@ namespace Consulting
                 lotRow["CustomerName"] = edbtnNameCustomer.Text;
                 lotRow["OKPD"] = teOKPD.Text;
 
-                // As in insert, an empty date leaves the row's SupplyPeriod unchanged.
+                // An empty date clears the row's SupplyPeriod, as the update above clears it.
                 if (!String.IsNullOrEmpty(edSupplyPeriod.Text))
                 {
                     lotRow["SupplyPeriod"] = System.DateTime.Parse(edSupplyPeriod.Text);
+                }
+                else
+                {
+                    lotRow["SupplyPeriod"] = System.DBNull.Value;
                 }
 	        }
 	        catch (System.Exception e)
