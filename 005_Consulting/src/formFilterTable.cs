@@ -184,10 +184,10 @@ namespace Consulting
         /// </summary>
         public DateTime minDate(DataTable table, DateTime date, string nameColumn)
         {
-            // This prunes the caller's table in place. In prepareDate, the start and finish
-            // lookups share one table, so a row without a CreateNoticeDate is also gone when
+            // This prunes a copy of the caller's table. In prepareDate, the start and finish
+            // lookups share one table, so a row without a CreateNoticeDate is still there when
             // Project_3_Date is scanned.
-            table = deleteRowsWithEmptyDate(table, nameColumn);
+            table = deleteRowsWithEmptyDate(table.Copy(), nameColumn);
             // Delete only marks rows that came from the query. AcceptChanges physically removes
             // them, so Rows.Count and the indexing below see only rows with a date.
             table.AcceptChanges();
@@ -213,7 +213,7 @@ namespace Consulting
         /// </summary>
         public DateTime maxDate(DataTable table, DateTime date, string nameColumn)
         {
-            table = deleteRowsWithEmptyDate(table, nameColumn);
+            table = deleteRowsWithEmptyDate(table.Copy(), nameColumn);
             table.AcceptChanges();
             if (table.Rows.Count != 0)
             {
