@@ -45,7 +45,7 @@ namespace Consulting
         public void initDataFirm()
         {
             // In view mode the add, edit and delete buttons are disabled here. The
-            // selection-change handler can re-enable edit and delete afterwards; double-click
+            // selection-change handler keeps edit and delete disabled in view mode; double-click
             // editing is blocked separately by its own action check.
             switch (action)
             {
@@ -301,8 +301,8 @@ namespace Consulting
             gridFirm.Focus();
             if (gridFirm.IsFocused && gvOrganization.GetSelectedRows().Length > 0)
             {
-                btnFirmDel.Enabled = true;
-                btnFirmEdit.Enabled = true;
+                btnFirmDel.Enabled = action != MD_VIEW;
+                btnFirmEdit.Enabled = action != MD_VIEW;
                 btnSetMain.Enabled = true;
             }
             else
