@@ -231,7 +231,7 @@ namespace Consulting
             | System.Windows.Forms.AnchorStyles.Right)));
             this.edFirmEmail.Location = new System.Drawing.Point(109, 185);
             this.edFirmEmail.Name = "edFirmEmail";
-            this.edFirmEmail.Properties.Mask.EditMask = "[a-zA-Z]{0,40}@[a-zA-Z]{0,40}.[a-zA-Z]{0,10}";
+            this.edFirmEmail.Properties.Mask.EditMask = "[a-zA-Z0-9._%+-]+@[a-zA-Z0-9-]+(\\.[a-zA-Z0-9-]+)+";
             this.edFirmEmail.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.edFirmEmail.Properties.MaxLength = 50;
             this.edFirmEmail.Size = new System.Drawing.Size(413, 20);
