@@ -221,6 +221,7 @@ namespace Consulting
                 {
                     dsg.SaveToDB();
                 }
+                this.Result = true;
                 this.Close();
             }
             catch (Exception E)
@@ -333,8 +334,10 @@ namespace Consulting
             }
 
 
-            // If the level table is empty or the query failed, Rows[0] throws, because dt is the
-            // empty table created above.
+            // If the level table is empty or the query failed, dt is the empty table created
+            // above and no level is returned.
+            if (dt.Rows.Count == 0)
+                return null;
             return dt.Rows[0]["ID"].ToString();
         }
 
@@ -393,10 +396,9 @@ namespace Consulting
         /// </summary>
         private void acFirmSave()
         {
-            // Result must be set before updateExecute. Closing the form then goes through
-            // acFirmCancel, and deleteExecute skips the delete when Result is true, which keeps a
-            // newly added row.
-            this.Result = true;
+            // updateExecute sets Result just before it closes the form after a successful save.
+            // Closing the form then goes through acFirmCancel, and deleteExecute skips the delete
+            // when Result is true, which keeps a newly added row.
             updateExecute();
         }
 
