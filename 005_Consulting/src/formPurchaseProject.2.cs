@@ -390,6 +390,10 @@ namespace Consulting
             if (gcLots.FocusedView != null && gcLots.FocusedView.Name == "gvGoods")
             {
                 DataRow row = ((GridView)gcLots.FocusedView).GetFocusedDataRow();
+                if (row == null)
+                {
+                    return;
+                }
 
                 DialogResult res = System.Windows.Forms.MessageBox.Show("Вы действительно хотите удалить товар '" + row["Subject"].ToString() + "'?",
                     "Подтверждение", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
