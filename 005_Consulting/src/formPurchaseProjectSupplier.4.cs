@@ -172,7 +172,7 @@ namespace Consulting
                             (c as DateEdit).EditValueChanged += OnChange;
                         }
                     }
-                this.panelFullDates.Enabled = false;
+                this.panelFullDates.Enabled = this.rbFullEditDate.Checked;
             }
         }
 
