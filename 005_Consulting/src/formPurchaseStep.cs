@@ -556,9 +556,9 @@ namespace Consulting
 
                 if (dtAttachment.GetChanges() != null)
                 {
-                    // GetChanges returns a copy holding only the added and deleted rows, so the
-                    // loop never sees unchanged rows.
-                    foreach (DataRow dr in dtAttachment.GetChanges().Rows)
+                    // The table's own added and deleted rows are walked, so a row stored before a
+                    // later failure is accepted at once and is not inserted again by the next save.
+                    foreach (DataRow dr in dtAttachment.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
                     {
                         if (dr.RowState == DataRowState.Deleted)
                         {
@@ -591,18 +591,19 @@ namespace Consulting
                                 byte[] imageBytes = File.ReadAllBytes(dr["FileName"].ToString());
                                 dicBlob["@Data"] = imageBytes;
                                 query.ql.ExecuteNonQuery(saveStatementAttachment, dbParam, dicBlob);
+                                dr.AcceptChanges();
                             }
-                            catch
+                            catch (Exception exp)
                             {
                                 // Any failure for an added row, including a read or insert error,
-                                // ends up in this same message.
-                                MessageBox.Show("Файл открыт другим приложением, закройте его для осуществления загрузки", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                // is shown with its own message and passed on to the caller.
+                                MessageBox.Show(exp.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                throw;
                             }
                         }
                     }
                 }
-                // This accepts all changes even when some rows failed, so a later save does not
-                // retry them.
+                // This accepts all changes once no added row has failed.
                 dtAttachment.AcceptChanges();
             }
         }
@@ -842,10 +843,10 @@ namespace Consulting
                     if (dtPurchase.Rows[0]["DateEnd"] != DBNull.Value) 
                         end = DateTime.Parse(dtPurchase.Rows[0]["DateEnd"].ToString());
 
-                    // When both dates are equal, including when neither is stored and both stay
-                    // default, the start is moved one day before the end. For example, an end of
+                    // When both dates are equal and stored, the start is moved one day before the
+                    // end. For example, an end of
                     // 10.03 gives a start of 09.03.
-                    if (start == end)
+                    if (start == end && end != default(DateTime))
                     {
                         start = end.AddDays(-1);
                     }
