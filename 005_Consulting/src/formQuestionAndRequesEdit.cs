@@ -56,8 +56,8 @@ namespace Consulting
         private System.Data.DataTable dtR;
         private System.Data.DataTable dtQ;
         /// <summary>
-        /// Maps question text to its intID. Keys are the question texts, so two questions with the
-        /// same text make Dictionary.Add throw.
+        /// Maps question text to its intID. Keys are the question texts, so of two questions with
+        /// the same text the later one is kept.
         /// </summary>
         private Dictionary<string,int> dictIntID;
         public bool flagCanEdit;
@@ -235,7 +235,7 @@ namespace Consulting
 
                 DataRow[] rows = dtQ.Select();
 
-                this.dictIntID.Add(rows[i]["Question"].ToString(), int.Parse(dtQ.Rows[i]["intID"].ToString()));
+                this.dictIntID[rows[i]["Question"].ToString()] = int.Parse(dtQ.Rows[i]["intID"].ToString());
 
                 this.cbQuestionChoice.Properties.Items.Add(rows[i]["Question"].ToString());
 
@@ -747,9 +747,12 @@ namespace Consulting
                     aq.DateClose = default(DateTime);
                     aq.Save();
 
-                    // Fetches by the request ID, so only the question that FetchByField returns
-                    // for this ID has its answer cleared.
-                    ConsQuestions q = (ConsQuestions)ConsQuestions.FetchByField(ConsQuestions.EntryName, "ID", RQID, false);
+                    // Fetches by the selected question's intID, so only that question has its
+                    // answer cleared. Opened from the request itself (QintID 0), no question is
+                    // selected and the request's question is fetched by its ID.
+                    ConsQuestions q = QintID != 0
+                        ? (ConsQuestions)ConsQuestions.FetchByField(ConsQuestions.EntryName, "intID", QintID, false)
+                        : (ConsQuestions)ConsQuestions.FetchByField(ConsQuestions.EntryName, "ID", RQID, false);
                     q.Answer = "";
                     q.Save();
 
@@ -910,7 +913,7 @@ namespace Consulting
                 SaveFileDialog SFD = new SaveFileDialog();
                 SFD.FileName = FileName.Substring(FileName.LastIndexOf('\\') + 1);
                 SFD.Filter = FileExtension + "| (*." + FileExtension + ")";
-              SFD.DefaultExt = "*" + FileName.Substring(FileName.LastIndexOf('.'));
+              SFD.DefaultExt = FileName.LastIndexOf('.') >= 0 ? "*" + FileName.Substring(FileName.LastIndexOf('.')) : "";
               
                 Query Q = new Query(ConsQuestions.ObjectType);
                 Q.Attributes.Add("File");
