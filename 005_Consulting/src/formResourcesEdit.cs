@@ -322,6 +322,9 @@ namespace Consulting
                             // Grid rows are read by data-row index 0..count-1, which matches the
                             // table rows only while the grid is unsorted and unfiltered.
                             DataRow dataRow = gvAttachRes.GetDataRow(i);
+                            // A row stored by an earlier, failed save is already accepted.
+                            if (dataRow.RowState != DataRowState.Added)
+                                continue;
                             if (!this.insertAttachExecute(dataRow["FileName"].ToString(), dataRow["CreateDate"].ToString()))
                             {
                                 // employeeAdd is set before returning so that FormClosing does not
@@ -329,6 +332,7 @@ namespace Consulting
                                 this.employeeAdd = true;
                                 return;
                             }
+                            dataRow.AcceptChanges();
                         
                         }
                     }
@@ -372,10 +376,10 @@ namespace Consulting
         {
             if (this.dtUserAttachment.GetChanges() != null)
             {
-                // GetChanges returns a copy, so the row operations here do not touch
-                // dtUserAttachment. AcceptChanges on the real table below clears the pending
-                // state.
-                foreach (DataRow row in this.dtUserAttachment.GetChanges().Rows)
+                // The changed rows of dtUserAttachment itself are walked, so a row stored before a
+                // later failure is accepted at once and is not inserted again by the next save.
+                // AcceptChanges on the table below clears the rest of the pending state.
+                foreach (DataRow row in this.dtUserAttachment.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
                 {
                     if (row.RowState == DataRowState.Deleted)
                     {
@@ -416,6 +420,7 @@ namespace Consulting
                         byteDict.Add("@filedata", buffer);
 
                         UserControlBase.query.ql.ExecuteNonQuery(sql, dict, byteDict);
+                        row.AcceptChanges();
                         }
                 }
                 this.dtUserAttachment.AcceptChanges();
@@ -712,8 +717,8 @@ namespace Consulting
         }
 
         /// <summary>
-        /// Loads the employee's template documents. UpdateTempateNames fills the empty Name column,
-        /// which holds a file path, and that path is what the delete code uses.
+        /// Loads the employee's template documents. UpdateTempateNames fills the empty Name column
+        /// with the template's name.
         /// </summary>
         private void fillDocument()
         {
@@ -748,8 +753,8 @@ namespace Consulting
                 }
                 else
                 {
-                    this.btnDocumentEdit.Enabled = true;
-                    this.btnDeleteDocument.Enabled = true;
+                    this.btnDocumentEdit.Enabled = this.flag_can_edit;
+                    this.btnDeleteDocument.Enabled = this.flag_can_edit;
                 }
             }
             catch (Exception exception)
@@ -759,8 +764,8 @@ namespace Consulting
         }
 
         /// <summary>
-        /// Deletes the first selected document, removing the database row and then the file at the
-        /// path taken from the Name column.
+        /// Deletes the first selected document. The document is stored in its database row only,
+        /// so no file is deleted: the Name column holds the template's name, not a path.
         /// </summary>
         public void acDocumentDel()
         {
@@ -774,7 +779,6 @@ namespace Consulting
                     SortedList dict = new SortedList();
                     dict.Add("@DocID", this.DocumentID);
                     UserControlBase.query.ql.ExecuteQuery("delete from consDocumentEmployeeTable where ID = @DocID", dict);
-                    File.Delete(this.DocumentPath);
                     this.fillDocument();
                 }
             }
@@ -870,7 +874,7 @@ namespace Consulting
                 this.rpgDocumentAction.Visible = false;
                 if (this.gvAttachRes.RowCount > 0)
                 {
-                    this.btnDeleteAttachment.Enabled = true;
+                    this.btnDeleteAttachment.Enabled = this.flag_can_edit;
                     this.btnAttachmentLook.Enabled = true;
                 }
                 else
@@ -884,7 +888,7 @@ namespace Consulting
                 this.rpgEmployeeAction.Visible = false;
                 this.rpgAttachmentAction.Visible = false;
                 this.rpgDocumentAction.Visible = true;
-                if (this.gvDoc.RowCount > 0)
+                if (this.gvDoc.RowCount > 0 && this.flag_can_edit)
                 {
                     this.btnDocumentEdit.Enabled = true;
                     this.btnDeleteDocument.Enabled = true;
@@ -993,8 +997,7 @@ namespace Consulting
 
         /// <summary>
         /// Removes the placeholder employee created by TemplateAdd when the employee was never
-        /// saved. It also removes the document in the first returned row, both the database record
-        /// and its file.
+        /// saved. It also removes the database record of the document in the first returned row.
         /// </summary>
         private void formResourcesEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1017,7 +1020,6 @@ namespace Consulting
                         SortedList list3 = new SortedList();
                         list3.Add("@DocID", this.DocumentID);
                         UserControlBase.query.ql.ExecuteNonQuery("delete from consDocumentEmployeeTable where ID = @DocID", list3);
-                        File.Delete(this.DocumentPath);
                         this.fillDocument();
                     }
                 }
