@@ -293,9 +293,11 @@ namespace Consulting {
                    query.ql.ExecuteNonQuery(string.Format(sql, tableName, sql1, sql2), sl1);
                 }
                 catch {
+                    throw;
                 }
             }
             catch {
+                throw;
             }
         }
         private void saveAttach(string organizationID) {
@@ -356,6 +358,7 @@ namespace Consulting {
                     saveAttach(db_begin_data.dtOrganization.Rows[0]["ID"].ToString());
                 }
                 catch {
+                    throw;
                 }
                 query.ql.ExecuteNonQuery("DELETE FROM consSettingsTable WHERE key = 'db_filled'", null);
                 query.ql.ExecuteNonQuery("INSERT INTO consSettingsTable(key,value) VALUES ('db_filled', 1)", null);

@@ -494,7 +494,15 @@ namespace Consulting
                         btnNext.Enabled = false;
                         btnPrev.Enabled = false;
 
-                        save_begin_data();
+                        // A failed save keeps the wizard open on this step, so it can be saved
+                        // again.
+                        if (!save_begin_data())
+                        {
+                            MessageBox.Show("Сохранение не удалось. Повторите попытку.");
+                            btnNext.Enabled = true;
+                            btnPrev.Enabled = true;
+                            return;
+                        }
                         // isSave must be set before Close, so that FormClosing skips the
                         // unsaved-data warning and the cancel cleanup.
                         db_begin_data.isSave = true;
