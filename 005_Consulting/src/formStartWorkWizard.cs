@@ -450,7 +450,7 @@ namespace Consulting
                 case 2:
                     {
                         //уровень роли организации
-                        switch (int.Parse(luRole.EditValue.ToString()))
+                        switch (luRole.EditValue == null ? 0 : int.Parse(luRole.EditValue.ToString()))
                         {
                             case 1:
                                 {
