@@ -17,6 +17,8 @@ namespace Consulting
 {
     public partial class formSupplierInfo
     {
+        private bool saveFailed;
+
         //
         // Сохранение данных в базу
         //
@@ -37,10 +39,10 @@ namespace Consulting
                 return; 
             }
 
-            // The form closes after acSave even when the save reported an error, because acSave
-            // catches everything itself.
+            // The form stays open when acSave reported an error, so the edits are not lost.
             acSave();
-            Close();
+            if (!saveFailed)
+                Close();
         }
 
         /// <summary>
@@ -48,6 +50,7 @@ namespace Consulting
         /// </summary>
         private void acSave()
         {
+            saveFailed = false;
             try
             {
                 db_sync_local2global Save = new db_sync_local2global();
@@ -326,7 +329,8 @@ namespace Consulting
             catch
             {
                 // Any exception from the checks, the UPDATE, the attachments or the server push
-                // shows this one message, and the caller still goes on to close the form.
+                // shows this one message, and the caller keeps the form open.
+                saveFailed = true;
                 MessageBox.Show("Ошибка сохранения информации!");
             }
         }
