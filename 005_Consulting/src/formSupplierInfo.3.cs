@@ -456,9 +456,18 @@ namespace Consulting
                 // row again.
                 sl.Add("@DocType", index);
 
-                // The whole file is read into memory and stored as one blob. A read failure is not
-                // caught here.
-                byte[] imgArray = File.ReadAllBytes(openAttachFileDialog.FileName);
+                // The whole file is read into memory and stored as one blob. A read failure is
+                // shown and nothing is stored.
+                byte[] imgArray;
+                try
+                {
+                    imgArray = File.ReadAllBytes(openAttachFileDialog.FileName);
+                }
+                catch (Exception exp)
+                {
+                    MessageBox.Show(exp.Message);
+                    return "";
+                }
 
                 bl.Add("@Data", imgArray);
 
