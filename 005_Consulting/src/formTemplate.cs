@@ -364,6 +364,8 @@ namespace Consulting
             {
                 DataRow selectedRow = gvGroupTemplate.GetDataRow(gvGroupTemplate.GetSelectedRows()[0]);
                
+                if (selectedRow == null) return "";
+
                 return selectedRow["TemplateName"].ToString();
             }
             return "";
