@@ -63,7 +63,12 @@ namespace Consulting
         }
         private void btnOK_Click(object sender, System.EventArgs e)
         {
-            // Requires a focused node; with an empty tree FocusedNode is null and this throws.
+            // Requires a focused node; without one the dialog stays open.
+            if (tlQualifier.FocusedNode == null)
+            {
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             this.qualifierID = int.Parse(tlQualifier.FocusedNode["ID"].ToString());
             this.qualifierName = tlQualifier.FocusedNode["Name"].ToString();
             this.Close();
