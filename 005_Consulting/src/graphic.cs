@@ -54,7 +54,7 @@ namespace Consulting
         public void initGraphic()
         {
             // Читаем исходную html страницу
-            FileStream f = File.Open(_htmlpage, FileMode.Open);
+            FileStream f = File.Open(_htmlpage, FileMode.Open, FileAccess.Read, FileShare.Read);
             StreamReader reader = new StreamReader(f);
             string source = reader.ReadToEnd();
             reader.Close();
