@@ -121,13 +121,28 @@ namespace NorleRen
                 CAPICOM_KEY_USAGE.CAPICOM_KEY_ENCIPHERMENT_KEY_USAGE,
                 false);
 
+                ICertificate partialMatch = null;
+
                 foreach (ICertificate iCert in filteredCertificates)
                 {
-                    if (info.Contains(iCert.GetInfo(CAPICOM_CERT_INFO_TYPE.CAPICOM_CERT_INFO_SUBJECT_SIMPLE_NAME)))
+                    string tk = string.Format("{0} {1} {2}", iCert.GetInfo(CAPICOM_CERT_INFO_TYPE.CAPICOM_CERT_INFO_SUBJECT_SIMPLE_NAME),
+                                                             iCert.ValidFromDate,
+                                                             iCert.ValidToDate);
+                    if (info == tk)
                     {
                         return iCert;
                     }
+
+                    if (partialMatch == null && info.Contains(iCert.GetInfo(CAPICOM_CERT_INFO_TYPE.CAPICOM_CERT_INFO_SUBJECT_SIMPLE_NAME)))
+                    {
+                        partialMatch = iCert;
+                    }
                     
+                }
+
+                if (partialMatch != null)
+                {
+                    return partialMatch;
                 }
 
                 
