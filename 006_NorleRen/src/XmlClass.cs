@@ -149,15 +149,15 @@ namespace NorleRen
                                                        (int)kind,
                                                        (int)level,
                                                        (int)type,
-                                                       inn,
-                                                       kpp,
-                                                       ogrn,
-                                                       fullname,
-                                                       nickname,
-                                                       email,
-                                                       phone,
-                                                       fax,
-                                                       site);
+                                                       System.Security.SecurityElement.Escape(inn),
+                                                       System.Security.SecurityElement.Escape(kpp),
+                                                       System.Security.SecurityElement.Escape(ogrn),
+                                                       System.Security.SecurityElement.Escape(fullname),
+                                                       System.Security.SecurityElement.Escape(nickname),
+                                                       System.Security.SecurityElement.Escape(email),
+                                                       System.Security.SecurityElement.Escape(phone),
+                                                       System.Security.SecurityElement.Escape(fax),
+                                                       System.Security.SecurityElement.Escape(site));
 
                 return result;
             }
@@ -291,7 +291,15 @@ namespace NorleRen
             get 
             { 
                 string content = Person.XmlContent;
-                string result = string.Format(content, lname, fname, mname, position, reason, email, phone, login, pwd);
+                string result = string.Format(content, System.Security.SecurityElement.Escape(lname),
+                                                       System.Security.SecurityElement.Escape(fname),
+                                                       System.Security.SecurityElement.Escape(mname),
+                                                       System.Security.SecurityElement.Escape(position),
+                                                       System.Security.SecurityElement.Escape(reason),
+                                                       System.Security.SecurityElement.Escape(email),
+                                                       System.Security.SecurityElement.Escape(phone),
+                                                       System.Security.SecurityElement.Escape(login),
+                                                       pwd);
 
                 return result;
             }
