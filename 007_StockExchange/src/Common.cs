@@ -746,23 +746,24 @@ namespace StockExchange
                 KeyValuePair<string, string> pair = fields[i];
                 try
                 {
-                    arr[index++] = new KeyValuePair<string, string>(pair.Value, dt.Rows[0][pair.Key].ToString().Trim());
-                    // The last field flushes a partly filled row, and its unused slots stay null.
-                    if (index == itemPerColumnCount || i == fields.Count - 1)
-                    {
-                        object[] values = new object[columnCount];
-                        int valuePos = 0;
-                        foreach (KeyValuePair<string, string> item in arr)
-                        {
-                            values[valuePos++] = item.Key;
-                            values[valuePos++] = item.Value;
-                        }
-                        retVal.Rows.Add(values);
-                        index = 0;
-                        arr = new KeyValuePair<string, string>[itemPerColumnCount];
-                    }
+                    string fieldValue = dt.Rows[0][pair.Key].ToString().Trim();
+                    arr[index++] = new KeyValuePair<string, string>(pair.Value, fieldValue);
                 }
                 catch { }
+                // The last field flushes a partly filled row, and its unused slots stay null.
+                if (index == itemPerColumnCount || (i == fields.Count - 1 && index > 0))
+                {
+                    object[] values = new object[columnCount];
+                    int valuePos = 0;
+                    foreach (KeyValuePair<string, string> item in arr)
+                    {
+                        values[valuePos++] = item.Key;
+                        values[valuePos++] = item.Value;
+                    }
+                    retVal.Rows.Add(values);
+                    index = 0;
+                    arr = new KeyValuePair<string, string>[itemPerColumnCount];
+                }
             }
 
             return retVal;
