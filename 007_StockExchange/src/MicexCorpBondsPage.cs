@@ -213,6 +213,8 @@ namespace StockExchange
                 frm.Show(this);
                 ThreadPool.UnsafeQueueUserWorkItem(delegate
                 {
+                    try
+                    {
                     DataTable dt = Common.GetMicexCorpBondsIndexes();
                     DataTable dtList = Common.GetMicexCorpBonds();
                     // Writes the chart data for the page's own stock, so the main page opens with
@@ -245,6 +247,15 @@ namespace StockExchange
                         var uri = new Uri(MainFilePath);
                         webBrowser1.Navigate(uri);
                     }));
+                    }
+                    catch (Exception ex)
+                    {
+                        Invoke(new SharesMicexPage.VoidDelegate(() =>
+                        {
+                            frm.Dispose();
+                            Common.ShowException(ex);
+                        }));
+                    }
                 }, null);
             }
             catch (Exception ex)
@@ -420,6 +431,8 @@ namespace StockExchange
 
                 ThreadPool.UnsafeQueueUserWorkItem(delegate
                 {
+                    try
+                    {
                     if (_inType == InPageType.Index)
                     {
                         dt = Common.GetMicexGcbIndexDetail(StockId);
@@ -763,6 +776,16 @@ namespace StockExchange
                         // The table is disposed whether or not a page was generated.
                         dt.Dispose();
                     }));
+                    }
+                    catch (Exception ex)
+                    {
+                        Invoke(new SharesMicexPage.VoidDelegate(() =>
+                        {
+                            frm.Dispose();
+                            dt.Dispose();
+                            Common.ShowException(ex);
+                        }));
+                    }
                 }, null);
             }
             catch (Exception ex)
