@@ -256,10 +256,14 @@ namespace StockExchange
                 this.Invoke(new SharesMicexPage.VoidDelegate(delegate
                 {
                     frm.Dispose();
-                    // This throw happens on the UI thread inside Invoke, so the caller of Invoke
-                    // receives it on the worker thread.
+                    // As on the other RTS pages, the user is told and sent back; nothing is passed
+                    // back to the worker thread.
                     if (dt.Rows.Count == 0)
-                        throw new DataException("Нет данных для выбранной бумаги");
+                    {
+                        MessageBox.Show("Нет данных для выбранной бумаги");
+                        GoBack();
+                        return;
+                    }
 
                     DataRow dr = dt.Rows[0];
 
