@@ -67,10 +67,19 @@ namespace StockExchange
                 // marshalled back through Invoke. An exception thrown inside this callback is not
                 // caught by the surrounding try block.
                 ThreadPool.UnsafeQueueUserWorkItem(new WaitCallback(delegate (object x) {
-                    DataTable dt = Common.GetRtsSharesList("classic");
-                    // The chart data for the current share is written before the page is
-                    // navigated, so LoadGraph finds the file when the page loads.
-                    this.GenerateRtsStockDataFile(this.StockId);
+                    DataTable dt;
+                    try
+                    {
+                        dt = Common.GetRtsSharesList("classic");
+                        // The chart data for the current share is written before the page is
+                        // navigated, so LoadGraph finds the file when the page loads.
+                        this.GenerateRtsStockDataFile(this.StockId);
+                    }
+                    catch (Exception exc)
+                    {
+                        this.Invoke(new SharesMicexPage.VoidDelegate(delegate () { frm.Dispose(); Common.ShowException(exc); }));
+                        return;
+                    }
                     this.Invoke(new SharesMicexPage.VoidDelegate(delegate ()
                         {
                             frm.Dispose();
@@ -235,8 +244,17 @@ namespace StockExchange
                 {
                     // The chart data file is written before the details are fetched. Both finish
                     // before the page that references them is written and shown.
-                    this.GenerateRtsStockDataFile(this.StockId);
-                    DataTable dt = Common.GetRtsSharesDetails("classic", this.StockId);
+                    DataTable dt;
+                    try
+                    {
+                        this.GenerateRtsStockDataFile(this.StockId);
+                        dt = Common.GetRtsSharesDetails("classic", this.StockId);
+                    }
+                    catch (Exception exc)
+                    {
+                        this.Invoke(new SharesMicexPage.VoidDelegate(delegate () { frm.Dispose(); Common.ShowException(exc); }));
+                        return;
+                    }
                     
                     this.Invoke(new SharesMicexPage.VoidDelegate(delegate()
                         {
