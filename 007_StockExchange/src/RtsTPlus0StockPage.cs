@@ -66,10 +66,22 @@ namespace StockExchange
 				// worker has finished filling it.
 				ThreadPool.UnsafeQueueUserWorkItem((object x) =>
 				{	
-					dt = Common.GetRtsSharesList("t0");
-					// The chart data file for the current share is written before navigating, so
-					// the page's graph has data on first load.
-					GenerateRtsStockDataFile(StockId);
+					try
+					{
+						dt = Common.GetRtsSharesList("t0");
+						// The chart data file for the current share is written before navigating, so
+						// the page's graph has data on first load.
+						GenerateRtsStockDataFile(StockId);
+					}
+					catch (Exception ex)
+					{
+						Invoke(new SharesMicexPage.VoidDelegate(() =>
+						{
+							frm.Dispose();
+							Common.ShowException(ex);
+						}));
+						return;
+					}
 
 					Invoke(new SharesMicexPage.VoidDelegate(() =>
 					{
@@ -239,10 +251,22 @@ namespace StockExchange
 			frm.Show(this);
 			ThreadPool.UnsafeQueueUserWorkItem((object x) =>
 			{
+				try
+				{
 				// The data file is written before the detail query, so the chart on the detail
 				// page matches StockId.
 				GenerateRtsStockDataFile(StockId);				
 				dt = Common.GetRtsSharesDetails("t0", StockId);
+				}
+				catch (Exception ex)
+				{
+					Invoke(new SharesMicexPage.VoidDelegate(() =>
+					{
+						frm.Dispose();
+						Common.ShowException(ex);
+					}));
+					return;
+				}
 
 				Invoke(new SharesMicexPage.VoidDelegate(() =>
 				{
