@@ -69,11 +69,23 @@ namespace StockExchange
             ThreadPool.UnsafeQueueUserWorkItem(o =>
                                                    {
                                                        // If this call or GenerateDataFile throws on the
-                                                       // pool thread, the exception is unhandled there. In
-                                                       // that case the Invoke never runs and the loading
-                                                       // form stays open.
-                                                       DataTable dt = Common.GetMicexSharesDetail(StockId);
-                                                       GenerateDataFile(StockId);
+                                                       // pool thread, the loading form is closed and the
+                                                       // error is shown on the UI thread.
+                                                       DataTable dt;
+                                                       try
+                                                       {
+                                                           dt = Common.GetMicexSharesDetail(StockId);
+                                                           GenerateDataFile(StockId);
+                                                       }
+                                                       catch (Exception poolError)
+                                                       {
+                                                           Invoke(new VoidDelegate(delegate
+                                                                  {
+                                                                      frm.Dispose();
+                                                                      Common.ShowException(poolError);
+                                                                  }));
+                                                           return;
+                                                       }
                                                        Invoke(new VoidDelegate(delegate
                                                               {
                                                                   frm.Dispose();
@@ -416,8 +428,21 @@ namespace StockExchange
                                                           // The main page writes the data file for the current
                                                           // StockId first, so the embedded chart has data for
                                                           // the initially selected share.
-                                                          GenerateDataFile(StockId);
-                                                           var dt = Common.GetHeadSharesList();
+                                                           DataTable dt;
+                                                           try
+                                                           {
+                                                               GenerateDataFile(StockId);
+                                                               dt = Common.GetHeadSharesList();
+                                                           }
+                                                           catch (Exception poolError)
+                                                           {
+                                                               Invoke(new VoidDelegate(delegate
+                                                                      {
+                                                                          frm.Dispose();
+                                                                          Common.ShowException(poolError);
+                                                                      }));
+                                                               return;
+                                                           }
                                                            Invoke(new VoidDelegate(delegate
                                                                                       {
                                                                                           frm.Dispose();
@@ -507,11 +532,11 @@ namespace StockExchange
                             var tr = (HTMLTableRowClass)htmlTable.insertRow(htmlTable.rows.length - 1);
                             tr.id = dr["StockId"].ToString();
                             bool isChangeDown = false, isChangeMonthDown = false, isChangeYearDown = false;
-                            if (!string.IsNullOrEmpty(dr["LastDateChange"].ToString()))
+                            if (!string.IsNullOrEmpty(dr["LastDateChange"].ToString()) && dr["LastDateChange"].ToString() != "-")
                                 isChangeDown = Convert.ToDouble(dr["LastDateChange"].ToString().Substring(0, dr["LastDateChange"].ToString().Length - 1)) < 0;
-                            if (!string.IsNullOrEmpty(dr["LastMonthChange"].ToString()))
+                            if (!string.IsNullOrEmpty(dr["LastMonthChange"].ToString()) && dr["LastMonthChange"].ToString() != "-")
                                 isChangeMonthDown = Convert.ToDouble(dr["LastMonthChange"].ToString().Substring(0, dr["LastMonthChange"].ToString().Length - 1)) < 0;
-                            if (!string.IsNullOrEmpty(dr["LastYearChange"].ToString()))
+                            if (!string.IsNullOrEmpty(dr["LastYearChange"].ToString()) && dr["LastYearChange"].ToString() != "-")
                                 isChangeYearDown = Convert.ToDouble(dr["LastYearChange"].ToString().Substring(0, dr["LastYearChange"].ToString().Length - 1)) < 0;
 
                             var td = (HTMLTableCellClass)tr.insertCell(0);
