@@ -89,7 +89,7 @@ namespace StockExchange
                                 bool icgl1 = false;
                                 // An empty change leaves icgl1 false, so the row is styled as
                                 // rising.
-                                if (!string.IsNullOrEmpty(row["LastDateChange"].ToString())) icgl1 = Convert.ToDouble(row["LastDateChange"].ToString().Substring(0, row["LastDateChange"].ToString().Length - 1)) < 0;
+                                if (!string.IsNullOrEmpty(row["LastDateChange"].ToString()) && row["LastDateChange"].ToString() != "-") icgl1 = Convert.ToDouble(row["LastDateChange"].ToString().Substring(0, row["LastDateChange"].ToString().Length - 1)) < 0;
                                 
                                 // The type attribute carries the Market value. The click handler
                                 // reads it to choose the detail page kind.
@@ -107,7 +107,7 @@ namespace StockExchange
                             else if (row["Market"].ToString() == "pif")
                             {
                                 bool icgl1 = false;
-                                if (!string.IsNullOrEmpty(row["LastDateChange"].ToString())) icgl1 = Convert.ToDouble(row["LastDateChange"].ToString().Substring(0, row["LastDateChange"].ToString().Length - 1)) < 0;
+                                if (!string.IsNullOrEmpty(row["LastDateChange"].ToString()) && row["LastDateChange"].ToString() != "-") icgl1 = Convert.ToDouble(row["LastDateChange"].ToString().Substring(0, row["LastDateChange"].ToString().Length - 1)) < 0;
 
                                 sb2.AppendFormat(
                                     @"<tr><td class=""full_name""><a href=""#"" id=""{0}"" type=""{7}"">{1}</a></td><td class=""{2}"">{3}</td><td class=""{4}"">{5}</td><td class=""time"">{6}</td></tr>",
@@ -121,8 +121,9 @@ namespace StockExchange
                                     row["Market"]);
                             }
                         }
-                        catch(Exception)
+                        catch(Exception ex)
                         {
+                            Common.ShowException(ex);
                         }
                     }
 
@@ -535,6 +536,8 @@ namespace StockExchange
                             date = String.Format("{0} {1}", dtUpdate.Day, monthName);
                             updateTime = dtUpdate.ToString("dd.MM.yyyy HH:mm:ss");
 
+                            lastMonthChange = firstRow["LastMonthChange"].ToString();
+                            lastYearChange = firstRow["LastYearChange"].ToString();
                             if (!string.IsNullOrEmpty(lastMonthChange) && lastMonthChange != "-")
                                 isMonthDown = Convert.ToDouble(lastMonthChange.Substring(0, lastMonthChange.Length - 1)) < 0;
                             if (!string.IsNullOrEmpty(lastYearChange) && lastYearChange != "-")
@@ -825,9 +828,9 @@ namespace StockExchange
                             firstRow = dt.Rows[0];
 
                             dateChange = firstRow["LastDateChange"].ToString();
-                            // Only "-" is treated as "no change" here. Any other value must end in
+                            // "-" or empty is treated as "no change" here. Any other value must end in
                             // one suffix character and parse as a number.
-                            if (dateChange != "-")
+                            if (!string.IsNullOrEmpty(dateChange) && dateChange != "-")
                             {
                                 change = dateChange.Substring(0, dateChange.Length - 1);
                                 isDown = Convert.ToDouble(change) < 0;
