@@ -51,12 +51,22 @@ namespace StockExchange.ПИФы
             // controls may only be touched from the thread that created them.
             ThreadPool.UnsafeQueueUserWorkItem(o =>
             {
-                dt = Common.GetMicexPifDetail(StockId);
+                Exception fetchError = null;
+                try
+                {
+                    dt = Common.GetMicexPifDetail(StockId);
+                }
+                catch (Exception ex)
+                {
+                    fetchError = ex;
+                }
 
                 Invoke(new SharesMicexPage.VoidDelegate(() =>
                 {
                     try
                     {
+                        if (fetchError != null) throw fetchError;
+
                         // Only the first row is read. If the query returns no rows this throws,
                         // the outer catch shows the error, and the page is still reported loaded
                         // with whatever the labels held before.
