@@ -38,7 +38,20 @@ namespace StockExchange.ПИФы
                 frm.Show(this);
                 ThreadPool.UnsafeQueueUserWorkItem(o =>
                 {
-                    DataTable dt = Common.GetMicexPifs();
+                    DataTable dt;
+                    try
+                    {
+                        dt = Common.GetMicexPifs();
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Invoke(new SharesMicexPage.VoidDelegate(delegate
+                        {
+                            frm.Dispose();
+                            Common.ShowException(ex);
+                        }));
+                        return;
+                    }
                     this.Invoke(new SharesMicexPage.VoidDelegate(delegate
                     {
                         frm.Dispose();
