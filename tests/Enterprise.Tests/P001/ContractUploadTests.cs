@@ -84,5 +84,52 @@ namespace Enterprise.Tests.P001
 			Assert.True(sync.SaveError(rap, new DateTime(2024, 3, 1), "/data/upload.xml", "ошибка", "полный текст", out err), err);
 			Assert.Equal(1, Count(DownloadError.TypeObject, DownloadError.aFileName, "upload.xml"));
 		}
+
+		[Fact]
+		public void SyncService_LotOfAnotherKnownCustomer_PurchaseKeepsContractCustomer()
+		{
+			BaseObject.CreateAllObjects();
+			Customer other = Customer.CreateInstance();
+			other.Name = "ГБУ Поликлиника №2";
+			other.INN = "7703000003";
+			other.KPP = "770301001";
+			other.IsCustomer = true;
+			other.Save();
+
+			SyncService sync = MakeContracts();
+			SyncService.Item.LotItem lot2 = new SyncService.Item.LotItem();
+			lot2.Lot_Name = "Лот 2";
+			lot2.Lot_TotalPrice = 600m;
+			lot2.Customer_Name = other.Name;
+			lot2.Customer_INN = other.INN;
+			lot2.Customer_KPP = other.KPP;
+			sync.Items[0].AddLotItem(lot2);
+			string err;
+			Assert.True(sync.SaveData(sync.InitSynchronize(), "platform1", "pass1", sync.GetXMLDocument().OuterXml, out err), err);
+
+			Query q = new Query(Customer.TypeObject);
+			q.Condition.Add(Criteria.Operator("INN", "7701000001"));
+			int contractCustomer = ((Customer)q.Run()[0]).ID;
+			Query qp = new Query(Purchase.TypeObject);
+			qp.Attributes.Add(new string[] { "ID", "Customer" });
+			qp.Condition.Add(Criteria.Operator(Purchase.aSubject, "Поставка бинтов"));
+			Purchase pur = (Purchase)qp.Run()[0];
+			Assert.Equal(contractCustomer, pur.CustomerID);
+			Query ql = new Query(Lot.TypeObject);
+			ql.Attributes.Add(new string[] { "ID", "Customer" });
+			ql.Condition.Add(Criteria.Operator("Name", "Лот 2"));
+			Assert.Equal(other.ID, ((Lot)ql.Run()[0]).CustomerID);
+		}
+
+		[Fact]
+		public void Customer_RegionFromPostalCode_FollowsTheRegionsOwnPrefixes()
+		{
+			Assert.Equal("320000000", Customer.GetINNKPPFromAddress(null, "242600, Брянская обл., г. Дятьково"));
+			Assert.Equal("320000000", Customer.GetINNKPPFromAddress(null, "243140, Брянская обл., г. Клинцы"));
+			Assert.Equal("030000000", Customer.GetINNKPPFromAddress(null, "671000, Республика Бурятия"));
+			Assert.Equal("570000000", Customer.GetINNKPPFromAddress(null, "302000, г. Орёл"));
+			Assert.Equal("580000000", Customer.GetINNKPPFromAddress(null, "440000, г. Пенза"));
+			Assert.Equal("590000000", Customer.GetINNKPPFromAddress(null, "614000, г. Пермь"));
+		}
 	}
 }
