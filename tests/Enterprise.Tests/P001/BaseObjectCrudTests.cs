@@ -49,5 +49,15 @@ namespace Enterprise.Tests.P001
 			Assert.Equal("10", fetched.Code);
 			Assert.Equal(2, fetched.Status);
 		}
+
+		[Fact]
+		public void CrmEvent_IntegerResult_ReadsBackAsText()
+		{
+			Db001.Recreate(CRM_Event.CreateInstance());
+			CRM_Event e = CRM_Event.CreateInstance();
+			e.ResultInt = "5";
+			e.Save();
+			Assert.Equal("5", CRM_Event.Fetch(e.ID).ResultInt);
+		}
 	}
 }
