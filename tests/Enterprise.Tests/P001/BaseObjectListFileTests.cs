@@ -41,5 +41,37 @@ namespace Enterprise.Tests.P001
 				File.Delete(file);
 			}
 		}
+
+		/// <summary>
+		/// Запись с полями tinyint, smallint и float (SQL float — это Double).
+		/// </summary>
+		public class Measure : BaseObject
+		{
+			public override System.Data.SqlDbType GetFiledType(string name)
+			{
+				if (name == "Grade") return System.Data.SqlDbType.TinyInt;
+				if (name == "Count") return System.Data.SqlDbType.SmallInt;
+				if (name == "Rate") return System.Data.SqlDbType.Float;
+				return System.Data.SqlDbType.VarChar;
+			}
+		}
+
+		[Fact]
+		public void BaseObject_TinyIntSmallIntFloatFields_WrittenAndReadBack()
+		{
+			Measure m = new Measure();
+			m["Grade"] = (byte)3;
+			m["Count"] = (short)1200;
+			m["Rate"] = 2.75;
+			m["Name"] = "после";
+			System.IO.MemoryStream ms = new System.IO.MemoryStream();
+			m.Write(new System.IO.BinaryWriter(ms));
+			Measure read = new Measure();
+			read.Read(new System.IO.BinaryReader(new System.IO.MemoryStream(ms.ToArray())));
+			Assert.Equal((byte)3, read["Grade"]);
+			Assert.Equal((short)1200, read["Count"]);
+			Assert.Equal(2.75, read["Rate"]);
+			Assert.Equal("после", read["Name"]);
+		}
 	}
 }
