@@ -79,10 +79,14 @@ namespace NorleRen
                 // XmlContent is a public static field, so any change to it alters the output for
                 // every instance.
                 string content = XmlContent;
-                // The arguments are inserted by position into {0}..{5}. Values are not escaped, so
-                // an '&' or '<' in name or address yields malformed XML. Null values come out as
-                // empty elements.
-                string s = string.Format(content, account, faceaccount, corraccount, bic, name, address);
+                // The arguments are inserted by position into {0}..{5}, escaped, so an '&' or '<'
+                // in name or address stays text. Null values come out as empty elements.
+                string s = string.Format(content, System.Security.SecurityElement.Escape(account),
+                                                  System.Security.SecurityElement.Escape(faceaccount),
+                                                  System.Security.SecurityElement.Escape(corraccount),
+                                                  System.Security.SecurityElement.Escape(bic),
+                                                  System.Security.SecurityElement.Escape(name),
+                                                  System.Security.SecurityElement.Escape(address));
                 return s;
             }
         }
