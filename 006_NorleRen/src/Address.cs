@@ -67,7 +67,20 @@ namespace NorleRen
         [Browsable(false)]
         public string XmlString
         {
-            get { return string.Format(XmlContent, BlockName, kladr, okato, postcode, region, raion, city, vilage, street, house, flat); }
+            get
+            {
+                return string.Format(XmlContent, BlockName,
+                                     System.Security.SecurityElement.Escape(kladr),
+                                     System.Security.SecurityElement.Escape(okato),
+                                     System.Security.SecurityElement.Escape(postcode),
+                                     System.Security.SecurityElement.Escape(region),
+                                     System.Security.SecurityElement.Escape(raion),
+                                     System.Security.SecurityElement.Escape(city),
+                                     System.Security.SecurityElement.Escape(vilage),
+                                     System.Security.SecurityElement.Escape(street),
+                                     System.Security.SecurityElement.Escape(house),
+                                     System.Security.SecurityElement.Escape(flat));
+            }
         }
 
         /// <summary>
