@@ -34,6 +34,22 @@ namespace Enterprise.Tests.P006
         }
 
         [Fact]
+        public void NamesWithAmpersandAndQuotesStayWellFormed()
+        {
+            instCustomer customer = new instCustomer { inn = "7701234567", kpp = "770101001", ogrn = "1027700000000", fullname = "ООО \"Рога & Копыта\"", nickname = "Рога & Копыта", email = "a@b.ru", phone = "+7 495 123 45 67" };
+            Assert.Equal("ООО \"Рога & Копыта\"", Parse(customer.XmlString).SelectSingleNode("/customer/fullname").InnerText);
+
+            instPerson person = new instPerson { lname = "Петров", fname = "Петр", mname = "Петрович", position = "Директор по продажам & маркетингу", reason = "Устав", email = "p@b.ru", phone = "+7 495 123 45 67", login = "petrov", pwd = "пароль-006" };
+            Assert.Equal("Директор по продажам & маркетингу", Parse(person.XmlString).SelectSingleNode("/person/position").InnerText);
+
+            instBankAccount account = new instBankAccount { account = "40702810000000000001", bic = "044525225", name = "АО \"Банк & Ко\"" };
+            Assert.Equal("АО \"Банк & Ко\"", Parse(account.XmlString).SelectSingleNode("/bankaccount/name").InnerText);
+
+            instAddress address = new instAddress { BlockName = "juraddress", street = "Б. Дмитровка & пер. Столешников" };
+            Assert.Equal("Б. Дмитровка & пер. Столешников", Parse(address.XmlString).SelectSingleNode("/juraddress/street").InnerText);
+        }
+
+        [Fact]
         public void CustomerWithoutKindIsNotReady()
         {
             instCustomer customer = new instCustomer { inn = "7701234567", kpp = "770101001", fullname = "ООО Тест", nickname = "Тест", email = "a@b.ru", phone = "+7 495 123 45 67" };
