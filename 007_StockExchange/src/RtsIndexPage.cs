@@ -79,8 +79,17 @@ namespace StockExchange
             // that goes through Invoke back to the UI thread.
             ThreadPool.UnsafeQueueUserWorkItem(o =>
             {
-                GenerateRtsIndexDataFile(this.StockId);
-                DataTable dt = Common.GetRtsIndexes();
+                DataTable dt;
+                try
+                {
+                    GenerateRtsIndexDataFile(this.StockId);
+                    dt = Common.GetRtsIndexes();
+                }
+                catch (Exception exc)
+                {
+                    this.Invoke(new SharesMicexPage.VoidDelegate(delegate { frm.Dispose(); Common.ShowException(exc); }));
+                    return;
+                }
                 this.Invoke(new SharesMicexPage.VoidDelegate(delegate
                 {
                     // The loading form closes before the HTML is built, so it is gone even if
@@ -251,8 +260,17 @@ namespace StockExchange
             frm.Show(this);
             ThreadPool.UnsafeQueueUserWorkItem(o =>
             {
-                this.GenerateRtsIndexDataFile(this.StockId);
-                DataTable dt = Common.GetRtsIndexDetails(this.StockId);
+                DataTable dt;
+                try
+                {
+                    this.GenerateRtsIndexDataFile(this.StockId);
+                    dt = Common.GetRtsIndexDetails(this.StockId);
+                }
+                catch (Exception exc)
+                {
+                    this.Invoke(new SharesMicexPage.VoidDelegate(delegate { frm.Dispose(); Common.ShowException(exc); }));
+                    return;
+                }
                 this.Invoke(new SharesMicexPage.VoidDelegate(delegate
                 {
                     frm.Dispose();
