@@ -51,7 +51,16 @@ namespace StockExchange
                 // work before this point, not exceptions raised inside the work item.
                 ThreadPool.UnsafeQueueUserWorkItem(delegate
                 {
-                    DataTable dt = Common.GetRtsSharesList("standart");
+                    DataTable dt;
+                    try
+                    {
+                        dt = Common.GetRtsSharesList("standart");
+                    }
+                    catch (Exception exc)
+                    {
+                        Invoke(new SharesMicexPage.VoidDelegate(delegate { frm.Dispose(); Common.ShowException(exc); }));
+                        return;
+                    }
                     // Everything touching the form, the loading window or the browser is
                     // marshalled back to the UI thread.
                     Invoke(new SharesMicexPage.VoidDelegate(delegate
@@ -199,7 +208,16 @@ namespace StockExchange
             ThreadPool.UnsafeQueueUserWorkItem(delegate
             {
                 GenerateRtsStockDataFile(StockId);
-                DataTable dt = Common.GetRtsSharesDetails("standart", StockId);
+                DataTable dt;
+                try
+                {
+                    dt = Common.GetRtsSharesDetails("standart", StockId);
+                }
+                catch (Exception exc)
+                {
+                    Invoke(new SharesMicexPage.VoidDelegate(delegate { frm.Dispose(); Common.ShowException(exc); }));
+                    return;
+                }
                 Invoke(new SharesMicexPage.VoidDelegate(delegate
                 {
                     frm.Dispose();
