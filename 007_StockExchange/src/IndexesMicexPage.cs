@@ -77,7 +77,16 @@ namespace StockExchange
             ThreadPool.UnsafeQueueUserWorkItem(o =>
             {
                 GenerateDataFile(StockId);
-                var dt = Common.GetMicexIndexDetail(StockId);
+                DataTable dt;
+                try
+                {
+                    dt = Common.GetMicexIndexDetail(StockId);
+                }
+                catch (Exception ex)
+                {
+                    Invoke((SharesMicexPage.VoidDelegate)delegate { frm.Dispose(); Common.ShowException(ex); });
+                    return;
+                }
 
                 // Work on controls, the browser and the loading form has to be marshalled back to
                 // the UI thread, because this delegate runs on a thread-pool thread.
@@ -89,11 +98,13 @@ namespace StockExchange
                         frm.Dispose();
 
 
-                        // This throw runs on the UI thread inside Invoke, after the loading form
-                        // is gone, so it surfaces from Invoke on the worker thread rather than in
-                        // this method.
+                        // As on the RTS pages, the user is told and sent back.
                         if (dt.Rows.Count == 0)
-                            throw new DataException("Нет данных для выбранной бумаги");
+                        {
+                            MessageBox.Show("Нет данных для выбранной бумаги");
+                            GoBack();
+                            return;
+                        }
 
                         DataRow dr = dt.Rows[0];
                         string procent = "";
@@ -258,8 +269,16 @@ namespace StockExchange
             //Грузим данные параллельно с формой ожидания
             ThreadPool.UnsafeQueueUserWorkItem(o =>
             {
-                
-                var dt = Common.GetIndexMainList();
+                DataTable dt;
+                try
+                {
+                    dt = Common.GetIndexMainList();
+                }
+                catch (Exception ex)
+                {
+                    Invoke((SharesMicexPage.VoidDelegate)delegate { frm.Dispose(); Common.ShowException(ex); });
+                    return;
+                }
 
                 Invoke((SharesMicexPage.VoidDelegate)delegate
                 {
