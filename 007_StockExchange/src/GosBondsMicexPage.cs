@@ -199,16 +199,24 @@ namespace StockExchange
                 (
                     e =>
                     {
-                        if (_inType == InPageType.Index)
+                        try
                         {
-                            dt = Common.GetMicexGcbIndexDetail(StockId);
+                            if (_inType == InPageType.Index)
+                            {
+                                dt = Common.GetMicexGcbIndexDetail(StockId);
 
-                            // Index pages also need the chart data file. This call writes it on
-                            // the worker thread before the UI callback navigates.
-                            GenerateIndexDataFile(StockId);
+                                // Index pages also need the chart data file. This call writes it on
+                                // the worker thread before the UI callback navigates.
+                                GenerateIndexDataFile(StockId);
+                            }
+                            else if (_inType == InPageType.Bond)
+                                dt = Common.GetMicexGcbDetail(StockId);
                         }
-                        else if (_inType == InPageType.Bond)
-                            dt = Common.GetMicexGcbDetail(StockId);
+                        catch (Exception ex)
+                        {
+                            Invoke(new SharesMicexPage.VoidDelegate(() => { frm.Dispose(); Common.ShowException(ex); }));
+                            return;
+                        }
 
                         // Invoke blocks the worker until the lambda has run on the UI thread.
                         // Controls such as webBrowser1 and frm are touched only there.
@@ -576,12 +584,22 @@ namespace StockExchange
                     (
                         e =>
                             {
-                                var dt = Common.GetMicexGbcIndexes();
-                                var dtList = Common.GetMicexGcb();
-                                // The chart data file is written before the page that loads it is
-                                // navigated to.
-                                GenerateDataFile(StockId);
-                                string graphHeader = Common.GetStockName(StockId);
+                                DataTable dt, dtList;
+                                string graphHeader;
+                                try
+                                {
+                                    dt = Common.GetMicexGbcIndexes();
+                                    dtList = Common.GetMicexGcb();
+                                    // The chart data file is written before the page that loads it is
+                                    // navigated to.
+                                    GenerateDataFile(StockId);
+                                    graphHeader = Common.GetStockName(StockId);
+                                }
+                                catch (Exception ex)
+                                {
+                                    Invoke(new SharesMicexPage.VoidDelegate(() => { frm.Dispose(); Common.ShowException(ex); }));
+                                    return;
+                                }
 
                                 Invoke(new SharesMicexPage.VoidDelegate
                                            (() =>
