@@ -167,14 +167,22 @@ namespace StockExchange
                 // showing the loading form.
                 ThreadPool.UnsafeQueueUserWorkItem(delegate
                     {
-                        if (_inType == InPageType.Index)
+                        try
                         {
-                            dt = Common.GetMicexGcbIndexDetail(StockId);
-                            // For an index, the chart data file is written on the worker thread
-                            // before the page that reads it is navigated to.
-                            GenerateIndexDataFile(StockId);
+                            if (_inType == InPageType.Index)
+                            {
+                                dt = Common.GetMicexGcbIndexDetail(StockId);
+                                // For an index, the chart data file is written on the worker thread
+                                // before the page that reads it is navigated to.
+                                GenerateIndexDataFile(StockId);
+                            }
+                            else if (_inType == InPageType.Bond) dt = Common.GetMicexGcbDetail(StockId);
                         }
-                        else if (_inType == InPageType.Bond) dt = Common.GetMicexGcbDetail(StockId);
+                        catch (Exception ex)
+                        {
+                            Invoke((SharesMicexPage.VoidDelegate)delegate { frm.Dispose(); Common.ShowException(ex); });
+                            return;
+                        }
                         Invoke((SharesMicexPage.VoidDelegate)
                                 delegate
                                 {
@@ -456,12 +464,22 @@ namespace StockExchange
                 frm.Show(this);
                 ThreadPool.UnsafeQueueUserWorkItem(delegate
                     {
-                        DataTable dt = Common.GetMicexMunBondsIndexes();
-                        DataTable dtList = Common.GetMicexMunBonds();
-                        // The chart data is written before navigation, since the page loads it
-                        // from %datafile% on open.
-                        GenerateDataFile(StockId);
-                        string graphHeader = Common.GetStockName(StockId);
+                        DataTable dt, dtList;
+                        string graphHeader;
+                        try
+                        {
+                            dt = Common.GetMicexMunBondsIndexes();
+                            dtList = Common.GetMicexMunBonds();
+                            // The chart data is written before navigation, since the page loads it
+                            // from %datafile% on open.
+                            GenerateDataFile(StockId);
+                            graphHeader = Common.GetStockName(StockId);
+                        }
+                        catch (Exception ex)
+                        {
+                            Invoke((SharesMicexPage.VoidDelegate)delegate { frm.Dispose(); Common.ShowException(ex); });
+                            return;
+                        }
                         Invoke((SharesMicexPage.VoidDelegate)
                                 delegate
                                     {
