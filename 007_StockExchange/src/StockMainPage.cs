@@ -28,7 +28,15 @@ namespace StockExchange
             // controls, the loading form or the browser is marshalled back through Invoke.
             ThreadPool.UnsafeQueueUserWorkItem(delegate
             {
-                dt = Common.GetMainPageList();
+                try
+                {
+                    dt = Common.GetMainPageList();
+                }
+                catch (Exception ex)
+                {
+                    Invoke((SharesMicexPage.VoidDelegate)delegate { frm.Dispose(); Common.ShowException(ex); });
+                    return;
+                }
 
                 Invoke((SharesMicexPage.VoidDelegate)delegate
                 {
@@ -408,7 +416,16 @@ namespace StockExchange
             {
                 // Unlike the shares page, this path generates no data file before the page is
                 // shown.
-                DataTable dt = Common.GetMicexSharesDetail(StockId);
+                DataTable dt;
+                try
+                {
+                    dt = Common.GetMicexSharesDetail(StockId);
+                }
+                catch (Exception ex)
+                {
+                    Invoke((SharesMicexPage.VoidDelegate)delegate { frm.Dispose(); Common.ShowException(ex); });
+                    return;
+                }
 
                 Invoke((SharesMicexPage.VoidDelegate)delegate
                 {
@@ -781,7 +798,16 @@ namespace StockExchange
 
             ThreadPool.UnsafeQueueUserWorkItem(delegate
             {
-                DataTable dt = Common.GetMicexSharesDetail(StockId);
+                DataTable dt;
+                try
+                {
+                    dt = Common.GetMicexSharesDetail(StockId);
+                }
+                catch (Exception ex)
+                {
+                    Invoke((SharesMicexPage.VoidDelegate)delegate { frm.Dispose(); Common.ShowException(ex); });
+                    return;
+                }
                 // The data file is generated on the worker thread before the Invoke, so it exists
                 // by the time the page is shown.
                 GenerateDataFile(StockId);
