@@ -37,13 +37,25 @@ namespace StockExchange.Акции
 
             ThreadPool.UnsafeQueueUserWorkItem(o =>
             {
-                DataSet ds = Common.GetCompanyCardInfo(StockId);
-                DataTable shares = Common.GetCompanyShares(StockId);
+                DataSet ds = null;
+                DataTable shares = null;
+                Exception fetchError = null;
+                try
+                {
+                    ds = Common.GetCompanyCardInfo(StockId);
+                    shares = Common.GetCompanyShares(StockId);
+                }
+                catch (Exception ex)
+                {
+                    fetchError = ex;
+                }
 
                 Invoke(new SharesMicexPage.VoidDelegate(() =>
                 {
                     try
                     {
+                        if (fetchError != null) throw fetchError;
+
                         DataTable company = ds.Tables["Company"];
                         string name = company.Rows[0]["ShortName"].ToString();
                         companyNameLabel.Text = company.Rows[0]["FullName"].ToString();
