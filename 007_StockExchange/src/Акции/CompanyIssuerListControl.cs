@@ -34,7 +34,16 @@ namespace StockExchange.Акции
                 frm.Show(this);
                 ThreadPool.UnsafeQueueUserWorkItem(o =>
                 {
-                    DataTable dt = Common.GetIssuerList();
+                    DataTable dt;
+                    try
+                    {
+                        dt = Common.GetIssuerList();
+                    }
+                    catch (Exception ex)
+                    {
+                        this.Invoke(new SharesMicexPage.VoidDelegate(delegate { frm.Dispose(); Common.ShowException(ex); }));
+                        return;
+                    }
                     this.Invoke(new SharesMicexPage.VoidDelegate(delegate
                     {
                         frm.Dispose();
