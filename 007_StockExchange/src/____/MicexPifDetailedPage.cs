@@ -243,12 +243,11 @@ namespace StockExchange.ПИФы
             {
                 try
                 {
-                    // count is incremented before the column lookup, so a field missing from dt
-                    // throws after the slot is taken; the empty catch swallows it, and the
-                    // previous pass's pair in that slot stays and is emitted again once the row
-                    // fills. An empty dt also throws here on every field and yields a table with
-                    // columns but no rows.
-                    keyValuePairs[count++] = new KeyValuePair<string, string>(kvp.Value, dt.Rows[0][kvp.Key].ToString());
+                    // The value is read before a slot is taken, so a field missing from dt is
+                    // skipped by the empty catch without leaving a gap. An empty dt throws here
+                    // on every field and yields a table with columns but no rows.
+                    var value = dt.Rows[0][kvp.Key].ToString();
+                    keyValuePairs[count++] = new KeyValuePair<string, string>(kvp.Value, value);
                     if (count == itemCount)
                     {
                         var row = new object[columnCount];
