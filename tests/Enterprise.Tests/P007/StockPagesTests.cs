@@ -263,6 +263,29 @@ namespace Enterprise.Tests.P007
             }
         }
 
+        [Theory]
+        [InlineData("Акции ММВБ")]
+        [InlineData("Индексы ММВБ")]
+        [InlineData("Индексы РТС")]
+        [InlineData("Акции РТС Классика")]
+        [InlineData("Акции РТС T+0")]
+        [InlineData("Акции РТС Стандарт")]
+        [InlineData("Гос. облигации ММВБ")]
+        [InlineData("Муниципальные облигации ММВБ")]
+        [InlineData("Корпоративные облигации ММВБ")]
+        [InlineData("ПИФы ММВБ")]
+        [InlineData("Компании")]
+        public void UnreachableServiceShowsErrorAndClosesLoadingForm(string caption)
+        {
+            using (var host = new StockTestHost())
+            {
+                host.OpenSection();
+                host.Service.Stop();                                            // сервис недоступен
+                host.ClickNavBar(caption);
+                StockTestHost.Pump(() => host.Messages.Any(m => m.Contains("WebException")) && !Application.OpenForms.OfType<LoadingForm>().Any(), 30000);
+            }
+        }
+
         [Fact]
         public void ClosingDeletesGeneratedFilesAndKeepsTemplates()
         {
