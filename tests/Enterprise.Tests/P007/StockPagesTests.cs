@@ -286,6 +286,23 @@ namespace Enterprise.Tests.P007
             }
         }
 
+        [Theory]
+        [InlineData("Индексы ММВБ")]
+        [InlineData("Индексы РТС")]
+        public void IndexWithoutDataIsReportedAndPageGoesBack(string caption)
+        {
+            using (var host = new StockTestHost())
+            {
+                host.OpenSection();
+                string[] before = host.Files();
+                host.ClickNavBar(caption);
+                host.WaitLoaded(before, 1);
+                ((IStockPage)host.Shown).GoForward(99999);                      // бумаги нет в данных сервиса
+                StockTestHost.Pump(() => host.Messages.Any() && !Application.OpenForms.OfType<LoadingForm>().Any(), 30000);
+                Assert.Equal(new[] { ": Нет данных для выбранной бумаги" }, host.Messages);
+            }
+        }
+
         [Fact]
         public void ClosingDeletesGeneratedFilesAndKeepsTemplates()
         {
