@@ -304,6 +304,26 @@ namespace Enterprise.Tests.P007
         }
 
         [Fact]
+        public void DetailFieldMissingFromDataKeepsTheOtherPairsInPlace()
+        {
+            DataTable dt = new DataTable();
+            foreach (string column in new[] { "FullName", "INN", "Site" })
+                dt.Columns.Add(column);
+            dt.Rows.Add("ПАО Газпром", "7736050003", "gazprom.ru");
+            var fields = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>>
+            {
+                new System.Collections.Generic.KeyValuePair<string, string>("FullName", "Полное наименование"),
+                new System.Collections.Generic.KeyValuePair<string, string>("Sector", "Отрасль"),      // нет в данных
+                new System.Collections.Generic.KeyValuePair<string, string>("INN", "ИНН"),
+                new System.Collections.Generic.KeyValuePair<string, string>("Site", "Сайт"),
+            };
+            DataTable card = Common.ComposeDataTableFromDetailData(dt, fields, 4);
+            Assert.Equal(new object[] { "Полное наименование", "ПАО Газпром", "ИНН", "7736050003" }, card.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "Сайт", "gazprom.ru", DBNull.Value, DBNull.Value }, card.Rows[1].ItemArray);
+            Assert.Equal(2, card.Rows.Count);
+        }
+
+        [Fact]
         public void ClosingDeletesGeneratedFilesAndKeepsTemplates()
         {
             using (var host = new StockTestHost())
