@@ -160,7 +160,7 @@ namespace Torbetra.Windows.Forms
 
         protected override void OnKeyPress(KeyPressEventArgs e)        
         {
-            if (!IsDecimal) return;
+            if (!IsDecimal) { base.OnKeyPress(e); return; }
             try
             {
                 char key = e.KeyChar;
@@ -186,14 +186,16 @@ namespace Torbetra.Windows.Forms
                 char c = Text[i];
                 if (IsCharOk(ref c, value.Length, value)) value += c;
             }
-            // Assigning Text re-enters this method. It happens only when characters were dropped,
-            // and the next pass drops none, so the recursion stops.
-            if(value.Length < Text.Length)      
+            // Assigning Text re-enters this method. It happens only when characters were dropped
+            // or a separator swapped, and the next pass changes nothing, so the recursion stops.
+            if(value != Text)      
                 Text = value;
         }
         private bool IsCharOk(ref char c, int position, string value)        
         {
             if ((c >= '0' && c <= '9')) return true;
+            // A minus is kept only as the first char.
+            if (c == '-' && position == 0 && !value.Contains("-")) return true;
             if ((c == '.' || c == ','))
             {
                 // A separator is refused in first position, or when the value already holds '.' or
