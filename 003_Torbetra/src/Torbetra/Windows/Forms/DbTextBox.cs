@@ -119,7 +119,10 @@ namespace Torbetra.Windows.Forms
             try
             {
                 // IsNumber is tested first, so with both flags set the text is parsed as Int32.
-                if (IsNumber)
+                // An emptied number box clears the attribute.
+                if ((IsNumber || IsDecimal) && this.Text.Trim().Length == 0)
+                    Object[AttributeName] = null;
+                else if (IsNumber)
                     Object[AttributeName] = Int32.Parse(this.Text);
                 else if (IsDecimal)
                     Object[AttributeName] = Decimal.Parse(this.Text);
@@ -128,12 +131,11 @@ namespace Torbetra.Windows.Forms
             }
             catch
             {
-                // On a parse or write failure (empty text, bad characters, Int32 overflow) the
-                // object keeps its old value. Clearing Text raises TextChanged, which sets
-                // WasModified again.
-                this.Text = null;
+                // On a parse or write failure (bad characters, Int32 overflow) the text and the
+                // modified flag are kept, so the caller learns of the value and it can be
+                // corrected and saved again.
+                throw;
             }
-            // Must follow the catch so that the cleared text is not left as a pending edit.
             this.WasModified = false;
         }
 
@@ -235,7 +237,10 @@ namespace Torbetra.Windows.Forms
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             if (IsDecimal == false)
+            {
+                base.OnKeyPress(e);
                 return;
+            }
             try
             {
                 char c = e.KeyChar;
@@ -267,9 +272,9 @@ namespace Torbetra.Windows.Forms
                     chr = chr + c;
             }
 
-            // Replaced only when characters were dropped, so the re-entered call ends. A mere
-            // separator swap ("1.5") stays as typed.
-            if (chr.Length < this.Text.Length)
+            // Replaced when characters were dropped or a separator swapped ("1.5"); the
+            // re-entered call changes nothing, so it ends.
+            if (chr != this.Text)
                 this.Text = chr;
         }
 
@@ -280,6 +285,9 @@ namespace Torbetra.Windows.Forms
         private bool IsCharOk(ref char c, int position, string value)
         {
             if (c >= '0' && c <= '9')
+                return true;
+            // A minus is kept only as the first char.
+            if (c == '-' && position == 0 && value.Contains("-") == false)
                 return true;
             if (c == '.' || c == ',')
             {
