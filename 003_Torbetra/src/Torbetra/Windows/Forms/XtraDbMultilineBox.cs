@@ -171,8 +171,10 @@ namespace Torbetra.Windows.Forms
             try
             {
                 // IsNumber takes precedence when both IsNumber and IsDecimal are set. Both parses
-                // use the current culture.
-                if (IsNumber)
+                // use the current culture. An emptied number box clears the attribute.
+                if ((IsNumber || IsDecimal) && this.Text.Trim().Length == 0)
+                    Object[AttributeName] = null;
+                else if (IsNumber)
                     Object[AttributeName] = int.Parse(this.Text);
                 else if (IsDecimal)
                     Object[AttributeName] = decimal.Parse(this.Text);
@@ -181,10 +183,9 @@ namespace Torbetra.Windows.Forms
             }
             catch
             {
-                // On a parse failure the attribute keeps its old value and the text is cleared.
-                // Clearing raises TextChanged and marks the editor modified again, so the reset
-                // below must come after this.
-                Text = null;
+                // On a parse failure the text and the modified flag are kept, so the caller
+                // learns of the value and it can be corrected and saved again.
+                throw;
             }
             this.WasModified = false;
         }
@@ -333,11 +334,15 @@ namespace Torbetra.Windows.Forms
         /// <summary>
         /// Digits 0-9 are always accepted. One '.' or ',' is accepted, and only when it is not
         /// first and value holds neither. It is replaced by the first character of the current
-        /// culture separator. Signs and all other characters are rejected.
+        /// culture separator. A minus is accepted only as the first char; all other characters are
+        /// rejected.
         /// </summary>
         bool IsCharOk(ref char c, int position, string value)
         {
             if (c >= '0' && c <= '9')
+                return true;
+            // A minus is kept only as the first char.
+            if (c == '-' && position == 0 && !value.Contains("-"))
                 return true;
 
             // проверяем вставку десятичной точки или запятой.
