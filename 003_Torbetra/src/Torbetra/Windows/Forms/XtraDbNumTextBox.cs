@@ -245,8 +245,10 @@ namespace Torbetra.Windows.Forms
             {
                 // int.Parse and decimal.Parse use the current culture, so the decimal separator
                 // typed here must match it; OnKeyPress and OnTextChanged convert '.' and ',' to
-                // that separator.
-                if (IsNumber)
+                // that separator. An emptied number box clears the attribute.
+                if ((IsNumber || IsDecimal) && Text.Trim().Length == 0)
+                    Object[AttributeName] = null;
+                else if (IsNumber)
                     Object[AttributeName] = int.Parse(Text);
                 else if (IsDecimal)
                     Object[AttributeName] = decimal.Parse(Text);
@@ -255,9 +257,9 @@ namespace Torbetra.Windows.Forms
             }
             catch
             {
-                // On a parse failure the attribute keeps its old value and the box is cleared.
-                // WasModified is still reset below, so the failed edit is dropped.
-                Text = null;
+                // On a parse failure the text and the modified flag are kept, so the caller
+                // learns of the value and it can be corrected and saved again.
+                throw;
             }
             WasModified = false;
         }
