@@ -2,6 +2,7 @@ namespace Torbetra.Web.WebControls
 {
     using System;
     using System.ComponentModel;
+    using System.Web;
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using CyraTia.DataBase;
@@ -48,6 +49,7 @@ namespace Torbetra.Web.WebControls
         /// <summary>
         /// A null value shows empty text. Without Format, the value's ToString is used. Otherwise
         /// Format is a composite string: "{0:N2}" shows 1234.5 as "1,234.50" in an en-US culture.
+        /// The shown text is HTML-encoded, since a Label writes its Text as markup.
         /// </summary>
         public void LoadState(BaseObject obj)
         {
@@ -61,11 +63,11 @@ namespace Torbetra.Web.WebControls
             
             if (Format == null)
             {
-                Text = val.ToString();
+                Text = HttpUtility.HtmlEncode(val.ToString());
                 return;
             }
             
-            this.Text = String.Format(Format, val);
+            this.Text = HttpUtility.HtmlEncode(String.Format(Format, val));
         }
 
         public void SaveState(BaseObject obj)
