@@ -167,6 +167,12 @@ namespace Enterprise.Tests.P002
 			label.Format = "{0:N2} руб.";
 			label.LoadState(price);
 			Assert.Equal("3,25 руб.", label.Text);
+			CRM_Price glue = new CRM_Price();
+			glue["Name"] = "Клей & лак";
+			label.Format = null;
+			label.AttributeName = "Name";
+			label.LoadState(glue);
+			Assert.Contains(">Клей &amp; лак<", Render(label));
 			Assert.Equal("Картон", ObjectsBinder.Eval(price, "Name"));
 
 			// Items come from a query on ClientTable, the type CRM_File links by "Client".
@@ -181,6 +187,12 @@ namespace Enterprise.Tests.P002
 			combo.SelectedValue = "1";
 			combo.SaveState(file);
 			Assert.Equal(1, file["Client"]);
+			// Клиент 3 без названия в список не попал, но ссылка на него показывается и сохраняется.
+			file["Client"] = 3;
+			combo.LoadState(file);
+			Assert.Equal("3", combo.SelectedValue);
+			combo.SaveState(file);
+			Assert.Equal(3, file["Client"]);
 		}
 
 		private static ListItem[] Items(ListControl c)
@@ -198,8 +210,11 @@ namespace Enterprise.Tests.P002
 			CRM_Price b = new CRM_Price();
 			b["Name"] = "Бумага";
 			BaseObjectList list = new BaseObjectList();
+			CRM_Price c = new CRM_Price();
+			c["Name"] = "Клей & лак";
 			list.Add(a);
 			list.Add(b);
+			list.Add(c);
 			CRM_Price holder = new CRM_Price();
 			holder["Prices"] = list;
 
@@ -214,6 +229,7 @@ namespace Enterprise.Tests.P002
 			string html = Render(grid);
 			Assert.Contains(">Очень ...<", html);
 			Assert.Contains(">Бумага<", html);
+			Assert.Contains(">Клей &amp;...<", html);
 
 			AttributesCollection required = grid.RequiredAttributes;
 			Assert.Equal("Prices", Assert.Single(required).AttributeAlias);

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using Path = System.IO.Path;
 using System.Reflection;
 using System.Windows.Forms;
@@ -51,6 +53,56 @@ namespace Enterprise.Tests.P003
 			Assert.Equal("690", saved.Code);
 			Assert.Equal("г", saved.Socr);
 			Assert.Equal(2, saved.Status);
+		}
+
+		[Fact]
+		public void NumberBoxes_KeepMinusAndSeparator_ReportBadText_ClearWhenEmptied()
+		{
+			CultureInfo was = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+			try
+			{
+				CRM_Price price = new CRM_Price();
+				price["Sum"] = -12.5m;
+				XtraDbNumTextBox sum = new XtraDbNumTextBox { AttributeName = "Sum", IsDecimal = true };
+				sum.Object = price;
+				Assert.Equal("-12,5", sum.Text);
+
+				// Число, вставленное с точкой, записывается с разделителем культуры.
+				XtraDbMultilineBox memo = new XtraDbMultilineBox { AttributeName = "Sum", IsDecimal = true };
+				memo.Object = price;
+				memo.Text = "3.25";
+				memo.SaveState();
+				Assert.Equal(3.25m, price["Sum"]);
+
+				DbNumTextBox num = new DbNumTextBox { AttributeName = "Sum", IsNumber = true };
+				num.Object = price;
+				num.Text = "12a";
+				Assert.Throws<FormatException>(() => num.SaveState());
+				Assert.Equal("12a", num.Text);
+				Assert.Equal(3.25m, price["Sum"]);
+				num.Text = "";
+				num.SaveState();
+				Assert.Null(price["Sum"]);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = was;
+			}
+		}
+
+		[Fact]
+		public void Panel_MadeReadOnlyBeforeBinding_BindsReadOnlyFields()
+		{
+			Region r = Region.CreateInstance();
+			r.Name = "Тверская область";
+			DbBaseControl panel = new DbBaseControl();
+			DbTextBox name = new DbTextBox { Name = "name", AttributeName = "Name" };
+			panel.Controls.Add(name);
+			panel.ReadOnly = true;
+			panel.Object = r;
+			Assert.Equal("Тверская область", name.Text);
+			Assert.True(name.ReadOnly);
 		}
 
 		[Fact]

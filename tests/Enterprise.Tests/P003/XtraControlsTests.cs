@@ -200,6 +200,18 @@ namespace Enterprise.Tests.P003
 		}
 
 		[Fact]
+		public void RainWaves_ClickBesideTheSmallerPicture_DoesNotThrow()
+		{
+			using (PictureBoxRainWaves waves = new PictureBoxRainWaves { Size = new System.Drawing.Size(300, 200) })
+			{
+				waves.Image = new System.Drawing.Bitmap(100, 80);
+				// Справа от картинки: капля не помещается в её пределы.
+				waves.SetDrop(new System.Drawing.Point(250, 40));
+				waves.SetDrop(new System.Drawing.Point(50, 40));
+			}
+		}
+
+		[Fact]
 		public void ExceptionsForm_DrawsTheButtonCaptions()
 		{
 			using (ExceptionsForm form = new ExceptionsForm(new Exception("Ошибка записи отчёта")))
