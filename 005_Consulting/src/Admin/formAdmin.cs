@@ -40,7 +40,7 @@ namespace Consulting.Admin
             // TypeRQ figures.
             string sqlText = @"(
                                 select
-	                                a.UserID,a.UserName,b.CountQuestion,b.CountRequest,b.CountRequestAnalize
+	                                a.UserID,max(a.UserName) as UserName,b.CountQuestion,b.CountRequest,b.CountRequestAnalize
 	                                ,
 	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z left join consQuestionsTable as x on x.ID = z.ID where z.UserID=a.UserID and z.TypeRQ=1 and x.QuestionType=1) as QCount_all_1,
 	                                (select COUNT(distinct z.ID) from [consRequestsAndQuestionsTable] as z left join consQuestionsTable as x on x.ID = z.ID where z.UserID=a.UserID and z.TypeRQ=1 and x.QuestionType=2) as QCount_all_2,
@@ -54,7 +54,7 @@ namespace Consulting.Admin
 	                                [consRequestsAndQuestionsTable] as a
 	                                left join consAccountTable as b on b.ID=a.UserID
                                     left join UserTable as u on a.UserID=u.ID
-                                group by a.UserName,a.UserID,b.CountQuestion,b.CountRequest,b.CountRequestAnalize,u.FullName, DateConnect, DateDisconnect
+                                group by a.UserID,b.CountQuestion,b.CountRequest,b.CountRequestAnalize,u.FullName, DateConnect, DateDisconnect
                                 )";
 
             QueryValue qr = new QueryValue(typeof(ConsAccount), sqlText);
@@ -132,9 +132,9 @@ namespace Consulting.Admin
             ds.Tables.Add(dtStatRQUser);
             // The relation is looked up by the table names set just above, so those names must be
             // assigned first. The relation puts a unique constraint on QRUser.UserID, so the first
-            // query must return one row per UserID; two rows for the same user with a different
-            // UserName or FullName would break it. Each request row then shows under its client as
-            // a detail row.
+            // query returns one row per UserID, grouped by the ID alone (a user renamed between
+            // requests keeps one row). Each request row then shows under its client as a detail
+            // row.
             ds.Relations.Add("Запросы и вопросы", ds.Tables["QRUser"].Columns["UserID"], ds.Tables["QR"].Columns["UserID"]);
 
             // DataMember is set before DataSource so the grid binds straight to the parent table
