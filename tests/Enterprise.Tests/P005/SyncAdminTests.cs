@@ -226,6 +226,62 @@ namespace Enterprise.Tests.P005
 			System.IO.File.Delete(copy);
 		}
 
+		/// <summary>
+		/// Импорт: в первом выбранном файле нет организаций, «выбрать другой файл?» — «Да», второй
+		/// годится. Прежняя база остаётся в LocalDB.db.bak.
+		/// </summary>
+		[Fact]
+		public void DbService_ImportAfterAFileWithoutOrganisations_KeepsTheFormerDbInTheBackup()
+		{
+			Db005.LogonAdministrator();
+			UserControlBase.userType = userTypes.customer;
+			Consulting.QueryLocal ql = Local("consOrganizationTable");
+			string dir = System.IO.Path.GetTempPath(), tag = Guid.NewGuid().ToString("N");
+			string empty = System.IO.Path.Combine(dir, "empty-" + tag + ".db"), other = System.IO.Path.Combine(dir, "other-" + tag + ".db");
+			ql.ExecuteNonQuery("VACUUM INTO '" + empty + "'", null);
+			string insert = "INSERT INTO consOrganizationTable (ID, Name, IsMain, isCustomer, isSupplier, UserID) VALUES ('o1', @N, 1, 1, 0, @U)";
+			ql.ExecuteNonQuery(insert, new System.Collections.SortedList { { "@N", "Василёк" }, { "@U", User.CurrentPrincipal.ID } });
+			ql.ExecuteNonQuery("VACUUM INTO '" + other + "'", null);
+			ql.ExecuteNonQuery("UPDATE consOrganizationTable SET Name = 'Ромашка'", null);
+			// Вопросы — «Yes»; окно выбора файла сначала получает файл без организаций, затем другой.
+			System.Collections.Generic.Queue<string> files = new System.Collections.Generic.Queue<string>(new[] { empty, other });
+			// (окно выбора файла показывается снова тем же объектом)
+			System.Collections.Generic.HashSet<Form> answered = new System.Collections.Generic.HashSet<Form>();
+			Timer t = new Timer { Interval = 20 };
+			t.Tick += delegate
+			{
+				answered.RemoveWhere(x => !x.Visible);
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal && !answered.Contains(x)).ToList())
+				{
+					answered.Add(f);
+					ComboBox name = Db005.AllControls(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
+					if (name != null) name.Text = files.Dequeue();
+					Button b = Db005.AllControls(f).OfType<Button>().FirstOrDefault(c => new[] { "Yes", "Open" }.Contains(c.Text.Replace("&", "")));
+					if (b != null) f.BeginInvoke((MethodInvoker)b.PerformClick);
+				}
+			};
+			t.Start();
+			Ks.Consult.formMain main = new Ks.Consult.formMain();
+			Db005.Click(new frmDBService(), "btnImport_Click");
+			t.Stop();
+			main.Dispose();
+			Torbetra.Windows.Forms.MainForm.Form = null;
+			System.Data.SQLite.SQLiteConnection.ClearAllPools();
+
+			Assert.Empty(files);
+			Assert.Equal("Василёк", new Consulting.Query().ql.ExecuteQueryScalar("SELECT Name FROM consOrganizationTable").ToString());
+			using (System.Data.SQLite.SQLiteConnection c = new System.Data.SQLite.SQLiteConnection("Data Source=" + System.IO.Path.Combine(Application.StartupPath, "LocalDB.db.bak")))
+			{
+				c.Open();
+				System.Data.SQLite.SQLiteCommand cmd = c.CreateCommand();
+				cmd.CommandText = "SELECT Name FROM consOrganizationTable";
+				Assert.Equal("Ромашка", cmd.ExecuteScalar());
+			}
+			System.Data.SQLite.SQLiteConnection.ClearAllPools();
+			System.IO.File.Delete(empty);
+			System.IO.File.Delete(other);
+		}
+
 		[Fact]
 		public void MergeAnotherLocalDb_CopiesTheChosenOrganisationAndItsEmployees()
 		{
