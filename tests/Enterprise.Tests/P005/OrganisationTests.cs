@@ -411,6 +411,32 @@ namespace Enterprise.Tests.P005
 			Assert.Contains("Ручки, карандаши", list.Rows.Cast<DataRow>().Select(r => r["Subj"].ToString()));
 		}
 
+		/// <summary>
+		/// Черновик и закупка другого способа с той же датой и номенклатурой в сумму точки не входят;
+		/// закупка, завершённая сегодня (дата хранится со временем), входит.
+		/// </summary>
+		[Fact]
+		public void Planning_SumsOnlyFinishedQuotesOfTheDay_NotDraftsOrOtherTypes()
+		{
+			Setup(userTypes.customer, true);
+			string day = DateTime.Today.AddDays(-5).ToString("yyyy-MM-dd");
+			foreach (object[] p in new[] { new object[] { 2, 0, "120000", day }, new object[] { 2, 1, "50000", day }, new object[] { 5, 0, "70000", day },
+				new object[] { 2, 0, "30000", DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss") } })
+			{
+				SortedList sl = new SortedList { { "@ID", Guid.NewGuid().ToString() }, { "@Org", orgId }, { "@T", p[0] }, { "@D", p[1] }, { "@Sum", p[2] }, { "@End", p[3] } };
+				ql.ExecuteNonQuery(@"INSERT INTO consPurchaseTable (ID, OrganizationID, Subject, TypeID, SumFinish, ProjectEndDate, IsDraft, NomenclatureID)
+					VALUES (@ID, @Org, 'Бумага', @T, @Sum, @End, @D, 1)", sl);
+			}
+			planningData pd = new planningData(new Consulting.Query(), 2);
+			using (Dialogs d = new Dialogs())
+			{
+				pd.exec();
+				Assert.Empty(d.Messages);
+			}
+			pd.Projects(1);
+			Assert.Equal(new double[] { 30000, 120000 }, pd.PurchasetList.Cast<planningData.PurchInfo>().Select(i => i.sum).ToArray());
+		}
+
 		[Fact]
 		public void SwitchUserType_NeedsAChoiceThenStoresIt()
 		{
