@@ -1356,7 +1356,7 @@ namespace Consulting
             this.teEmail.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
             this.teEmail.Location = new Point(108, 27);
             this.teEmail.Name = "teEmail";
-            this.teEmail.Properties.Mask.EditMask = "[a-zA-Z]{0,40}@[a-zA-Z]{0,40}.[a-zA-Z]{0,10}";
+            this.teEmail.Properties.Mask.EditMask = "[a-zA-Z0-9._%+-]+@[a-zA-Z0-9-]+(\\.[a-zA-Z0-9-]+)+";
             this.teEmail.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.teEmail.Size = new Size(337, 20);
             this.teEmail.TabIndex = 6;
