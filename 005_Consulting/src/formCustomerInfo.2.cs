@@ -328,8 +328,18 @@ namespace Consulting
                 // put the row back in the same slot.
                 slParams.Add("@DocType", index);
 
-                // The whole file is read into memory and stored as a blob.
-                byte[] data = File.ReadAllBytes(openAttachFileDialog.FileName);
+                // The whole file is read into memory and stored as a blob. A read failure is shown
+                // and nothing is stored.
+                byte[] data;
+                try
+                {
+                    data = File.ReadAllBytes(openAttachFileDialog.FileName);
+                }
+                catch (Exception exp)
+                {
+                    MessageBox.Show(exp.Message);
+                    return "";
+                }
 
                 dict.Add("@Data", data);
 
