@@ -439,6 +439,31 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void Lot_EditedWithoutPickingFirmsAgain_KeepsThem_AndAClearedDateStaysCleared()
+		{
+			Setup(userTypes.customer);
+			string id = WizardProject("Поставка бумаги", "50000")["ID"].ToString();
+			SortedList p = new SortedList { { "@O", orgId }, { "@P", id } };
+			ql.ExecuteNonQuery("UPDATE consLotTable SET OrganizerID = @O, CustomerID = @O, SupplyPeriod = '2027-03-01' WHERE PurchaseID = @P", p);
+			formPurchaseProject f = new formPurchaseProject(new Consulting.Query(), 1, id);
+			Db005.Call(f, "fillLotsPage");
+			DataRow row = Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvLots").GetDataRow(0);
+			// «Изменить» лота: другой номер, срок поставки стёрт, организатор и заказчик не выбираются заново.
+			Timer t = Db005.AnswerDialogs(null, "OK");
+			formEditLot fl = new formEditLot(new Consulting.Query(), 1, id, ref row);
+			Ctl<TextEdit>(fl, "edLotNumber").Text = "2";
+			Ctl<DateEdit>(fl, "edSupplyPeriod").EditValue = null;
+			Db005.Click(fl, "btnOK_Click");
+			// Тот же лот снова из той же карточки.
+			formEditLot again = new formEditLot(new Consulting.Query(), 1, id, ref row);
+			t.Stop();
+
+			DataTable dt = ql.ExecuteQuery("SELECT LotNumber, OrganizerID, CustomerID, SupplyPeriod FROM consLotTable WHERE PurchaseID = @P", p);
+			Assert.Equal(new object[] { "2", orgId, orgId, DBNull.Value }, dt.Rows[0].ItemArray);
+			Assert.Null(Ctl<DateEdit>(again, "edSupplyPeriod").EditValue);
+		}
+
+		[Fact]
 		public void DateStepInfo_MixedIntervalWithoutGapInterval_CountsWorkingDays()
 		{
 			UserControlBase._dtHolidaysCalendar = new DataTable();
