@@ -327,6 +327,22 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void PurchaseStep_WithoutStageDates_OpensWithItsAttachments()
+		{
+			Setup(userTypes.customer);
+			string id = Guid.NewGuid().ToString();
+			SortedList p = new SortedList { { "@ID", id } };
+			ql.ExecuteNonQuery("INSERT INTO consPurchaseTable (ID, OrganizationID, Subject, TypeID) VALUES (@ID, '" + orgId + "', 'Поставка стульев', 1)", p);
+			ql.ExecuteNonQuery("INSERT INTO consAttachmentPurchaseTable (ID, FileName, PurchaseID, CreateDate) VALUES ('a1', 'Смета.txt', @ID, current_timestamp)", p);
+			Timer t = Db005.AnswerDialogs(null, "OK");
+			formPurchaseStep f = new formPurchaseStep(new Consulting.Query(), 1, id, 2, "");
+			t.Stop();
+
+			DataTable dt = (DataTable)Ctl<DevExpress.XtraGrid.GridControl>(f, "gcAttachment").DataSource;
+			Assert.Equal("Смета.txt", dt.Rows.Cast<DataRow>().Single()["FileName"]);
+		}
+
+		[Fact]
 		public void ProjectDocuments_FromProjectBarListsItsAttachments()
 		{
 			Setup(userTypes.customer);
