@@ -343,6 +343,34 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void PurchaseStep_AttachmentThatFailedToLoad_IsStoredBySavingAgain_EachOnce()
+		{
+			Setup(userTypes.customer);
+			string id = WizardProject("Поставка стульев", "70000")["ID"].ToString();
+			string[] files = { Path.Combine(Path.GetTempPath(), "Смета-" + Guid.NewGuid().ToString("N") + ".txt"), Path.Combine(Path.GetTempPath(), "Договор-" + Guid.NewGuid().ToString("N") + ".txt") };
+			File.WriteAllText(files[0], "Смета на стулья");
+			formPurchaseStep f = new formPurchaseStep(new Consulting.Query(), 1, id, 2, "");
+			// Два вложения, как их добавляет acAttachmentAdd; второго файла на диске ещё нет.
+			DataTable att = Db005.Field<DataTable>(f, "dtAttachment");
+			foreach (string file in files)
+			{
+				DataRow r = att.NewRow();
+				r["FileName"] = file;
+				r["CreateDate"] = DateTime.Now;
+				att.Rows.Add(r);
+			}
+			Timer t = Db005.AnswerDialogs(null, "OK");
+			Assert.False((bool)Db005.Call(f, "acSave"));
+			File.WriteAllText(files[1], "Договор поставки");
+			Assert.True((bool)Db005.Call(f, "acSave"));
+			t.Stop();
+			foreach (string file in files) File.Delete(file);
+
+			DataTable dt = ql.ExecuteQuery("SELECT FileName FROM consAttachmentPurchaseTable WHERE PurchaseID = @P", new SortedList { { "@P", id } });
+			Assert.Equal(files, dt.Rows.Cast<DataRow>().Select(r => r["FileName"].ToString()).ToArray());
+		}
+
+		[Fact]
 		public void ProjectDocuments_FromProjectBarListsItsAttachments()
 		{
 			Setup(userTypes.customer);
