@@ -702,7 +702,7 @@ namespace Torbetra.Windows.Forms
         {
             switch (message.Msg)
             {
-                #region WM_SHOWWINDOW
+                #region WM_CREATE
                 case 1:
                     if (this.EnableWaves)
                     {
@@ -726,7 +726,7 @@ namespace Torbetra.Windows.Forms
                     break;
                 #endregion
 
-                #region WM_NCDESTROY
+                #region WM_CLOSE
                 case 16:
                     Free();
                     break;
