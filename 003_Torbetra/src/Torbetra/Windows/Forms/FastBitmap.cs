@@ -12,11 +12,9 @@ namespace Torbetra.Windows.Forms
     {
         private Bitmap _bitmap;
         private BitmapData _data;
-        private readonly int _bytesPerPixel;
 
         public FastBitmap(Bitmap bitmap, int bytesPerPixel)
         {
-            _bytesPerPixel = bytesPerPixel;
             PixelFormat format = bytesPerPixel == 3 ? PixelFormat.Format24bppRgb : PixelFormat.Format32bppArgb;
             _bitmap = new Bitmap(bitmap.Width, bitmap.Height, format);
             using (Graphics g = Graphics.FromImage(_bitmap))
