@@ -1011,7 +1011,7 @@ namespace Torbetra.Windows.Forms
 
 				if (SelectedDayInWeek < 7)
 				{
-					Point p = new Point((int)rect.X + (int)rect.Width / 2, (int)rect.Y + (int)rect.Height / 4 + 1);
+					Point p = new Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 4 + 1);
 					for (int i = 30; i > 2; i -= 2)
 					{
 						gr.FillEllipse(bkbr, p.X - (i / 2), p.Y - (i / 2), i, i);

@@ -160,8 +160,8 @@ namespace Torbetra.Windows.Forms
             int height;
 
             // With no border, Size equals the client size, so this covers the whole form.
-            width = (int)(this.Size.Width);
-            height = (int)(this.Size.Height);
+            width = this.Size.Width;
+            height = this.Size.Height;
 
 
             DrawBorder(e.Graphics, new Rectangle(x, y, width, height));

@@ -23,7 +23,7 @@ namespace Torbetra.Windows.Forms
             {
                 // An explicit name takes precedence, and the designer Tag is the fallback.
                 if (_AttributeName != null)
-                    return (string)_AttributeName;
+                    return _AttributeName;
 
                 return Tag as string;
             }

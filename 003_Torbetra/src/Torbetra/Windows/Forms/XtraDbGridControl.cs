@@ -440,7 +440,7 @@ namespace Torbetra.Windows.Forms
                 string version = "";
                 try
                 {
-                    version = ConfigurationManager.AppSettings["CurrentVersion"] as string;
+                    version = ConfigurationManager.AppSettings["CurrentVersion"];
                 }
                 catch { }
                 
@@ -468,7 +468,7 @@ namespace Torbetra.Windows.Forms
                 string version = "";
                 try
                 {
-                    version = ConfigurationManager.AppSettings["CurrentVersion"] as string;
+                    version = ConfigurationManager.AppSettings["CurrentVersion"];
                 }
                 catch { }
                 _DefSaveStatePath = Path.Combine(
