@@ -136,7 +136,7 @@ namespace CyraTia.DataBase
 		/// </summary>
 		public object Run(params object[] param)
 		{
-			return base.Run((object)param);
+			return base.Run(param);
 		}
 		/// <summary>
 		/// Запуск на сервере

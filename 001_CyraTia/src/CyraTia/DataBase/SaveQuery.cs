@@ -51,7 +51,7 @@ namespace CyraTia.DataBase
         /// </summary>
         public object Run(params object[] param)
         {
-        	return base.Run((object)param);
+        	return base.Run(param);
         }
         /// <summary>
         /// Runs on the executing side. _obj is an object array whose first element is a Command.

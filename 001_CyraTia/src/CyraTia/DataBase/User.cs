@@ -277,7 +277,7 @@ namespace CyraTia.DataBase
 						UserRole ur = o as UserRole;
 						if (ur == null) continue;
 						if (ur.ExpireDateTime != DateTime.MinValue && ur.ExpireDateTime < DateTime.Now) continue;
-						Role role = Role.Fetch(ur.RoleID) as Role;
+						Role role = Role.Fetch(ur.RoleID);
 						if (role != null) roles.Add(role);
 					}
 			}
