@@ -6,7 +6,7 @@ namespace Consulting.Admin
     {
         /// <summary>
         /// Разметка консоли администратора: лента (группы действий разделов), навигатор разделов
-        /// слева и страницы разделов (tcAdmin) справа. Обработчики — в formAdmin.2–.4.
+        /// слева и страницы разделов (tcAdmin) справа. Обработчики — в других частях formAdmin.
         /// </summary>
         private void InitializeComponent()
         {
