@@ -18,8 +18,8 @@ namespace Consulting
 {
     /// <summary>
     /// Действия карточки проекта поставки: загрузка, просмотр, вложения, документы, лоты и товары,
-    /// экспорт. Повторяют действия карточки проекта закупки (formPurchaseProject.6/.2/.4)
-    /// на таблицах поставщика.
+    /// экспорт. Повторяют действия карточки проекта закупки (formPurchaseProject.InitAndAttachments,
+    /// .Pages, .QualifierAndExport) на таблицах поставщика.
     /// </summary>
     public partial class formPurchaseProjectSupplier
     {
