@@ -175,7 +175,7 @@ namespace Consulting
             // 
             // beTradingPlatform
             // 
-            this.beTradingPlatform.Location = new System.Drawing.Point(151, templateCount);
+            this.beTradingPlatform.Location = new System.Drawing.Point(151, 12);
             this.beTradingPlatform.Name = "beTradingPlatform";
             this.beTradingPlatform.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
@@ -199,7 +199,7 @@ namespace Consulting
             this.btnTemplateDel.Location = new System.Drawing.Point(487, 71);
             this.btnTemplateDel.Name = "btnTemplateDel";
             this.btnTemplateDel.Size = new System.Drawing.Size(130, 23);
-            this.btnTemplateDel.TabIndex = templateCount;
+            this.btnTemplateDel.TabIndex = 12;
             this.btnTemplateDel.Text = "Удалить";
             this.btnTemplateDel.Click += new System.EventHandler(this.btnTemplateDel_Click);
             // 

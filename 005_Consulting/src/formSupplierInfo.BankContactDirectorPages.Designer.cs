@@ -217,7 +217,7 @@ namespace Consulting {
             this.labelControl38.Location = new System.Drawing.Point(16, 52);
             this.labelControl38.Name = "labelControl38";
             this.labelControl38.Size = new System.Drawing.Size(118, 13);
-            this.labelControl38.TabIndex = templateCount;
+            this.labelControl38.TabIndex = 12;
             this.labelControl38.Text = "Юридический адрес";
             // 
             // labelControl36
@@ -229,7 +229,7 @@ namespace Consulting {
             this.labelControl36.Location = new System.Drawing.Point(16, 235);
             this.labelControl36.Name = "labelControl36";
             this.labelControl36.Size = new System.Drawing.Size(98, 13);
-            this.labelControl36.TabIndex = templateCount;
+            this.labelControl36.TabIndex = 12;
             this.labelControl36.Text = "Почтовый адрес";
             // 
             // labelControl35
@@ -239,7 +239,7 @@ namespace Consulting {
             this.labelControl35.Location = new System.Drawing.Point(169, 235);
             this.labelControl35.Name = "labelControl35";
             this.labelControl35.Size = new System.Drawing.Size(136, 13);
-            this.labelControl35.TabIndex = templateCount;
+            this.labelControl35.TabIndex = 12;
             this.labelControl35.Text = "Совпадает с юридическим";
             // 
             // labelControl14
@@ -454,7 +454,7 @@ namespace Consulting {
             this.labelControl26.Location = new System.Drawing.Point(45, 99);
             this.labelControl26.Name = "labelControl26";
             this.labelControl26.Size = new System.Drawing.Size(85, 13);
-            this.labelControl26.TabIndex = templateCount;
+            this.labelControl26.TabIndex = 12;
             this.labelControl26.Text = "Название банка:";
             // 
             // labelControl25

@@ -412,7 +412,7 @@ namespace Consulting
             this.teINN.Properties.Mask.EditMask = "\\d{10,12}";
             this.teINN.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.teINN.Properties.Mask.ShowPlaceHolders = false;
-            this.teINN.Properties.MaxLength = templateCount;
+            this.teINN.Properties.MaxLength = 12;
             this.teINN.Size = new System.Drawing.Size(167, 20);
             this.teINN.TabIndex = 0;
             // 

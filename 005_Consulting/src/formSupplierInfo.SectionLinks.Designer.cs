@@ -166,7 +166,7 @@ namespace Consulting
 
             this.peApplication.Cursor = System.Windows.Forms.Cursors.Hand;
             this.peApplication.EditValue = ((object)(resources.GetObject("peApplication.EditValue")));
-            this.peApplication.Location = new System.Drawing.Point(templateCount, 155);
+            this.peApplication.Location = new System.Drawing.Point(12, 155);
             this.peApplication.Name = "peApplication";
             this.peApplication.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.peApplication.Properties.Appearance.Options.UseBackColor = true;
@@ -178,7 +178,7 @@ namespace Consulting
 
             this.peBank.Cursor = System.Windows.Forms.Cursors.Hand;
             this.peBank.EditValue = ((object)(resources.GetObject("peBank.EditValue")));
-            this.peBank.Location = new System.Drawing.Point(templateCount, 215);
+            this.peBank.Location = new System.Drawing.Point(12, 215);
             this.peBank.Name = "peBank";
             this.peBank.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.peBank.Properties.Appearance.Options.UseBackColor = true;
@@ -215,7 +215,7 @@ namespace Consulting
             this.peDocument2acc.Click += new System.EventHandler(this.lblDoc2Acc_Click);
             this.peMap.Cursor = System.Windows.Forms.Cursors.Hand;
             this.peMap.EditValue = ((object)(resources.GetObject("peMap.EditValue")));
-            this.peMap.Location = new System.Drawing.Point(templateCount, 185);
+            this.peMap.Location = new System.Drawing.Point(12, 185);
             this.peMap.Name = "peMap";
             this.peMap.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.peMap.Properties.Appearance.Options.UseBackColor = true;
@@ -227,7 +227,7 @@ namespace Consulting
 
             this.peCustomer.Cursor = System.Windows.Forms.Cursors.Hand;
             this.peCustomer.EditValue = ((object)(resources.GetObject("peCustomer.EditValue")));
-            this.peCustomer.Location = new System.Drawing.Point(templateCount, 245);
+            this.peCustomer.Location = new System.Drawing.Point(12, 245);
             this.peCustomer.Name = "peCustomer";
             this.peCustomer.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.peCustomer.Properties.Appearance.Options.UseBackColor = true;
@@ -345,7 +345,7 @@ namespace Consulting
 
             this.peDirector.Cursor = System.Windows.Forms.Cursors.Hand;
             this.peDirector.EditValue = ((object)(resources.GetObject("peDirector.EditValue")));
-            this.peDirector.Location = new System.Drawing.Point(templateCount, 275);
+            this.peDirector.Location = new System.Drawing.Point(12, 275);
             this.peDirector.Name = "peDirector";
             this.peDirector.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.peDirector.Properties.Appearance.Options.UseBackColor = true;
@@ -445,7 +445,7 @@ namespace Consulting
             // 
             this.peDoc.Cursor = System.Windows.Forms.Cursors.Hand;
             this.peDoc.EditValue = ((object)(resources.GetObject("peDoc.EditValue")));
-            this.peDoc.Location = new System.Drawing.Point(templateCount, 305);
+            this.peDoc.Location = new System.Drawing.Point(12, 305);
             this.peDoc.Name = "peDoc";
             this.peDoc.Properties.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.peDoc.Properties.Appearance.Options.UseBackColor = true;
