@@ -25,9 +25,7 @@ namespace Ks.Consult
             User user = null;
             try
             {
-                User saved = processor.Logon(teUser.Text.Trim(), tePassword.Text, "Консалтинг; " + Environment.MachineName);
-                if (saved != null && saved.IsAuthenticated)
-                    user = saved;
+                user = processor.Logon(teUser.Text.Trim(), tePassword.Text, "Консалтинг; " + Environment.MachineName);
             }
             catch (Exception ex)
             {
