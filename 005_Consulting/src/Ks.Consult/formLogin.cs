@@ -35,7 +35,7 @@ namespace Ks.Consult
 
             if (user == null || !user.IsAuthenticated)
             {
-                XtraMessageBoxShow("Неверное имя пользователя или пароль.");
+                ShowWarning("Неверное имя пользователя или пароль.");
                 tePassword.Text = "";
                 tePassword.Focus();
                 return;
@@ -82,7 +82,7 @@ namespace Ks.Consult
             Close();
         }
 
-        private void XtraMessageBoxShow(string text)
+        private void ShowWarning(string text)
         {
             MessageBox.Show(this, text, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
