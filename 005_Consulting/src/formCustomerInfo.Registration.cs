@@ -362,25 +362,11 @@ namespace Consulting
                System.Data.DataRow dr = dt.NewRow();
                dr["Thumbprint"] = cert.Thumbprint;
                string str;
-               if (cert.SubjectName.Name.IndexOf(",", cert.SubjectName.Name.IndexOf("CN=") + 1) != -1)
-               {
-                  // Takes the CN value up to the next comma, e.g. "CN=Test, O=Org" → "Test".
-                  // Without a comma after it (CN last, e.g. "O=Org, CN=Test") it takes everything after "CN=".
-                  str = GetCommonName(cert.SubjectName.Name);
-               }
-               else
-               {
-                  str = GetCommonName(cert.SubjectName.Name);
-               }
+               // Takes the CN value up to the next comma, e.g. "CN=Test, O=Org" → "Test".
+               // Without a comma after it (CN last, e.g. "O=Org, CN=Test") it takes everything after "CN=".
+               str = GetCommonName(cert.SubjectName.Name);
                dr["Subject"] = str;
-               if (cert.IssuerName.Name.IndexOf(",", cert.IssuerName.Name.IndexOf("CN=") + 1) != -1)
-               {
-                  str = GetCommonName(cert.IssuerName.Name);
-               }
-               else
-               {
-                  str = GetCommonName(cert.IssuerName.Name);
-               }
+               str = GetCommonName(cert.IssuerName.Name);
                dr["Issuer"] = str;
                dr["End"] = cert.NotAfter.ToString();
                dr["Start"] = cert.NotBefore.ToString();
