@@ -1204,7 +1204,6 @@ namespace Consulting
         public byte[] zipping(string str, int compression_level)
         {
             System.Text.UTF8Encoding utf = new System.Text.UTF8Encoding();
-            byte[] bytes = utf.GetBytes(str);
 
             using (System.IO.MemoryStream memo_stream = new System.IO.MemoryStream())
             {
@@ -1258,9 +1257,6 @@ namespace Consulting
 
         public string unzipping(byte[] file)
         {
-            int size = 4096;
-            byte[] data = new byte[4096];
-
             System.Text.UTF8Encoding utf = new System.Text.UTF8Encoding();
             System.IO.MemoryStream stremIn = new System.IO.MemoryStream(file);
 
