@@ -41,7 +41,7 @@ namespace Consulting
 
                 organizationID = query.ql.ExecuteQueryScalar("SELECT ID FROM consOrganizationTable WHERE IsMain=1", null);
 
-                if (action == 0)
+                if (action == (int)actions.add)
                 {
                     PurchaseID = Guid.NewGuid().ToString();
                     SortedList sl = new SortedList();
@@ -90,13 +90,13 @@ namespace Consulting
                         DisableControl(childControl, action);
                 }
             }
-            luPurchaseType.Properties.ReadOnly = action == 2;
-            btnOK.Visible = action != 2;
+            luPurchaseType.Properties.ReadOnly = action == (int)actions.view;
+            btnOK.Visible = action != (int)actions.view;
         }
 
         private static void DisableControl(Control c, int action)
         {
-            if (action != 2)
+            if (action != (int)actions.view)
                 return;
             if (c is DevExpress.XtraEditors.TextEdit && !(c is DevExpress.XtraEditors.ButtonEdit))
                 (c as DevExpress.XtraEditors.BaseEdit).Properties.ReadOnly = true;
@@ -239,7 +239,7 @@ namespace Consulting
             frmTemplate.ShowDialog(MainForm.Form);
             if (frmTemplate.Result)
             {
-                formDocumentPrint fdp = new formDocumentPrint(query, 0, PurchaseID, frmTemplate.templateID);
+                formDocumentPrint fdp = new formDocumentPrint(query, (int)actions.add, PurchaseID, frmTemplate.templateID);
                 if (fdp.dialogQuestion == DialogResult.OK)
                     fdp.ShowDialog(MainForm.Form);
                 fillDocument();
@@ -349,7 +349,7 @@ namespace Consulting
 
         private void gvLots_DoubleClick(object sender, EventArgs e)
         {
-            if (currentMode != 2)
+            if (currentMode != (int)actions.view)
                 btnEditLot_Click(sender, e);
         }
 
@@ -394,7 +394,7 @@ namespace Consulting
 
         private void gvGoods_DoubleClick(object sender, EventArgs e)
         {
-            if (currentMode != 2)
+            if (currentMode != (int)actions.view)
                 btnEditGood_Click(sender, e);
         }
 
