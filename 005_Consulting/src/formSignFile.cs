@@ -54,7 +54,7 @@ namespace Consulting
         }
 
         /// <summary>
-        /// Подписывает файл сертификатом с отпечатком thumbprint; возвращает путь к подписи.
+        /// Подписывает файл сертификатом certificate; возвращает путь к подписи.
         /// </summary>
         internal static string SignFile(string fileName, X509Certificate2 certificate)
         {
