@@ -397,7 +397,7 @@ namespace Consulting
             }
 
             // This join is added as soon as any of these filters is set, and PurchaseTypeID is
-            // selected with it. The column is read back in line 435 only when NeedPurchaseType is
+            // selected with it. The column is read back below only when NeedPurchaseType is
             // true.
             if ((DocType != -1) || (UserType != -1) || (QualifierID != -1) || (stepID != -1) || this.NeedPurchaseType)
             {

@@ -258,7 +258,7 @@ namespace Consulting
                 if (table_name == "consTemplate" + UserControlBase.getSupplierAppendix + "Table")
                 {
                     // Column 1 of a list item holds the template ID. The copy reuses the source
-                    // template's ZippedData, read at line 225.
+                    // template's ZippedData, read below.
                     gTemplate = new GetTemplates(UserControlBase.getUserObjectType, lvTemplate.SelectedItems[0].SubItems[1].Text);
        
                     newSql = "INSERT INTO " + table_name + @"
