@@ -21,12 +21,10 @@ namespace Torbetra.Web.Controls
                 try
                 {
                     
-                    WebChart chart = (WebChart)rc;
-                    MemoryStream imgStream = chart.RenderWebChartImage();
+                    MemoryStream imgStream = rc.RenderWebChartImage();
                     imgStream.WriteTo(context.Response.OutputStream);
-                    chart.Dispose();
+                    rc.Dispose();
                     imgStream.Close();
-                    chart = null;
                     context.ClearError();
                     context.Response.ContentType = rc.HtmlContentType;
                     context.Response.StatusCode = 200;
