@@ -141,7 +141,7 @@ namespace StockExchange
                     {
                         // These stock ids are laid out in this order. Position decides the left or
                         // right placement in GenerateIndexesBlock.
-                        int[] indexesArray = { 1352, 1343, 1334 };
+                        int[] indexesArray = { StockControl.MicexGosBond, StockControl.MicexMunBond, StockControl.MicexCorpBonds };
                         indexesBlock = GenerateIndexesBlock(dt, indexesArray);
                     }
                     catch (Exception ex)
