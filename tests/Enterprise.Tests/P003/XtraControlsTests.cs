@@ -200,6 +200,31 @@ namespace Enterprise.Tests.P003
 		}
 
 		[Fact]
+		public void ModernCalendar_MonthButtonsKeepTheSelectedDateShown()
+		{
+			ModernCalendar calendar = new ModernCalendar { Size = new System.Drawing.Size(210, 180) };
+			using (Host(calendar))
+			{
+				// Высота на один месяц и на несколько: стрелки сдвигают показ на месяц вместе с датой.
+				foreach (int height in new[] { 180, 480 })
+				{
+					calendar.Height = height;
+					calendar.Date = new DateTime(2024, 3, 10);
+					foreach (string name in new[] { "buttonMore", "buttonMore", "buttonMore" })
+					{
+						DateTime before = Field<DateTime>(calendar, "firstDate");
+						object button = Field<object>(calendar, name);
+						button.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(button, null);
+						DateTime first = Field<DateTime>(calendar, "firstDate");
+						Assert.Equal(before.AddMonths(1), first);
+						Assert.True(first <= calendar.Date && calendar.Date < first.AddMonths(calendar.MonthsViewed),
+							calendar.Date.ToString("dd.MM.yyyy") + " не виден: показано " + calendar.MonthsViewed + " мес. с " + first.ToString("dd.MM.yyyy"));
+					}
+				}
+			}
+		}
+
+		[Fact]
 		public void RainWaves_ClickBesideTheSmallerPicture_DoesNotThrow()
 		{
 			using (PictureBoxRainWaves waves = new PictureBoxRainWaves { Size = new System.Drawing.Size(300, 200) })

@@ -598,8 +598,8 @@ namespace Torbetra.Windows.Forms
         {
             // AddMonths clamps the day to the target month. DateChanged is raised here with the
             // button as sender, while OnDateChanged passes this.
-            Date = Date.AddMonths(1);
             firstDate = firstDate.AddMonths(1);
+            Date = Date.AddMonths(1);
             if (this.DateChanged != null)
             {
                 this.DateChanged(sender, EventArgs.Empty);
