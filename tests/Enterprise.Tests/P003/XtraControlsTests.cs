@@ -210,13 +210,13 @@ namespace Enterprise.Tests.P003
 				{
 					calendar.Height = height;
 					calendar.Date = new DateTime(2024, 3, 10);
-					foreach (string name in new[] { "buttonMore", "buttonMore", "buttonMore" })
+					foreach (string name in new[] { "buttonMore", "buttonMore", "buttonMore", "buttonLess", "buttonLess", "buttonLess", "buttonLess" })
 					{
 						DateTime before = Field<DateTime>(calendar, "firstDate");
 						object button = Field<object>(calendar, name);
 						button.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(button, null);
 						DateTime first = Field<DateTime>(calendar, "firstDate");
-						Assert.Equal(before.AddMonths(1), first);
+						Assert.Equal(before.AddMonths(name == "buttonMore" ? 1 : -1), first);
 						Assert.True(first <= calendar.Date && calendar.Date < first.AddMonths(calendar.MonthsViewed),
 							calendar.Date.ToString("dd.MM.yyyy") + " не виден: показано " + calendar.MonthsViewed + " мес. с " + first.ToString("dd.MM.yyyy"));
 					}

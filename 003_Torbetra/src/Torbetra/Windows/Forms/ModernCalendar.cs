@@ -609,8 +609,8 @@ namespace Torbetra.Windows.Forms
 
         private void ButtonLessClick(object sender, EventArgs e)
         {
-            Date = Date.AddMonths(-1);
             firstDate = firstDate.AddMonths(-1);
+            Date = Date.AddMonths(-1);
             if (this.DateChanged != null)
             {
                 this.DateChanged(sender, EventArgs.Empty);
