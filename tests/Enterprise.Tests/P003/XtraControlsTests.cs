@@ -225,6 +225,20 @@ namespace Enterprise.Tests.P003
 		}
 
 		[Fact]
+		public void PictureBoxes_CreatingTheHandle_RaisesHandleCreated()
+		{
+			foreach (PictureBox box in new PictureBox[] { new FireBox(), new PictureBoxRainWaves() })
+			{
+				bool created = false;
+				box.HandleCreated += (s, e) => created = true;
+				using (Host(box))
+				{
+					Assert.True(created, box.GetType().Name);
+				}
+			}
+		}
+
+		[Fact]
 		public void RainWaves_ClickBesideTheSmallerPicture_DoesNotThrow()
 		{
 			using (PictureBoxRainWaves waves = new PictureBoxRainWaves { Size = new System.Drawing.Size(300, 200) })

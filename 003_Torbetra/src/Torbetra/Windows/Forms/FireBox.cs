@@ -704,6 +704,7 @@ namespace Torbetra.Windows.Forms
             {
                 #region WM_CREATE
                 case 1:
+                    base.WndProc(ref message);
                     if (this.EnableWaves)
                     {
                         // In a remote session the waves are switched off through the property,

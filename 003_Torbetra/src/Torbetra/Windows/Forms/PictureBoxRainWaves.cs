@@ -864,6 +864,7 @@ namespace Torbetra.Windows.Forms
             switch (message.Msg)
             {
                 case WM_CREATE:
+                    base.WndProc(ref message);
                     if (EnableWaves)
                     {
                         // In a remote session waves are switched off, and the setter frees any
