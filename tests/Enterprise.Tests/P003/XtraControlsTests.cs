@@ -225,16 +225,19 @@ namespace Enterprise.Tests.P003
 		}
 
 		[Fact]
-		public void PictureBoxes_CreatingTheHandle_RaisesHandleCreated()
+		public void PictureBoxes_CreatingAndDestroyingTheHandle_RaiseTheirEvents()
 		{
 			foreach (PictureBox box in new PictureBox[] { new FireBox(), new PictureBoxRainWaves() })
 			{
-				bool created = false;
+				bool created = false, destroyed = false;
 				box.HandleCreated += (s, e) => created = true;
+				box.HandleDestroyed += (s, e) => destroyed = true;
 				using (Host(box))
 				{
 					Assert.True(created, box.GetType().Name);
 				}
+				Assert.True(destroyed, box.GetType().Name);
+				Assert.False(box.IsHandleCreated, box.GetType().Name);
 			}
 		}
 

@@ -724,6 +724,7 @@ namespace Torbetra.Windows.Forms
                 #region WM_DESTROY
                 case 2:
                     Free();
+                    base.WndProc(ref message);
                     break;
                 #endregion
 

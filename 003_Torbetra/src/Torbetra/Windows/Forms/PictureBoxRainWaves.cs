@@ -885,6 +885,7 @@ namespace Torbetra.Windows.Forms
                     return;
                 case WM_DESTROY:
                     Free();
+                    base.WndProc(ref message);
                     return;
                 case WM_CLOSE:
                     Free();
