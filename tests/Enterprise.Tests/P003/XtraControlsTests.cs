@@ -224,6 +224,32 @@ namespace Enterprise.Tests.P003
 			}
 		}
 
+		class ConfirmedChoice : Form, CyraTia.IDbListBaseControl
+		{
+			public BaseObject SelectedObject { get; set; }
+
+			protected override void OnLoad(EventArgs e)
+			{
+				base.OnLoad(e);
+				SelectedObject = CyraTia.DataBase.Region.CreateInstance();
+				BeginInvoke(new MethodInvoker(delegate { DialogResult = DialogResult.OK; }));
+			}
+		}
+
+		[Fact]
+		public void LinkBox_ChoiceConfirmedWithNoObjectBound_RaisesDropDownClosed()
+		{
+			XtraDbLinkBox box = new XtraDbLinkBox { LinkFormType = typeof(ConfirmedChoice), AttributeName = @"Parent\Name" };
+			using (Host(box))
+			{
+				bool closed = false;
+				box.DropDownClosed += (s, e) => closed = true;
+				box.ShowPopupContent();
+				Assert.True(closed);
+				Assert.Equal("", box.Text);
+			}
+		}
+
 		[Fact]
 		public void PictureBoxes_CreatingAndDestroyingTheHandle_RaiseTheirEvents()
 		{

@@ -310,11 +310,11 @@ namespace Torbetra.Windows.Forms
                 if ((d == DialogResult.OK) && (f is IDbListBaseControl))
                 {
                     // With a multi-step path, the choice is stored in the first step of the bound
-                    // Object, so Object must be set by now. With a single step, the choice
-                    // replaces Object itself.
+                    // Object, and is not kept while no Object is bound. With a single step, the
+                    // choice replaces Object itself.
                     if ((p != null) && (p.Steps.Count > 1))
                     {
-                        Object[p.Steps[0]] = (f as IDbListBaseControl).SelectedObject;
+                        if (Object != null) Object[p.Steps[0]] = (f as IDbListBaseControl).SelectedObject;
                     }
                     else
                         Object = (f as IDbListBaseControl).SelectedObject;
