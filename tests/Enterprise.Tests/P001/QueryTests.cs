@@ -57,6 +57,19 @@ namespace Enterprise.Tests.P001
 		}
 
 		[Fact]
+		public void Query_Clone_OrderAndGroupAddedToCloneLeaveOriginal()
+		{
+			Query q = new Query(LogonHistory.TypeObject);
+			q.OrderBy.Add(LogonHistory.aDateTime, true);
+			BaseQuery c = q.Clone();
+			c.OrderBy.Add(LogonHistory.aHost, false);
+			c.GroupBy.Add(LogonHistory.aHost);
+			Assert.Single(q.OrderBy);
+			Assert.Empty(q.GroupBy);
+			Assert.Equal(2, c.OrderBy.Count);
+		}
+
+		[Fact]
 		public void Query_CriteriaAndOrJoinOrderPaging_AndQueryValueTable()
 		{
 			Seed();

@@ -1036,8 +1036,8 @@ namespace CyraTia.DataBase
                 qy._Condition = _Condition == null ? null : _Condition.Clone();
                 qy._Criterion = _Criterion;
 
-                qy._OrderBy = _OrderBy;
-                qy._GroupBy = _GroupBy;
+                qy._OrderBy = _OrderBy == null ? null : _OrderBy.Clone();
+                qy._GroupBy = _GroupBy == null ? null : _GroupBy.Clone();
 
                 qy._Top = _Top;
                 qy._Distinct = _Distinct;

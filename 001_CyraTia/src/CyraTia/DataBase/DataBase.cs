@@ -791,6 +791,15 @@ namespace CyraTia.DataBase
             }
         }
 
+        public OrderByCollection Clone()
+        {
+            OrderByCollection clone = new OrderByCollection();
+            clone.QueryKey = QueryKey;
+            clone._QueryAlias = _QueryAlias;
+            clone.AddRange(ConvertAll(order_by => order_by.Clone()));
+            return clone;
+        }
+
         #endregion Сериализация / Де-Сериализация
 
     }
@@ -930,6 +939,15 @@ namespace CyraTia.DataBase
                 column.Read(reader);
                 base.Add(column);
             }
+        }
+
+        public GroupByCollection Clone()
+        {
+            GroupByCollection clone = new GroupByCollection();
+            clone._QueryAlias = _QueryAlias;
+            clone._PostGroupString = _PostGroupString;
+            clone.AddRange(ConvertAll(column => column.Clone()));
+            return clone;
         }
         #endregion Сериализация / Де-Сериализация
 
