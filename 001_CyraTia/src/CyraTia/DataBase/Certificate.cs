@@ -388,7 +388,7 @@ namespace CyraTia.DataBase
             {
                 SetField(aUser, value);
                 SetFieldModif(aUser, true);
-                if (UserID != value)
+                if (_User != null && _User.ID != value)
                     _User = null;
             }
         }
