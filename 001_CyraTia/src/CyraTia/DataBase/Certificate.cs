@@ -447,7 +447,7 @@ namespace CyraTia.DataBase
             {
                 SetField(aState, value);
                 SetFieldModif(aState, true);
-                if (StateID != value)
+                if (_State != null && _State.ID != value)
                     _State = null;
             }
         }
