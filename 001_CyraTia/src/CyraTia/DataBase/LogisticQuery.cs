@@ -116,7 +116,7 @@ namespace CyraTia.DataBase
 			set 
 			{ 
 				this[aUser] = value;
-				if(this.UserID != value) _User = null;
+				if(_User != null && _User.ID != value) _User = null;
 			}
 		}
 		public int ParentID
