@@ -51,6 +51,41 @@ namespace Enterprise.Tests.P001
 		}
 
 		[Fact]
+		public void LinkedObject_FollowsIdAssignedAfterItWasRead()
+		{
+			Db001.Recreate(User.CreateInstance());
+			Db001.Recreate(CertificateQueryState.CreateInstance());
+			Db001.Recreate(LogisticTheme.CreateInstance());
+			int[] users = new int[2], states = new int[2], themes = new int[2];
+			for (int i = 0; i < 2; i++)
+			{
+				User u = User.CreateInstance();
+				u.Name = "u" + i;
+				u.Save();
+				users[i] = u.ID;
+				CertificateQueryState st = CertificateQueryState.CreateInstance();
+				st.Name = "s" + i;
+				st.Save();
+				states[i] = st.ID;
+				LogisticTheme t = LogisticTheme.CreateInstance();
+				t.Name = "t" + i;
+				t.Save();
+				themes[i] = t.ID;
+			}
+
+			CertificateHistory h = CertificateHistory.CreateInstance();
+			LogisticQuery lq = LogisticQuery.CreateInstance();
+			h.UserID = lq.UserID = users[0];
+			h.StateID = states[0];
+			lq.ThemeID = themes[0];
+			Assert.Equal("u0|u0|s0|t0", h.User.Name + "|" + lq.User.Name + "|" + h.State.Name + "|" + lq.Theme.Name);
+			h.UserID = lq.UserID = users[1];
+			h.StateID = states[1];
+			lq.ThemeID = themes[1];
+			Assert.Equal("u1|u1|s1|t1", h.User.Name + "|" + lq.User.Name + "|" + h.State.Name + "|" + lq.Theme.Name);
+		}
+
+		[Fact]
 		public void CrmEvent_IntegerResult_ReadsBackAsText()
 		{
 			Db001.Recreate(CRM_Event.CreateInstance());

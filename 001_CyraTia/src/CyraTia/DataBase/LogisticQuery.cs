@@ -148,7 +148,7 @@ namespace CyraTia.DataBase
 			{ 
 				SetField(aTheme, value);
 				SetFieldModif(aTheme , true);
-				if(this.ThemeID != value) _Theme = null;
+				if(_Theme != null && _Theme.ID != value) _Theme = null;
 			}
 		}
 		/// <summary>
