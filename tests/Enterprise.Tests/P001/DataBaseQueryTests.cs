@@ -36,5 +36,15 @@ namespace Enterprise.Tests.P001
 				File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + ".db3"));
 			}
 		}
+
+		[Fact]
+		public void ExecuteSql_LeadingAndRepeatedGoLinesAreDropped()
+		{
+			string table = "go" + Guid.NewGuid().ToString("N");
+			DataBaseQuery q = new DataBaseQuery();
+			q.ExecuteSql("GO\ncreate table " + table + " (ID int)\nGO\nGO\ninsert into " + table + " (ID) values (1)\nGO");
+			Assert.Equal(1, q.ExecuteSql("delete from " + table));
+			q.ExecuteSql("drop table " + table);
+		}
 	}
 }

@@ -629,7 +629,7 @@ namespace CyraTia.DataBase
 						// lower than the rows touched, or even negative.
 						rows_effected += cmd.ExecuteNonQuery();
                     }
-                    else
+                    else if (line != null && line.ToUpper() != "GO")
                     {
                         // Lines are rejoined with CRLF.
                         sb.Append(line).Append("\r\n");
