@@ -30,6 +30,12 @@ namespace Enterprise.Tests.P001
 
 			fetched.Delete();
 			Assert.Null(Region.Fetch(r.ID));
+
+			DeleteQuery dq = new DeleteQuery(Region.TypeObject);
+			dq.Criterion = "ID=" + r.ID;
+			Assert.Equal(0, dq.Delete());
+			Assert.True(fetched.DeleteTable());
+			Assert.False(fetched.IsTableExist);
 		}
 
 		[Fact]

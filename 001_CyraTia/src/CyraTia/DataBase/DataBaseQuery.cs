@@ -342,7 +342,10 @@ namespace CyraTia.DataBase
                     DbCommand cmd = Configuration.CreateCommand(null, conn);
                     cmd.CommandText = cmd_text;
                     cmd.Connection = conn;
-                    return ((cmd.ExecuteNonQuery() == 0) ? false : true);
+                    // The row count says nothing here: MySQL gives 0 for DDL and SQLite repeats the last
+                    // change count, so a drop that did not throw succeeded.
+                    cmd.ExecuteNonQuery();
+                    return true;
                 }
                 else//OleDB
                 {
