@@ -490,16 +490,16 @@ namespace Torbetra
                 // The shared SQLite connection is never closed here; only FreeAllConnections
                 // closes it.
                 if (conn == _SQLiteConnection) return;
-            }
-            ConnectionStringPool p = GetPoolForConnection(conn);
-            if (p != null)
-            {
-                // Guarded so the five-minute reset cannot push the count below zero.
-                if (p.ExecutingCount > 0)
+                ConnectionStringPool p = GetPoolForConnection(conn);
+                if (p != null)
                 {
-                    p.ExecutingCount--;
+                    // Guarded so the five-minute reset cannot push the count below zero.
+                    if (p.ExecutingCount > 0)
+                    {
+                        p.ExecutingCount--;
+                    }
+                    SetPoolForConnection(conn, null);
                 }
-                SetPoolForConnection(conn, null);
             }
             try
             {
