@@ -328,8 +328,10 @@ namespace Consulting
 
         private void wbIntegration_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            // This runs before the supplier-page check below. fillRibbonButton disables the input
-            // button, and the check then turns it back on for that page only.
+            // This runs before the supplier-page check below. The flag of the page loaded before is
+            // cleared first, so fillRibbonButton disables the input button, and the check then turns
+            // it back on for that page only.
+            isJaltario = false;
             fillRibbonButton();
 
             if (e.Url.ToString() == "http://www.jaltario-ast.ru/SupplierRequest.aspx")
