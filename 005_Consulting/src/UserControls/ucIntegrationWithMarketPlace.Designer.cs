@@ -1108,6 +1108,8 @@ namespace Consulting.UserControls
                 return;
             if (e.Url.ToString() == "http://www.jaltario-ast.ru/SupplierRequest.aspx")
                 groupAction.Visible = true;
+            else
+                groupAction.Visible = false;
 
             int buttonStopID = 65533;
             int buttonRefreshID = 65534;
