@@ -158,7 +158,7 @@ namespace Consulting.Admin
                             on a.ID = b.UserID
                             left join consUserGroupTable as c
                             on b.GroupID=c.ID
-                        where GroupID='" + Convert.ToInt32(luSelectGroup.EditValue.ToString()) + @"'
+                        where GroupID='" + Convert.ToInt32(luSelectGroup.EditValue) + @"'
                         )";
             QueryValue q;
             q = new QueryValue(typeof(ConsUserGroupLink), SQLstring);
@@ -334,7 +334,7 @@ namespace Consulting.Admin
         /// </summary>
         private void luSelectGroup_EditValueChanged(object sender, EventArgs e)
         {
-            GroupID = Convert.ToInt32(luSelectGroup.EditValue.ToString());
+            GroupID = Convert.ToInt32(luSelectGroup.EditValue);
             UpdateUserList();
         }
         

@@ -459,6 +459,10 @@ namespace Enterprise.Tests.P005
 			ConsUserGroupLink link = (ConsUserGroupLink)BaseObject.FetchByField(ConsUserGroupLink.EntryName, "UserID", u.ID, false);
 			Assert.Equal(1, link.GroupID);
 			Assert.True(link.IsAdmin);
+
+			// Выбор группы очищен (Ctrl+Del): ни одна группа не выбрана, список её пользователей пуст.
+			group.EditValue = null;
+			Assert.Equal(0, inGroup.RowCount);
 		}
 
 		[Fact]
