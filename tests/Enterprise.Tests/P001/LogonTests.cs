@@ -48,5 +48,29 @@ namespace Enterprise.Tests.P001
 			Assert.False(Processor.Default.Logon("blocked", "pwd", "test").IsAuthenticated);
 			Assert.False(PasswordQuery.ChangePasswordS("blocked", "pwd", "other"));
 		}
+
+		static User CreateTokenOwner()
+		{
+			Db001.Recreate(User.CreateInstance());
+			Db001.Recreate(Token.CreateInstance());
+			Db001.Recreate(LogonHistory.CreateInstance());
+			User owner = CreateUser("office", "pwd", true);
+			Token token = Token.CreateInstance();
+			token.TokenID = "ruToken:3A5F00C1";
+			token.Enable = true;
+			token.OwnerUser = owner;
+			token.Save();
+			return owner;
+		}
+
+		[Fact]
+		public void LogonToken_NeedsOwnersPassword()
+		{
+			User office = CreateTokenOwner();
+			User user = Processor.Default.Logon("TOKEN@ruToken:3A5F00C1", "pwd", "test");
+			Assert.True(user.IsAuthenticated);
+			Assert.Equal(office.ID, user.ID);
+			Assert.False(Processor.Default.Logon("TOKEN@ruToken:3A5F00C1", "wrong", "test").IsAuthenticated);
+		}
 	}
 }

@@ -415,6 +415,9 @@ namespace CyraTia.DataBase
 				}
 
 				user = User.Fetch(token.OwnerUser.ID,User._AllAuthAttributes) as User;
+				//проверка пароля владельца токена
+				if (!user.Logon(token_password))
+					return GuestUser();
 				user.LogonByToken();
 				user.AuthenticatedID = ResolveSessionID(guid, user);
 
