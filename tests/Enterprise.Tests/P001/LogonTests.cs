@@ -1,3 +1,4 @@
+using Path = System.IO.Path;
 using CyraTia.DataBase;
 using Xunit;
 
@@ -47,6 +48,24 @@ namespace Enterprise.Tests.P001
 
 			Assert.False(Processor.Default.Logon("blocked", "pwd", "test").IsAuthenticated);
 			Assert.False(PasswordQuery.ChangePasswordS("blocked", "pwd", "other"));
+		}
+
+		[Fact]
+		public void Logon_Administrator_TakenWhileUserTableMissing_NotWhenBaseCannotBeOpened()
+		{
+			User table = User.CreateInstance();
+			if (table.IsTableExist) table.DeleteTable();
+			Assert.True(Processor.Default.Logon("administrator", "password", "test").IsAuthenticated);
+			table.CreateTable();
+
+			// База, которую нельзя открыть: каталога нет
+			string main = Torbetra.Configuration.ConnectionString;
+			User user = null;
+			Torbetra.Configuration.ConnectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), "нет_каталога", "Global.db3") + ";Flags=MapIsolationLevels";
+			try { user = Processor.Default.Logon("administrator", "password", "test"); }
+			catch { }
+			finally { Torbetra.Configuration.ConnectionString = main; }
+			Assert.True(user == null || !user.IsAuthenticated);
 		}
 
 		static User CreateTokenOwner()

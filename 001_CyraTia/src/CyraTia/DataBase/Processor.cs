@@ -236,6 +236,9 @@ namespace CyraTia.DataBase
 						catch
 
 						{
+							//Пустой считается только база без таблицы User
+							if (User.CreateInstance().IsTableExist)
+								throw e;
 						}
 
 						if (user_count > 0)
