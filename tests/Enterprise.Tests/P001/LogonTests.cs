@@ -1,3 +1,6 @@
+using System.IO;
+using System.Web;
+using System.Web.Hosting;
 using Path = System.IO.Path;
 using CyraTia.DataBase;
 using Xunit;
@@ -68,6 +71,34 @@ namespace Enterprise.Tests.P001
 			Assert.True(user == null || !user.IsAuthenticated);
 		}
 
+		/// <summary>
+		/// Запрос веб-клиента с заданными адресом и именем хоста.
+		/// </summary>
+		class ClientRequest : SimpleWorkerRequest
+		{
+			readonly string address, host;
+			public ClientRequest(string address, string host) : base("default.aspx", "", new StringWriter())
+			{
+				this.address = address;
+				this.host = host;
+			}
+			public override string GetRemoteAddress() { return address; }
+			public override string GetRemoteName() { return host; }
+		}
+
+		static bool WebLogon(string address, string host, string name, string password)
+		{
+			HttpContext.Current = new HttpContext(new ClientRequest(address, host));
+			try
+			{
+				return Processor.Default.Logon(name, password, "test").IsAuthenticated;
+			}
+			finally
+			{
+				HttpContext.Current = null;
+			}
+		}
+
 		static User CreateTokenOwner()
 		{
 			Db001.Recreate(User.CreateInstance());
@@ -80,6 +111,22 @@ namespace Enterprise.Tests.P001
 			token.OwnerUser = owner;
 			token.Save();
 			return owner;
+		}
+
+		[Fact]
+		public void Logon_ByPassword_OnlyFromListedAddressesAndHosts()
+		{
+			User office = CreateTokenOwner();
+			office.AcceptIP = "10.0.0.12;10.0.0.5";
+			office.AcceptHost = "ws12;ws5";
+			office.Save();
+
+			foreach (string name in new string[] { "office" })
+			{
+				Assert.True(WebLogon("10.0.0.5", "ws5", name, "pwd"), name);
+				Assert.False(WebLogon("10.0.0.1", "ws5", name, "pwd"), name);
+				Assert.False(WebLogon("10.0.0.5", "ws1", name, "pwd"), name);
+			}
 		}
 
 		[Fact]

@@ -135,7 +135,7 @@ namespace CyraTia.DataBase
 				//Проверка ип адреса
 				if (user.AcceptIP!=null && user.AcceptIP!="")
 				{
-					if (System.Web.HttpContext.Current != null && System.Web.HttpContext.Current.Request != null && !user.AcceptIP.Contains(System.Web.HttpContext.Current.Request.UserHostAddress))
+					if (System.Web.HttpContext.Current != null && System.Web.HttpContext.Current.Request != null && !IsListed(user.AcceptIP, System.Web.HttpContext.Current.Request.UserHostAddress))
 					{
 						//Записываем историю Входов
 						try
@@ -164,7 +164,7 @@ namespace CyraTia.DataBase
 				//Проверка по хосту
 				if (user.AcceptHost!=null && user.AcceptHost!="")
 				{
-					if (System.Web.HttpContext.Current != null && System.Web.HttpContext.Current.Request != null && !user.AcceptHost.ToLower().Contains(System.Web.HttpContext.Current.Request.UserHostName.ToLower()))
+					if (System.Web.HttpContext.Current != null && System.Web.HttpContext.Current.Request != null && !IsListed(user.AcceptHost.ToLower(), System.Web.HttpContext.Current.Request.UserHostName.ToLower()))
 					{
 						//Записываем историю Входов
 						try
@@ -743,6 +743,14 @@ namespace CyraTia.DataBase
 			if (existing != null && existing.ID != user.ID)
 				return Guid.NewGuid().ToString();
 			return requested;
+		}
+
+		/// <summary>
+		/// Есть ли значение среди элементов списка AcceptIP/AcceptHost (разделители ';', ',', пробелы, кавычки).
+		/// </summary>
+		private static bool IsListed(string list, string value)
+		{
+			return Array.IndexOf(list.Split(new char[] { ';', ',', ' ', '\t', '\r', '\n', '\'' }, StringSplitOptions.RemoveEmptyEntries), value) >= 0;
 		}
 
 		/// <summary>
