@@ -114,14 +114,14 @@ namespace Enterprise.Tests.P001
 		}
 
 		[Fact]
-		public void Logon_ByPassword_OnlyFromListedAddressesAndHosts()
+		public void Logon_ByPasswordAndToken_OnlyFromListedAddressesAndHosts()
 		{
 			User office = CreateTokenOwner();
 			office.AcceptIP = "10.0.0.12;10.0.0.5";
 			office.AcceptHost = "ws12;ws5";
 			office.Save();
 
-			foreach (string name in new string[] { "office" })
+			foreach (string name in new string[] { "office", "TOKEN@ruToken:3A5F00C1" })
 			{
 				Assert.True(WebLogon("10.0.0.5", "ws5", name, "pwd"), name);
 				Assert.False(WebLogon("10.0.0.1", "ws5", name, "pwd"), name);

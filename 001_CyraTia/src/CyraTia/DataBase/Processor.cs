@@ -454,7 +454,7 @@ namespace CyraTia.DataBase
 				//Проверка ип адреса
 				if (user.AcceptIP!=null && user.AcceptIP!="")
 				{
-					if (System.Web.HttpContext.Current != null && System.Web.HttpContext.Current.Request != null && !user.AcceptIP.Contains(System.Web.HttpContext.Current.Request.UserHostAddress))
+					if (System.Web.HttpContext.Current != null && System.Web.HttpContext.Current.Request != null && !IsListed(user.AcceptIP, System.Web.HttpContext.Current.Request.UserHostAddress))
 					{
 						//Записываем историю Входов
 						try
@@ -483,7 +483,7 @@ namespace CyraTia.DataBase
 				//Проверка по хосту
 				if (user.AcceptHost!=null && user.AcceptHost!="")
 				{
-					if (System.Web.HttpContext.Current != null && System.Web.HttpContext.Current.Request != null && !user.AcceptHost.ToLower().Contains(System.Web.HttpContext.Current.Request.UserHostName.ToLower()))
+					if (System.Web.HttpContext.Current != null && System.Web.HttpContext.Current.Request != null && !IsListed(user.AcceptHost.ToLower(), System.Web.HttpContext.Current.Request.UserHostName.ToLower()))
 					{
 						//Записываем историю Входов
 						try
