@@ -104,6 +104,9 @@ namespace Enterprise.Tests.P007
             };
             _watchdog.Start();
 
+            // под Mono синхронный вызов сервиса из Invoke ждёт продолжение, отправленное в контекст
+            // синхронизации окна, т.е. в этот же занятый поток, до тайм-аута в 100 с: контекст не ставится
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Form = new StockHostForm();
             Control = new StockControl();
             Form.Controls.Add(Control);
