@@ -280,6 +280,17 @@ namespace Enterprise.Tests.P003
 		}
 
 		[Fact]
+		public void FireBox_ClicksBesideThePictureAndANewPicture_DoNotThrow()
+		{
+			using (FireBox fire = new FireBox { Size = new System.Drawing.Size(300, 200) })
+			{
+				fire.Image = new System.Drawing.Bitmap(200, 150);
+				// Справа от картинки: капля не помещается в её пределы.
+				fire.SetDrop(new System.Drawing.Point(250, 40));
+			}
+		}
+
+		[Fact]
 		public void ExceptionsForm_DrawsTheButtonCaptions()
 		{
 			using (ExceptionsForm form = new ExceptionsForm(new Exception("Ошибка записи отчёта")))

@@ -516,16 +516,16 @@ namespace Torbetra.Windows.Forms
                          h = (int)(height * Math.Cos((float)Math.Sqrt(j2) * a));
                          int x1 = x + i;
                          int y1 = y + j;
-                         if (x1 <= w && y1 <= hh)
+                         if (x1 >= 0 && x1 <= w && y1 >= 0 && y1 <= hh)
                              _waveHeight[x1, y1, _currentHeightBuffer] = h;
                          x1 = x - i;
-                         if (x1 >= 0 && y1 <= hh)
+                         if (x1 >= 0 && x1 <= w && y1 >= 0 && y1 <= hh)
                              _waveHeight[x1, y1, _currentHeightBuffer] = h;
                          y1 = y - j;
-                         if (x1 >= 0 && y1 >= 0)
+                         if (x1 >= 0 && x1 <= w && y1 >= 0 && y1 <= hh)
                              _waveHeight[x1, y1, _currentHeightBuffer] = h;
                          x1 = x + i;
-                         if (x1 <= w && y1 >= 0)
+                         if (x1 >= 0 && x1 <= w && y1 >= 0 && y1 <= hh)
                              _waveHeight[x1, y1, _currentHeightBuffer] = h;
                      }
                 }
