@@ -287,6 +287,10 @@ namespace Enterprise.Tests.P003
 				fire.Image = new System.Drawing.Bitmap(200, 150);
 				// Справа от картинки: капля не помещается в её пределы.
 				fire.SetDrop(new System.Drawing.Point(250, 40));
+				// Волны выключены: щелчок по картинке в центре ничего не делает.
+				fire.EnableWaves = false;
+				fire.SizeMode = PictureBoxSizeMode.CenterImage;
+				fire.SetDrop(new System.Drawing.Point(150, 100));
 			}
 		}
 

@@ -87,7 +87,7 @@ namespace Torbetra.Windows.Forms
         private void FireBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             Init(this.Image);
-            if (_drops == null || _drops.Length == 0) return;
+            if (!is_init || _drops == null || _drops.Length == 0) return;
             int ink = 0;
             
             // Control coordinates are shifted into image coordinates, matching the offset used
@@ -123,7 +123,7 @@ namespace Torbetra.Windows.Forms
         public void SetDrop(Point p)
         {
             Init(this.Image);
-            if (_drops == null || _drops.Length == 0) return;
+            if (!is_init || _drops == null || _drops.Length == 0) return;
             int ink = 0;
 
             _drops[ink].x = p.X;
