@@ -291,6 +291,7 @@ namespace Enterprise.Tests.P003
 				fire.EnableWaves = false;
 				fire.SizeMode = PictureBoxSizeMode.CenterImage;
 				fire.SetDrop(new System.Drawing.Point(150, 100));
+				fire.Image = new System.Drawing.Bitmap(100, 80);
 			}
 		}
 

@@ -169,7 +169,7 @@ namespace Torbetra.Windows.Forms
             set
             {
                 // Once initialised, the buffers are rebuilt for the new image size. Otherwise only
-                // the static bitmap is made.
+                // the sizes and the static bitmap are made.
                 if (is_init)
                 {
                     Free();
@@ -178,6 +178,12 @@ namespace Torbetra.Windows.Forms
                 else
                 {
                     Free();
+                    if (value != null)
+                    {
+                        _BITMAP_WIDTH = value.Width;
+                        _BITMAP_HEIGHT = value.Height;
+                        _waveHeight = new int[value.Width, value.Height, 2];
+                    }
                     CreateBitmap(value);
                 }
                 base.Image = value;
