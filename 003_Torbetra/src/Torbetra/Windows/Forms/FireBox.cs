@@ -767,8 +767,8 @@ namespace Torbetra.Windows.Forms
                                 // image gives dxImage = 50.
                                 if (this.SizeMode == PictureBoxSizeMode.CenterImage)
                                 {
-                                    dxImage = this.Width / 2 - _image.Bitmap.Width / 2;
-                                    dyImage = this.Height / 2 - _image.Bitmap.Height / 2;
+                                    dxImage = this.Width / 2 - ((_image != null) ? _image.Bitmap.Width : this.Image.Width) / 2;
+                                    dyImage = this.Height / 2 - ((_image != null) ? _image.Bitmap.Height : this.Image.Height) / 2;
                                 }
                                 // These margins are filled with BackColor here because background
                                 // erasing is suppressed below.
