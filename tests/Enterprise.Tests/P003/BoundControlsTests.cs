@@ -84,6 +84,16 @@ namespace Enterprise.Tests.P003
 				num.Text = "";
 				num.SaveState();
 				Assert.Null(price["Sum"]);
+				// Целое с разделителем: ошибка доходит до формы, текст и отметка правки остаются.
+				foreach (Control box in new Control[] { new XtraDbNumTextBox { AttributeName = "Sum", IsNumber = true }, new DbTextBox { AttributeName = "Sum", IsNumber = true } })
+				{
+					CyraTia.IDbBaseControl field = (CyraTia.IDbBaseControl)box;
+					field.Object = price;
+					box.Text = "1,5";
+					Assert.Throws<FormatException>(() => field.SaveState());
+					Assert.Equal("1,5", box.Text);
+					Assert.True(field.WasModified, box.GetType().Name);
+				}
 			}
 			finally
 			{
