@@ -130,6 +130,27 @@ namespace Enterprise.Tests.P001
 		}
 
 		[Fact]
+		public void Logon_ByPasswordAndToken_WithoutHostName_GivesGuest()
+		{
+			User office = CreateTokenOwner();
+			office.AcceptHost = "ws5";
+			office.Save();
+
+			foreach (string name in new string[] { "office" })
+			{
+				HttpContext.Current = new HttpContext(new ClientRequest("10.0.0.5", null));
+				try
+				{
+					Assert.Equal("Guest", Processor.Default.Logon(name, "pwd", "test").Name);
+				}
+				finally
+				{
+					HttpContext.Current = null;
+				}
+			}
+		}
+
+		[Fact]
 		public void LogonToken_NeedsOwnersPassword()
 		{
 			User office = CreateTokenOwner();
