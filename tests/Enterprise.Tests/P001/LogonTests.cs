@@ -136,7 +136,7 @@ namespace Enterprise.Tests.P001
 			office.AcceptHost = "ws5";
 			office.Save();
 
-			foreach (string name in new string[] { "office" })
+			foreach (string name in new string[] { "office", "TOKEN@ruToken:3A5F00C1" })
 			{
 				HttpContext.Current = new HttpContext(new ClientRequest("10.0.0.5", null));
 				try

@@ -483,7 +483,7 @@ namespace CyraTia.DataBase
 				//Проверка по хосту
 				if (user.AcceptHost!=null && user.AcceptHost!="")
 				{
-					if (System.Web.HttpContext.Current != null && System.Web.HttpContext.Current.Request != null && !IsListed(user.AcceptHost.ToLower(), System.Web.HttpContext.Current.Request.UserHostName.ToLower()))
+					if (System.Web.HttpContext.Current != null && System.Web.HttpContext.Current.Request != null && !IsListed(user.AcceptHost.ToLower(), (System.Web.HttpContext.Current.Request.UserHostName + "").ToLower()))
 					{
 						//Записываем историю Входов
 						try
