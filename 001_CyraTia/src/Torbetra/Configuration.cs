@@ -704,22 +704,26 @@ namespace Torbetra
                     conn_table_count.Remove(CurrentID);
 
                     DbTransaction trans = GetTransactionForConnection(ret);
+                    Exception commit_error = null;
                     if (trans != null)
                     {
                         try
                         {
-                            // A failed commit is only logged; the connection is still destroyed,
-                            // so its work is rolled back by the provider.
+                            // A failed commit is logged and rolled back (the shared SQLite
+                            // connection is not destroyed), then thrown to the caller.
                             trans.Commit();
                         }
                         catch (Exception ex)
                         {
                             Log.LogException(ex);
+                            trans.Dispose();
+                            commit_error = ex;
                         }
                         SetTransactionForConnection(ret, null);
                     }
 
                     DestroyConnection(ret);                    
+                    if (commit_error != null) throw commit_error;
 
                     return true;
                 }

@@ -1,5 +1,8 @@
+using System;
+using System.Data.Common;
 using CyraTia.DataBase;
 using Xunit;
+using Path = System.IO.Path;
 
 namespace Enterprise.Tests.P001
 {
@@ -36,6 +39,42 @@ namespace Enterprise.Tests.P001
 			Assert.Equal(0, dq.Delete());
 			Assert.True(fetched.DeleteTable());
 			Assert.False(fetched.IsTableExist);
+		}
+
+		[Fact]
+		public void Region_SaveWhileAnotherConnectionReads_FailsAndLeavesNothingPending()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "crud" + Guid.NewGuid().ToString("N") + ".db3");
+			string main = Torbetra.Configuration.ConnectionString;
+			Torbetra.Configuration.ConnectionString = "Data Source=" + file + ";Flags=MapIsolationLevels;Default Timeout=1";
+			DbConnection reader = DbProviderFactories.GetFactory("System.Data.SQLite").CreateConnection();
+			reader.ConnectionString = "Data Source=" + file + ";Pooling=false;Default Timeout=1";
+			try
+			{
+				Db001.Recreate(Region.CreateInstance());
+				reader.Open();
+				DbCommand read = reader.CreateCommand();
+				read.CommandText = "BEGIN; SELECT COUNT(*) FROM RegionTable";
+				Assert.Equal(0L, read.ExecuteScalar());
+
+				// Запись фиксируется, пока другое соединение читает базу: фиксация не проходит
+				Region r = Region.CreateInstance();
+				r.Name = "Тверская область";
+				Assert.ThrowsAny<Exception>(() => r.Save());
+
+				read.CommandText = "COMMIT; SELECT COUNT(*) FROM RegionTable";
+				Assert.Equal(0L, read.ExecuteScalar());
+				r = Region.CreateInstance();
+				r.Name = "Тверская область";
+				r.Save();
+				read.CommandText = "SELECT COUNT(*) FROM RegionTable";
+				Assert.Equal(1L, read.ExecuteScalar());
+			}
+			finally
+			{
+				reader.Close();
+				Torbetra.Configuration.ConnectionString = main;
+			}
 		}
 
 		[Fact]
