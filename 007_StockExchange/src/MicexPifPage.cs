@@ -61,6 +61,8 @@ namespace StockExchange
             // Everything touching controls goes through Invoke.
             ThreadPool.UnsafeQueueUserWorkItem((e) =>
             {
+                try
+                {
                 DataTable dt = Common.GetMicexSharesDetail(StockId);
                 this.Invoke((SharesMicexPage.VoidDelegate)(() =>
                 {
@@ -311,6 +313,15 @@ namespace StockExchange
                         Common.ShowException(ex);
                     }
                 }));
+                }
+                catch (System.Exception ex)
+                {
+                    this.Invoke((SharesMicexPage.VoidDelegate)(() =>
+                    {
+                        frm.Dispose();
+                        Common.ShowException(ex);
+                    }));
+                }
             }, null);
         }
 
@@ -364,7 +375,8 @@ namespace StockExchange
 
         /// <summary>
         /// The try covers only reading the template and queuing the work. The fetch and the Invoke
-        /// body run later, outside it.
+        /// body run later, under the work item's own try, which closes the loading form and shows
+        /// the error.
         /// </summary>
         private void GenerateIndexPage()
         {
@@ -375,6 +387,8 @@ namespace StockExchange
                 frm.Show(this);
                 ThreadPool.UnsafeQueueUserWorkItem((e) =>
                 {
+                    try
+                    {
                     DataTable dt = Common.GetMicexPifs();
 
                     this.Invoke((SharesMicexPage.VoidDelegate)(() =>
@@ -390,6 +404,15 @@ namespace StockExchange
                         Uri url = new Uri(MainFilePath);
                         webBrowser1.Navigate(url);
                     }));
+                    }
+                    catch (System.Exception ex)
+                    {
+                        this.Invoke((SharesMicexPage.VoidDelegate)(() =>
+                        {
+                            frm.Dispose();
+                            Common.ShowException(ex);
+                        }));
+                    }
                 }, null);
             }
             catch (System.Exception ex)

@@ -287,6 +287,21 @@ namespace Enterprise.Tests.P007
         }
 
         [Theory]
+        [InlineData(StockPageType.Main)]
+        [InlineData(StockPageType.StockDetail)]
+        public void FundPageWithUnreachableServiceShowsErrorAndClosesLoadingForm(StockPageType type)
+        {
+            using (var host = new StockTestHost())
+            {
+                host.Service.Stop();                                            // сервис недоступен
+                MicexPifPage page = new MicexPifPage(type, 1);
+                host.Form.Controls.Add(page);
+                page.RefreshPage();
+                StockTestHost.Pump(() => host.Messages.Any(m => m.Contains("WebException")) && !Application.OpenForms.OfType<LoadingForm>().Any(), 30000);
+            }
+        }
+
+        [Theory]
         [InlineData("Индексы ММВБ")]
         [InlineData("Индексы РТС")]
         public void IndexWithoutDataIsReportedAndPageGoesBack(string caption)
