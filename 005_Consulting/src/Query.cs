@@ -5,7 +5,7 @@ namespace Consulting
 {
     /// <summary>
     /// Запрос к глобальной базе (CyraTia) вместе с общим доступом к локальной базе SQLite (ql).
-    /// Все экземпляры работают с одним QueryLocal: его финализатор закрывает общее соединение.
+    /// Все экземпляры работают с одним QueryLocal.
     /// </summary>
     public class Query : CyraTia.DataBase.Query
     {

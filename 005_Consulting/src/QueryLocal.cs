@@ -42,9 +42,9 @@ namespace Consulting
                 {
                     // _connection is static, so this closes and disposes the one connection that
                     // every QueryLocal shares. The next read of _connection builds a new one. The
-                    // finalizer also calls Dispose, so an instance left for the garbage collector
-                    // closes the shared connection whenever the collector finalizes it.
-                    _connection = null;
+                    // finalizer passes false and leaves the shared connection to the other instances.
+                    if (disposing)
+                        _connection = null;
 
                     GC.SuppressFinalize(this);
                     GC.Collect();
@@ -59,7 +59,7 @@ namespace Consulting
 
         ~QueryLocal()
         {
-            Dispose();
+            Dispose(false);
         }
 
         internal bool ExecNecessaryScripts(List<string> SQLScriptsArray)

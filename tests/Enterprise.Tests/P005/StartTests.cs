@@ -88,6 +88,32 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void AbandonedQueryLocal_LeavesTheSharedConnectionToTheQueryInProgress()
+		{
+			Db005.FreshLocalDb();
+			System.Data.SQLite.SQLiteConnection connection = (System.Data.SQLite.SQLiteConnection)typeof(Consulting.QueryLocal)
+				.GetProperty("_connection", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+			connection.Open();
+			using (System.Data.SQLite.SQLiteCommand command = new System.Data.SQLite.SQLiteCommand("SELECT ID FROM consPurchaseTypeTable", connection))
+			using (System.Data.SQLite.SQLiteDataReader reader = command.ExecuteReader())
+			{
+				Assert.True(reader.Read());
+				Abandon();
+				System.GC.Collect();
+				System.GC.WaitForPendingFinalizers();
+				Assert.True(reader.Read());
+			}
+			connection.Close();
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static void Abandon()
+		{
+			for (int i = 0; i < 10; i++)
+				new Consulting.QueryLocal();
+		}
+
+		[Fact]
 		public void StartPage_CountsOwnProjects_ShowsOwnAcceptedQuestions_AndEnabledNews()
 		{
 			Db005.LogonAdministrator();
