@@ -69,6 +69,8 @@ namespace Consulting
             SQLiteCommand cmd = _connection.CreateCommand();
             DataTable dt = new DataTable();
             SQLiteDataAdapter adapter = new SQLiteDataAdapter();
+            // Fill would open and close the connection itself, leaving it closed for cmd.
+            if (_connection.State != ConnectionState.Open) _connection.Open();
 
             foreach (string SQLScript in SQLScriptsArray)
             {

@@ -88,6 +88,22 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void ScriptList_RunsEachScriptFromTheSQLiteFolderOnce()
+		{
+			Consulting.QueryLocal ql = Db005.FreshLocalDb();
+			System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Application.StartupPath, "SQLite"));
+			System.IO.File.WriteAllText(Application.StartupPath + @"\SQLite\test_list.sql", "CREATE TABLE consListTest (ID TEXT)");
+			System.Reflection.MethodInfo run = typeof(Consulting.QueryLocal).GetMethod("ExecNecessaryScripts",
+				System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(System.Collections.Generic.List<string>) }, null);
+			System.Collections.Generic.List<string> scripts = new System.Collections.Generic.List<string> { "test_list.sql" };
+
+			Assert.True((bool)run.Invoke(ql, new object[] { scripts }));
+			Assert.False((bool)run.Invoke(ql, new object[] { scripts }));
+			Assert.Equal(0, ql.ExecuteQuery("SELECT * FROM consListTest").Rows.Count);
+			Assert.Equal(1L, (long)ql.ExecuteQuery("SELECT COUNT(*) FROM UpdateScripts WHERE ScriptName = 'test_list.sql'").Rows[0][0]);
+		}
+
+		[Fact]
 		public void AbandonedQueryLocal_LeavesTheSharedConnectionToTheQueryInProgress()
 		{
 			Db005.FreshLocalDb();
