@@ -198,8 +198,8 @@ namespace Consulting
                                 return false;
                             i = 0;
                             // Counts working days from the shifted date to the end date, with both
-                            // ends included. The count must fall within min..max, and the end date
-                            // must not be a holiday.
+                            // ends included. The count must fall within min..max (max -1 sets no
+                            // upper limit), and the end date must not be a holiday.
                             while (dt <= dt3.Value)
                             {
                                 if (!checkProjectDates.isHolidays(dt))
@@ -207,7 +207,7 @@ namespace Consulting
                                 dt += new TimeSpan(1, 0, 0, 0);
                             }
 
-                            if ((i >= TimeObjectInterval.min) && (i <= TimeObjectInterval.max))
+                            if (TimeObjectInterval.include(i))
                             {
                                 if (checkProjectDates.isHolidays(dt3.Value))
                                     return false;

@@ -525,6 +525,9 @@ namespace Enterprise.Tests.P005
 			Assert.True(dsi.isCorrect(d.AddDays(3)));
 			dsi.EndTimeObject = d.AddDays(7);
 			Assert.False(dsi.isCorrect(d.AddDays(7)));
+			// Верхняя граница -1 — без предела: 8 рабочих дней не меньше 3.
+			dsi.TimeObjectInterval = new MinMaxInterval(3, -1);
+			Assert.True(dsi.isCorrect(d.AddDays(7)));
 		}
 
 		[Fact]
