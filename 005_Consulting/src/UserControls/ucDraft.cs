@@ -544,8 +544,8 @@ namespace Consulting.UserControls
             }
             lblWarning.Visible = false;
 
-            // These ranges are built from the period editors but never passed to fd, so the period
-            // only gates the chart through the start-after-end check above.
+            // These ranges are built from the period editors. The totals below count a date of a row
+            // only when its day lies within the range of its column.
             Dictionary<string, DateTime[]> plan_diapasons = new Dictionary<string, DateTime[]>();
             plan_diapasons.Add("ProjectEndDate", new DateTime[] { dtPeriodStart.DateTime, dtPeriodEnd.DateTime });
             plan_diapasons.Add("Project_3_Date", new DateTime[] { dtPeriodStart.DateTime, dtPeriodEnd.DateTime });
@@ -605,12 +605,14 @@ namespace Consulting.UserControls
                 if (tmpDisTable.Rows[i]["chkSMP"].ToString() != "1") continue;
                 pd = DateTime.TryParse(tmpDisTable.Rows[i]["ProjectEndDate"].ToString(), out ProjectEDate);
                 p3d = DateTime.TryParse(tmpDisTable.Rows[i]["Project_3_Date"].ToString(), out Project_3Date);
+                pd = pd && ProjectEDate.Date >= plan_diapasons["ProjectEndDate"][0].Date && ProjectEDate.Date <= plan_diapasons["ProjectEndDate"][1].Date;
+                p3d = p3d && Project_3Date.Date >= plan_diapasons["Project_3_Date"][0].Date && Project_3Date.Date <= plan_diapasons["Project_3_Date"][1].Date;
                 sF = double.TryParse(tmpDisTable.Rows[i]["SumFinish"].ToString(), out SumFinish);
                 sS = double.TryParse(tmpDisTable.Rows[i]["SumStart"].ToString(), out SumStart);
 
-                // Only rows with at least one parseable date count. A row counts as completed when
-                // either parsed date is already past. Both sums of the row are added, so a row
-                // with SumStart 100 and SumFinish 80 adds 180 to the total.
+                // Only rows with at least one parseable date in the period count. A row counts as
+                // completed when either such date is already past. Both sums of the row are added,
+                // so a row with SumStart 100 and SumFinish 80 adds 180 to the total.
                 if (pd || p3d)
                 {
                     if ((pd && ProjectEDate < DateTime.Now) || (p3d && Project_3Date < DateTime.Now))

@@ -71,6 +71,32 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void SmpPlan_TotalsCountOnlyProjectsEndingInThePeriod()
+		{
+			formMain main;
+			QueryLocal ql;
+			ucDraft draft = OpenPlanning(out main, out ql);
+			// Данные диаграммы — во временной папке, а не рядом с exe.
+			string dir = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+			System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "test.html"), "%data%");
+			System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "amcolumn_data.txt"), "");
+			typeof(ucDraft).GetField("uripage", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(draft, new Uri(System.IO.Path.Combine(dir, "test.html")));
+			typeof(ucDraft).GetField("uridata", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(draft, new Uri(System.IO.Path.Combine(dir, "amcolumn_data.txt")));
+			foreach (object[] p in new[] { new object[] { "100", new DateTime(2010, 6, 15) }, new object[] { "1000", new DateTime(2015, 6, 15) } })
+				ql.ExecuteNonQuery("INSERT INTO consPurchaseTable (ID, OrganizationID, SumStart, IsDraft, chkSMP, chk237, ProjectEndDate) VALUES (@ID, (SELECT ID FROM consOrganizationTable), @Sum, 1, 1, 0, @End)",
+					new SortedList { { "@ID", Guid.NewGuid().ToString() }, { "@Sum", p[0] }, { "@End", p[1] } });
+			Db005.Field<DateEdit>(draft, "dtPeriodStart").DateTime = new DateTime(2010, 1, 1);
+			Db005.Field<DateEdit>(draft, "dtPeriodEnd").DateTime = new DateTime(2010, 12, 31);
+
+			Db005.Call(draft, "sbPlanning1_Click", Db005.Field<SimpleButton>(draft, "sbPlanning1"), EventArgs.Empty);
+
+			Assert.Contains("Все проекты;100\n", System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "amcolumn_data.txt")));
+			UserControlBase.isLoad = false;
+			main.Dispose();
+			MainForm.Form = null;
+		}
+
+		[Fact]
 		public void ProjectList_ColumnsAreFittedToTheirCaptionsAndTexts_AndScrolledToTheLast()
 		{
 			formMain main;
