@@ -429,14 +429,17 @@ namespace Consulting.Admin
         /// </summary>
         private void gvUsersInGroup_CellValueChanging(object sender, CellValueChangedEventArgs e)
         {
+            // Only checking the IsAdmin cell moves the mark; an edit of another cell or an unchecking
+            // is left to the grid.
+            if (e.Column.FieldName != "IsAdmin" || !Convert.ToBoolean(e.Value))
+                return;
             // The handler detaches itself before rewriting IsAdmin on every row, because each
             // SetRowCellValue would otherwise re-enter this handler recursively. It is reattached
             // at the end, so an exception in between leaves it detached for the rest of the form's
             // life.
             gvUsersInGroup.CellValueChanging -= new CellValueChangedEventHandler(gvUsersInGroup_CellValueChanging);
             // Clears IsAdmin on all rows and then sets it only on the edited row, so at most one
-            // group administrator is marked at a time. Any cell edit in this view, not just one in
-            // IsAdmin, moves the administrator mark to the edited row.
+            // group administrator is marked at a time.
             for (int i = 0; i < gvUsersInGroup.RowCount; i++)
             { 
                 gvUsersInGroup.SetRowCellValue(i,"IsAdmin", false);

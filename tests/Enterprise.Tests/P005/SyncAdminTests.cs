@@ -433,6 +433,9 @@ namespace Enterprise.Tests.P005
 			User u = User.CreateInstance();
 			u.Name = "user1"; u.FullName = "Пользователь 1"; u.Password = "pw"; u.Enable = true;
 			u.Save();
+			User u2 = User.CreateInstance();
+			u2.Name = "user2"; u2.FullName = "Пользователь 2"; u2.Password = "pw"; u2.Enable = true;
+			u2.Save();
 			Db005.Recreate(new ConsUserGroupLink());
 			Db005.Recreate(new ConsUserGroup());
 			ConsUserGroup g = new ConsUserGroup();
@@ -450,15 +453,19 @@ namespace Enterprise.Tests.P005
 			Assert.DoesNotContain(group.Parent.Controls.Cast<Control>(), c => c != group && c.Bounds.IntersectsWith(group.Bounds));
 			Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(admin, "gvAllUsers").FocusedRowHandle = 0;
 			Db005.Call(admin, "btnAdd_Click", null, EventArgs.Empty);
+			Db005.Call(admin, "btnAdd_Click", null, EventArgs.Empty);
 			DevExpress.XtraGrid.Views.Grid.GridView inGroup = Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(admin, "gvUsersInGroup");
-			Assert.Equal(1, inGroup.RowCount);
+			Assert.Equal(2, inGroup.RowCount);
 			Assert.Equal(0, Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(admin, "gvAllUsers").RowCount);
 			inGroup.SetRowCellValue(0, "IsAdmin", true);
+			// Роль, выбранная второму пользователю, оставляет администратором первого.
+			inGroup.SetRowCellValue(1, "ConsRole", 1);
 			Db005.Call(admin, "btnUGSave_ItemClick", null, null);
 
 			ConsUserGroupLink link = (ConsUserGroupLink)BaseObject.FetchByField(ConsUserGroupLink.EntryName, "UserID", u.ID, false);
 			Assert.Equal(1, link.GroupID);
 			Assert.True(link.IsAdmin);
+			Assert.False(((ConsUserGroupLink)BaseObject.FetchByField(ConsUserGroupLink.EntryName, "UserID", u2.ID, false)).IsAdmin);
 
 			// Выбор группы очищен (Ctrl+Del): ни одна группа не выбрана, список её пользователей пуст.
 			group.EditValue = null;
