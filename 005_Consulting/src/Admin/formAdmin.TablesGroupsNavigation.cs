@@ -96,9 +96,8 @@ namespace Consulting.Admin
         /// </summary>
         private void ViewDBTableRefres()
         {
-            // Empty text means no table is chosen. Text that is not a listed type name makes the
-            // dictionary lookup throw.
-            if (cbViewDBTablesName.Text == "")
+            // Empty text, or text that is not a listed type name, means no table is chosen.
+            if (!dictConsTypes.ContainsKey(cbViewDBTablesName.Text))
                 return;
 
             System.Type TypeObject = dictConsTypes[cbViewDBTablesName.Text];

@@ -345,6 +345,29 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void AdminDbTables_TextThatNamesNoTableLoadsNothing_ATableNameLoadsItsRows()
+		{
+			Db005.LogonAdministrator();
+			Db005.Recreate(new ConsSettings());
+			ConsSettings version = new ConsSettings();
+			version.key = "Version";
+			version.value = "1";
+			version.Save();
+
+			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
+			Db005.Call(admin, "nbiViewDBTable_LinkClicked", null, null);
+			DevExpress.XtraEditors.ComboBoxEdit table = Db005.Field<DevExpress.XtraEditors.ComboBoxEdit>(admin, "cbViewDBTablesName");
+			DevExpress.XtraGrid.GridControl grid = Db005.Field<DevExpress.XtraGrid.GridControl>(admin, "gcViewDBTable");
+			// Набрано лишь начало имени, затем «Обновить».
+			table.Text = "Cons";
+			Db005.Call(admin, "btnViewDBTableRefresh_ItemClick", null, null);
+			Assert.Null(grid.DataSource);
+			table.Text = typeof(ConsSettings).ToString();
+			Db005.Call(admin, "btnViewDBTableRefresh_ItemClick", null, null);
+			Assert.Equal(1, ((DataTable)grid.DataSource).Rows.Count);
+		}
+
+		[Fact]
 		public void AdminStatistics_CountsAClientsRequestsInAllAndInTheLast30Days()
 		{
 			Db005.LogonAdministrator();
