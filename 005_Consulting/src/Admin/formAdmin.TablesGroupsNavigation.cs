@@ -404,7 +404,8 @@ namespace Consulting.Admin
                 _ConsUserGroupLink.UserID = Convert.ToInt32(gvUsersInGroup.GetRowCellValue(i, "ID"));
                 _ConsUserGroupLink.IsAdmin = Convert.ToBoolean(gvUsersInGroup.GetRowCellValue(i, "IsAdmin"));
                 _ConsUserGroupLink.GroupID = GroupID;
-                if (chkUO.Checked)
+                // A member added without a role is saved without one.
+                if (chkUO.Checked && !Convert.IsDBNull(gvUsersInGroup.GetRowCellValue(i, "ConsRole")))
                     _ConsUserGroupLink.ConsRole = Convert.ToInt32(gvUsersInGroup.GetRowCellValue(i, "ConsRole"));
 
                 _ConsUserGroupLink.Save();

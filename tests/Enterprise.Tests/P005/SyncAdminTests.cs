@@ -496,6 +496,40 @@ namespace Enterprise.Tests.P005
 		}
 
 		[Fact]
+		public void AdminUserGroups_AuthorisedBodyMemberAddedWithoutARole_IsSavedBesideTheOthers()
+		{
+			Db005.LogonAdministrator();
+			User.CreateInstance().CreateTable();
+			User[] users = new User[2];
+			for (int i = 0; i < 2; i++)
+			{
+				users[i] = User.CreateInstance();
+				users[i].Name = "user" + i; users[i].FullName = "Пользователь " + i; users[i].Password = "pw"; users[i].Enable = true;
+				users[i].Save();
+			}
+			Db005.Recreate(new ConsUserGroupLink());
+			Db005.Recreate(new ConsUserGroup());
+			ConsUserGroup g = new ConsUserGroup();
+			g.Name = "Уполномоченный орган"; g.IsUO = true;
+			g.Save();
+			ConsUserGroupLink member = new ConsUserGroupLink();
+			member.UserID = users[0].ID; member.GroupID = 1; member.IsAdmin = true; member.ConsRole = 1;
+			member.Save();
+
+			Consulting.Admin.formAdmin admin = new Consulting.Admin.formAdmin();
+			Db005.Call(admin, "ShowUserGroups");
+			Db005.Field<DevExpress.XtraEditors.CheckEdit>(admin, "chkUO").Checked = true;
+			Db005.Field<DevExpress.XtraEditors.LookUpEdit>(admin, "luSelectGroup").EditValue = 1;
+			Db005.Call(admin, "luSelectGroup_EditValueChanged", null, EventArgs.Empty);
+			Db005.Field<DevExpress.XtraGrid.Views.Grid.GridView>(admin, "gvAllUsers").FocusedRowHandle = 0;
+			Db005.Call(admin, "btnAdd_Click", null, EventArgs.Empty);
+			Db005.Call(admin, "btnUGSave_ItemClick", null, null);
+
+			Assert.Equal(1, ((ConsUserGroupLink)BaseObject.FetchByField(ConsUserGroupLink.EntryName, "UserID", users[0].ID, false)).ConsRole);
+			Assert.Equal(1, ((ConsUserGroupLink)BaseObject.FetchByField(ConsUserGroupLink.EntryName, "UserID", users[1].ID, false)).GroupID);
+		}
+
+		[Fact]
 		public void QuestionToExperts_IsSavedAsAQuestionItsAuthorCanEdit_AndOpens()
 		{
 			Db005.LogonAdministrator();
