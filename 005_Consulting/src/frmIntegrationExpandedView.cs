@@ -417,9 +417,13 @@ namespace Consulting
         /// </summary>
         public void fillDates(string start_date)
         {
-            // Convert.ToDateTime parses with the current culture. A string it cannot read throws
-            // FormatException, and a null string gives DateTime.MinValue.
-            DateTime dt = Convert.ToDateTime(start_date);
+            // The date is parsed with the current culture. A string it cannot read, such as an
+            // empty one, leaves the page's dates as they are.
+            DateTime dt;
+            if (!DateTime.TryParse(start_date, out dt))
+            {
+                return;
+            }
             // Years are added before months. AddMonths moves a day that does not exist in the
             // target month to that month's last day, so a start on the 31st can land on the 30th
             // or the 28th.
@@ -475,6 +479,12 @@ namespace Consulting
             // This reads the "value" attribute of the date input, which is what the user typed.
             // The click handler on "hid_date" calls this method.
             startAccredit = wbIntegration.Document.GetElementById("date").GetAttribute("value");
+            // A date that cannot be read is not stored.
+            DateTime parsedDate;
+            if (!DateTime.TryParse(startAccredit, out parsedDate))
+            {
+                return;
+            }
             // marketPlace still holds the platform from the last local page loaded, which is the
             // page that raised this click.
             editDateModified(marketPlace, startAccredit);
