@@ -460,8 +460,8 @@ namespace Consulting
         {
             // Создание вложения
             string insertNew = @"INSERT INTO consAttachmentOrganizationTable 
-                                         (FileName, OrganizationID, Data, CreateDate) VALUES 
-                                         (@FileName, @OrganizationID, @Data, current_timestamp)";
+                                         (ID, FileName, OrganizationID, Data, CreateDate) VALUES 
+                                         (@ID, @FileName, @OrganizationID, @Data, current_timestamp)";
 
             // Удаление вложения
             string deleteAttach = @"DELETE FROM consAttachmentOrganizationTable WHERE ID=@ID";
@@ -474,6 +474,7 @@ namespace Consulting
 
             //Объявление входных параметров для вложения объекта
             SortedList d = new SortedList();
+            d.Add("@ID", DBNull.Value);
             d.Add("@FileName", DBNull.Value);
             d.Add("@OrganizationID", organizationID);
 
@@ -506,9 +507,10 @@ namespace Consulting
                     else
                     {
                         // Every changed row that is not deleted is inserted as a new record with
-                        // its file read from disk.
+                        // a new key and its file read from disk.
                         try
                         {
+                            d["@ID"] = Guid.NewGuid().ToString();
                             d["@FileName"] = dr["FileName"];
                             byte[] bin = File.ReadAllBytes(dr["FileName"].ToString());
                             d2["@Data"] = bin;

@@ -251,6 +251,31 @@ namespace Enterprise.Tests.P005
 		}
 
 		/// <summary>
+		/// Вложение, добавленное в карточку заказчика, записывается при сохранении.
+		/// </summary>
+		[Fact]
+		public void CustomerCard_SavesAddedAttachment()
+		{
+			Setup(userTypes.customer, true);
+			string file = Path.Combine(Path.GetTempPath(), "charter-" + Guid.NewGuid().ToString("N") + ".txt");
+			File.WriteAllText(file, "Устав");
+			formCustomerInfo f = new formCustomerInfo();
+			// как после выбора файла в acAttachmentAdd
+			DataTable attachments = Ctl<DataTable>(f, "dtAttachment");
+			DataRow row = attachments.NewRow();
+			row["FileName"] = file;
+			row["CreateDate"] = DateTime.Now;
+			attachments.Rows.Add(row);
+			using (Dialogs d = new Dialogs())
+			{
+				Db005.Click(f, "btnComplete_Click");
+				Assert.Empty(d.Messages);
+			}
+			Assert.Equal(file, ql.ExecuteQuery("SELECT FileName FROM consAttachmentOrganizationTable").Rows.Cast<DataRow>().Single()["FileName"]);
+			File.Delete(file);
+		}
+
+		/// <summary>
 		/// «Регистрация» карточки заказчика: сводка заполненных полей, затем заявление уходит в сервис
 		/// регистрации 006 (замена stubs/RegistrationService) с подписью выбранным сертификатом.
 		/// Сертификат с CN последним ("O=..., CN=...") тоже попадает в список.
