@@ -482,11 +482,11 @@ namespace Consulting
             Dictionary<string, byte[]> d2 = new Dictionary<string, byte[]>();
             // Placeholder that is overwritten with the file bytes before each insert.
             d2.Add("@Data", new byte[0]);
-            // GetChanges returns null when nothing was added or deleted, and otherwise a copy
-            // holding only the changed rows.
+            // GetChanges returns null when nothing was added or deleted. The loop goes over the
+            // table's own changed rows, so each one saved can be marked unchanged.
             if (dtAttachment.GetChanges() != null)
             {
-                foreach (DataRow dr in dtAttachment.GetChanges().Rows)
+                foreach (DataRow dr in dtAttachment.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
                 {
                     if (dr.RowState == DataRowState.Deleted)
                     {
@@ -498,6 +498,7 @@ namespace Consulting
                             sl["@ID"] = dr["ID"];
                             UserControlBase.query.ql.ExecuteNonQuery(deleteAttach, sl);
                             dr.Delete();
+                            dr.AcceptChanges();
                         }
                         catch (Exception ex)
                         {
@@ -510,11 +511,13 @@ namespace Consulting
                         // a new key and its file read from disk.
                         try
                         {
-                            d["@ID"] = Guid.NewGuid().ToString();
+                            // The key is kept in the row, so a later delete of it can find the record.
+                            d["@ID"] = dr["ID"] = Guid.NewGuid().ToString();
                             d["@FileName"] = dr["FileName"];
                             byte[] bin = File.ReadAllBytes(dr["FileName"].ToString());
                             d2["@Data"] = bin;
                             UserControlBase.query.ql.ExecuteNonQuery(insertNew, d, d2);
+                            dr.AcceptChanges();
                         }
                         catch
                         {
@@ -526,9 +529,7 @@ namespace Consulting
                 }
             }
 
-            // All rows are marked unchanged here, including any whose insert or delete failed
-            // above, so they are not tried again on the next save.
-            dtAttachment.AcceptChanges();
+            // A row whose insert failed above stays added, so the next save tries it again.
         }
 
         /// <summary>

@@ -251,14 +251,15 @@ namespace Enterprise.Tests.P005
 		}
 
 		/// <summary>
-		/// Вложение, добавленное в карточку заказчика, записывается при сохранении.
+		/// Вложение, добавленное в карточку заказчика, записывается при сохранении. Если файл тогда
+		/// не прочитался, вложение остаётся несохранённым, и следующее сохранение без закрытия
+		/// карточки («Готово») записывает его.
 		/// </summary>
 		[Fact]
-		public void CustomerCard_SavesAddedAttachment()
+		public void CustomerCard_SavesAddedAttachment_AlsoAfterAFailedTry()
 		{
 			Setup(userTypes.customer, true);
 			string file = Path.Combine(Path.GetTempPath(), "charter-" + Guid.NewGuid().ToString("N") + ".txt");
-			File.WriteAllText(file, "Устав");
 			formCustomerInfo f = new formCustomerInfo();
 			// как после выбора файла в acAttachmentAdd
 			DataTable attachments = Ctl<DataTable>(f, "dtAttachment");
@@ -269,7 +270,10 @@ namespace Enterprise.Tests.P005
 			using (Dialogs d = new Dialogs())
 			{
 				Db005.Click(f, "btnComplete_Click");
-				Assert.Empty(d.Messages);
+				Assert.Equal("Ошибка при сохранении " + file, d.Messages.Single());
+				File.WriteAllText(file, "Устав");
+				Db005.Click(f, "btnComplete_Click");
+				Assert.Single(d.Messages);
 			}
 			Assert.Equal(file, ql.ExecuteQuery("SELECT FileName FROM consAttachmentOrganizationTable").Rows.Cast<DataRow>().Single()["FileName"]);
 			File.Delete(file);
