@@ -458,7 +458,7 @@ namespace Consulting
             // document to be found here.
             slParams.Add("@OrganizationID", UserControlBase.OrgID());
 
-            dtAttachment = UserControlBase.query.ql.ExecuteQuery(queryAttach, slParams);
+            DataTable dtAttachment = UserControlBase.query.ql.ExecuteQuery(queryAttach, slParams);
             dtTemplate = UserControlBase.query.ql.ExecuteQuery(queryTemplate, slParams);
 
             if (dtAttachment.Rows.Count == 1)
@@ -583,7 +583,7 @@ namespace Consulting
 
             try
             {
-                dtAttachment = UserControlBase.query.ql.ExecuteQuery(
+                DataTable dtAttachment = UserControlBase.query.ql.ExecuteQuery(
                 @"SELECT * 
                     FROM consAttachmentOrganizationTable 
                     WHERE OrgType='Customer' 

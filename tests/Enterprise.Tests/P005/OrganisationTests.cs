@@ -280,6 +280,22 @@ namespace Enterprise.Tests.P005
 		}
 
 		/// <summary>
+		/// Вложение, удалённое из списка вложений карточки заказчика, удаляется из базы при сохранении.
+		/// </summary>
+		[Fact]
+		public void CustomerCard_DeletesRemovedAttachment()
+		{
+			Setup(userTypes.customer, true);
+			ql.ExecuteNonQuery("INSERT INTO consAttachmentOrganizationTable (ID, FileName, OrganizationID, CreateDate) VALUES ('a1', 'Устав.txt', @O, current_timestamp)", new SortedList { { "@O", orgId } });
+			formCustomerInfo f = new formCustomerInfo();
+			Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvAttachment").FocusedRowHandle = 0;
+			using (Dialogs d = new Dialogs(null, "Yes"))
+				f.acAttachDel();
+			Db005.Click(f, "btnSave_Click");
+			Assert.Equal(0, ql.ExecuteQuery("SELECT ID FROM consAttachmentOrganizationTable").Rows.Count);
+		}
+
+		/// <summary>
 		/// «Регистрация» карточки заказчика: сводка заполненных полей, затем заявление уходит в сервис
 		/// регистрации 006 (замена stubs/RegistrationService) с подписью выбранным сертификатом.
 		/// Сертификат с CN последним ("O=..., CN=...") тоже попадает в список.
