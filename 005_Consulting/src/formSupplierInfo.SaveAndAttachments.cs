@@ -398,8 +398,8 @@ namespace Consulting
         private void acSaveAttachment()
         {
             string INSERTSQL = @"INSERT INTO consAttachmentOrganizationTable 
-                                         (FileName, OrganizationID, Data, CreateDate) VALUES 
-                                         (@FileName, @OrganizationID, @Data, current_timestamp)";
+                                         (ID, FileName, OrganizationID, Data, CreateDate) VALUES 
+                                         (@ID, @FileName, @OrganizationID, @Data, current_timestamp)";
 
             string DELETESQL = @"DELETE FROM consAttachmentOrganizationTable WHERE ID=@ID";
 
@@ -407,6 +407,7 @@ namespace Consulting
             sql_param_id.Add("@ID", System.DBNull.Value);
 
             SortedList sql_param = new SortedList();
+            sql_param.Add("@ID", System.DBNull.Value);
             sql_param.Add("@FileName", System.DBNull.Value);
             sql_param.Add("@OrganizationID", organizationID);
 
@@ -421,7 +422,8 @@ namespace Consulting
                 //
                 // Цикл по документам на удаление или добавление
                 //
-                foreach (DataRow dr in dtAttachment.GetChanges().Rows)
+                // The table's own changed rows, so each one saved can be marked unchanged.
+                foreach (DataRow dr in dtAttachment.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted))
                 {
                     if (dr.RowState == DataRowState.Deleted)
                     {
@@ -434,6 +436,7 @@ namespace Consulting
                             sql_param_id["@ID"] = dr["ID"];
                             query.ql.ExecuteNonQuery(DELETESQL, sql_param_id);
                             dr.Delete();
+                            dr.AcceptChanges();
                         }
                         catch (Exception ex)
                         {
@@ -443,6 +446,8 @@ namespace Consulting
                     }
                     try
                     {
+                        // The key is kept in the row, so a later delete of it can find the record.
+                        sql_param["@ID"] = dr["ID"] = Guid.NewGuid().ToString();
                         sql_param["@FileName"] = dr["FileName"];
                         // The file is read from its original disk path at save time, not when it
                         // was attached. A file moved or deleted in between fails here, and only
@@ -454,6 +459,7 @@ namespace Consulting
                         // @OrganizationID stay in the SortedList. The same parameter objects are
                         // reused for every row, with only their values overwritten.
                         query.ql.ExecuteNonQuery(INSERTSQL, sql_param, sql_param_blob);                        
+                        dr.AcceptChanges();
                     }
                     catch
                     {                        
@@ -462,9 +468,7 @@ namespace Consulting
 
                 }
             }
-            // This runs even when some inserts or deletes failed above. After it, the failed rows
-            // no longer count as pending and are not retried on the next save.
-            dtAttachment.AcceptChanges();
+            // A row whose insert failed above stays added, so the next save tries it again.
         }
         //
         // Удаление вложения

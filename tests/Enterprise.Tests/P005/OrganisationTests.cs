@@ -380,6 +380,37 @@ namespace Enterprise.Tests.P005
 			}
 		}
 
+		/// <summary>
+		/// Вложение карточки поставщика, файл которого при сохранении не прочитался, записывается
+		/// следующим сохранением; удалённое из списка вложение удаляется из базы.
+		/// </summary>
+		[Fact]
+		public void SupplierCard_SavesAttachmentAfterAFailedTry_DeletesRemovedOne()
+		{
+			Setup(userTypes.supplier, true);
+			string file = Path.Combine(Path.GetTempPath(), "charter-" + Guid.NewGuid().ToString("N") + ".txt");
+			formSupplierInfo f = new formSupplierInfo(new Consulting.Query());
+			DataTable attachments = Ctl<DataTable>(f, "dtAttachment");
+			DataRow row = attachments.NewRow();
+			row["FileName"] = file;
+			attachments.Rows.Add(row);
+			using (Dialogs d = new Dialogs())
+			{
+				Db005.Click(f, "btnComplete_Click");
+				Assert.Equal("Ошибка при сохранении " + file, d.Messages.Single());
+				File.WriteAllText(file, "Устав");
+				Db005.Click(f, "btnComplete_Click");
+				Assert.Single(d.Messages);
+			}
+			Assert.Equal(1, ql.ExecuteQuery("SELECT ID FROM consAttachmentOrganizationTable").Rows.Count);
+			File.Delete(file);
+			Ctl<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvAttachment").FocusedRowHandle = 0;
+			using (Dialogs d = new Dialogs(null, "Yes"))
+				f.acAttachDel();
+			Db005.Click(f, "btnComplete_Click");
+			Assert.Equal(0, ql.ExecuteQuery("SELECT ID FROM consAttachmentOrganizationTable").Rows.Count);
+		}
+
 		[Fact]
 		public void SupplierCard_ChecksKppAndSaves()
 		{
