@@ -619,7 +619,7 @@ namespace Consulting
             sl.Add("@DocType", index);
             sl.Add("@OrganizationID", Consulting.UserControls.UserControlBase.OrgID());
 
-            dtAttachment = query.ql.ExecuteQuery(cmdScript, sl);
+            DataTable dtAttachment = query.ql.ExecuteQuery(cmdScript, sl);
             dtTemplate = query.ql.ExecuteQuery(cmdScript2, sl);
 
             // Acts only when exactly one row exists. An attachment takes priority over a template
@@ -693,7 +693,7 @@ namespace Consulting
                 // DocType holds the slot number, 1 to 12. A value outside that range makes
                 // getTextEdit and getButton return new, unattached controls, so the row changes
                 // nothing on screen.
-                dtAttachment = query.ql.ExecuteQuery(
+                DataTable dtAttachment = query.ql.ExecuteQuery(
                     @"SELECT * 
                     FROM consAttachmentOrganizationTable 
                     WHERE OrgType='Supplier' 
